@@ -1,0 +1,7 @@
+using AppSopralluoghi.Statics;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace AppSopralluoghi.Pages.Soggetti
+{
+}

@@ -1,0 +1,28 @@
+#region Using
+
+using AppSopralluoghi.Helpers;
+using AppSopralluoghi.Models;
+using AppSopralluoghi.Services;
+
+
+#endregion
+
+namespace AppSopralluoghi.ViewModels.Sopralluoghi
+{
+    /// <summary>
+    /// Lists the heated, non-calculated zones whose parent is IDParent.
+    /// </summary>
+    public class ZoneRiscaldateNonCalcolateViewModel : ItemsViewModel
+    {
+        #region Ctor
+        public ZoneRiscaldateNonCalcolateViewModel(int idParent, bool canAddItems = false) : base(idParent, canAddItems)
+        {
+        }
+        #endregion
+
+        protected override ObservableRangeCollection<Item> DoExecuteLoadItems()
+        {
+            return new ObservableRangeCollection<Models.Item>(DataStoreSopralluoghi.GetInstance.GetAllItems<Models.ZonaRiscaldataNonCalcolata>(IDParent));
+        }
+    }
+}

@@ -3,9 +3,7 @@ using Xamarin.Forms.Xaml;
 using Xamarin.Forms;
 using Newtonsoft.Json;
 using SQLite;
-using AppSopralluoghi.Models.Annotations;
 using AppSopralluoghi.Helpers;
-using AppSopralluoghi.Enumerators;
 
 namespace AppSopralluoghi.Models
 {

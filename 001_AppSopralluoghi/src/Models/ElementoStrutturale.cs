@@ -52,7 +52,7 @@ namespace AppSopralluoghi.Models
         /// <summary>
         /// The enum value is kept as int in tipoParent, which is not sent in JSON.
         /// </summary>
-        public ElementoStrutturale(Statics.TipoParentZona tipo, int idParent, int IDSopralluogo) : base(IDSopralluogo)
+        public ElementoStrutturale(TipoParentZona tipo, int idParent, int IDSopralluogo) : base(IDSopralluogo)
         {
             this.tipoParent = (int)tipo;
             this.IDZona = idParent;

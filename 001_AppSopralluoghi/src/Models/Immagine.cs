@@ -32,7 +32,7 @@ namespace AppSopralluoghi.Models
                 SetProperty(ref tipoSezione, value);
                 // Categoria is neither stored nor serialized, so it exists only after TipoSezione
                 // is set, including when a row is loaded.
-                this.Categoria = Consts.TipoSezioneImmagine_IT[this.TipoSezione];
+                this.Categoria = Statics.Consts.TipoSezioneImmagine_IT[this.TipoSezione];
             }
         }
         #region  Attribuiti Serializzati

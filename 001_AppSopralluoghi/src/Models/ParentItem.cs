@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using SQLite;
-using Microsoft.AppCenter.Crashes;
 using AppSopralluoghi.Statics;
 namespace AppSopralluoghi.Models
 {

@@ -2,7 +2,6 @@ using Xamarin.Forms.Xaml;
 using Xamarin.Forms;
 using Newtonsoft.Json;
 using SQLite;
-using AppSopralluoghi.Models.Annotations;
 
 namespace AppSopralluoghi.Models
 {

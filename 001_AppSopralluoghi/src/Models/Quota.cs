@@ -1,6 +1,5 @@
 using AppSopralluoghi.Services;
 using AppSopralluoghi.Statics;
-using AppSopralluoghi.Utils;
 using SQLite;
 using Xamarin.Forms;
 

@@ -1,6 +1,5 @@
 using AppSopralluoghi.Resx;
 using Xamarin.Forms;
-using AppSopralluoghi.Types;
 using Newtonsoft.Json;
 using SQLite;
 using System;

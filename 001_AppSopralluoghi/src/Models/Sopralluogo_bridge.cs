@@ -94,13 +94,13 @@ namespace AppSopralluoghi.Models
         {
             switch (item.RecordsState)
             {
-                case Statics.RecordState.New:
+                case RecordState.New:
                     this.inserted.Add(item);
                     break;
-                case Statics.RecordState.Updated:
+                case RecordState.Updated:
                     this.updated.Add(item);
                     break;
-                case Statics.RecordState.DeletePendind:
+                case RecordState.DeletePendind:
                     this.deleted.Add(item);
                     break;
                 // Any other state is dropped and goes into no batch.

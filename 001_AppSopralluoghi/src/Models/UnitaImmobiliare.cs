@@ -1,4 +1,3 @@
-using AppSopralluoghi.Interfaces;
 using AppSopralluoghi.Services;
 using SQLite;
 using Newtonsoft.Json;

@@ -11,7 +11,7 @@ namespace AppSopralluoghi.Models
         public Versione()
         {
             KeyId = 1;
-            RecordsState = Statics.RecordState.New;
+            RecordsState = RecordState.New;
             Number = Xamarin.Forms.DependencyService.Get<Services.IAppInfo>().Version;
         }
     }

@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
-using front.Classes;
 using Plugin.DradeVo.FileHelper;
 using Plugin.DradeVo.FileHelper.Abstractions;
 using Newtonsoft.Json;
 using Xamarin.Forms;
 
-using AppSopralluoghi.Services.CSharp.CSharpHelpers;
 
 namespace AppSopralluoghi.Services
 {

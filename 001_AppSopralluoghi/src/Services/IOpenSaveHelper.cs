@@ -1,4 +1,3 @@
-using AppSopralluoghi.Effects;
 using Xamarin.Forms;
 
 namespace AppSopralluoghi.Services

@@ -1,4 +1,3 @@
-using AppSopralluoghi.cs.impl;
 using AppSopralluoghi.Models;
 using AppSopralluoghi.Resx;
 using System;

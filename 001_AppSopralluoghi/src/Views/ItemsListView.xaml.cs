@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using AppSopralluoghi.Interfaces;
 using AppSopralluoghi.Pages;
 using AppSopralluoghi.Resx;
 using AppSopralluoghi.Statics;

@@ -8,9 +8,7 @@ using AppSopralluoghi.ViewModels;
 using AppSopralluoghi.Views;
 using AppSopralluoghi.Views.PagesPanels;
 using AppSopralluoghi.Resx;
-using AppSopralluoghi.ServicesChannel;
 using AppSopralluoghi.Statics;
-using AppSopralluoghi.Controls;
 using AppSopralluoghi.ViewModels.CentraliUnita;
 
 namespace AppSopralluoghi.Pages.CentraliUnita

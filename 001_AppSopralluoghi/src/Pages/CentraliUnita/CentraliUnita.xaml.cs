@@ -8,14 +8,12 @@ using System.Runtime.Serialization.Json;
 using AppSopralluoghi.Models;
 using AppSopralluoghi.Views;
 using AppSopralluoghi.Statics;
-using AppSopralluoghi.Controls;
 using AppSopralluoghi.ViewModels;
 using Xamarin.Forms.PlatformConfiguration;
 using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
 using AppSopralluoghi.Resx;
 using AppSopralluoghi.Views.PagesPanels;
 using AppSopralluoghi.ViewModels.CentraliUnita;
-using AppSopralluoghi.Interfaces;
 
 namespace AppSopralluoghi.Pages.CentraliUnita
 {

@@ -1,6 +1,3 @@
-using AppSopralluoghi.DataModels.CentraliUnita.Items.GeneratoreElettrico;
-using AppSopralluoghi.Models.CentraliUnita.Items.GeneratoreElettrico;
-using AppSopralluoghi.Pages.CentraliUnita.GeneratoreElettrico;
 using AppSopralluoghi.Statics;
 using AppSopralluoghi.Views;
 using AppSopralluoghi.Views.PagesPanels;

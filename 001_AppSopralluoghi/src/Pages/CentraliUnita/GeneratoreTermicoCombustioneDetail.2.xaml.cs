@@ -1,9 +1,6 @@
-using AppSopralluoghi.Model;
 using System.ComponentModel;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using AppSopralluoghi.Extensions;
-using PropertyChanged;
 using AppSopralluoghi.Views.PagesPanels;
 using AppSopralluoghi.Pages;
 using AppSopralluoghi.Views;

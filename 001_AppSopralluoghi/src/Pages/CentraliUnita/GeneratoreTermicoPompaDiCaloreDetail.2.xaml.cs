@@ -1,7 +1,5 @@
 using System;
-using AppSopralluoghi.ListViewItems;
 using AppSopralluoghi.Models;
-using AppSopralluoghi.Pages.ListsUtilities;
 using AppSopralluoghi.Resx;
 using AppSopralluoghi.Services;
 using AppSopralluoghi.Statics;

@@ -1,7 +1,6 @@
 using System;
 using AppSopralluoghi.Resx;
 using AppSopralluoghi.Services;
-using AppSopralluoghi.Tables;
 using AppSopralluoghi.ViewModels;
 using AppSopralluoghi.ViewModels.CentraliUnita;
 using Rg.Plugins.Popup.Extensions;

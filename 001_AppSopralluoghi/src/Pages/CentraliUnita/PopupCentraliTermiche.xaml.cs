@@ -5,7 +5,6 @@ using Xamarin.Forms.Xaml;
 
 using AppSopralluoghi.ViewModels.CentraliUnita;
 using AppSopralluoghi.ViewModels;
-using AppSopralluoghi.Utility;
 using Rg.Plugins.Popup.Extensions;
 using AppSopralluoghi.Resx;
 

@@ -8,7 +8,6 @@ using AppSopralluoghi.ViewModels.CentraliUnita;
 using AppSopralluoghi.Views;
 using AppSopralluoghi.Views.PagesPanels;
 using AppSopralluoghi.Pages;
-using AppSopralluoghi.Views.OtherViews.CentraliUnita;
 using AppSopralluoghi.Helpers;
 
 namespace AppSopralluoghi.Pages.CentraliUnita

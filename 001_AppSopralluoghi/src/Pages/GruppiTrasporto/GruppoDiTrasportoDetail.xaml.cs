@@ -1,7 +1,5 @@
-using AppSopralluoghi.Entities.BaseEntities;
 using AppSopralluoghi.ViewModels;
 using AppSopralluoghi.ViewModels.GruppiTrasporto;
-using AppSopralluoghi.Views.Behaviors.InputValidations;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -8,7 +8,6 @@ using AppSopralluoghi.Views.PagesPanels.ImpiantoTrasportoPanels;
 using AppSopralluoghi.ViewModels;
 using AppSopralluoghi.ViewModels.GruppiTrasporto;
 using AppSopralluoghi.Models;
-using AppSopralluoghi.Tools;
 
 namespace AppSopralluoghi.Pages.GruppiTrasporto
 {

@@ -9,7 +9,6 @@ using AppSopralluoghi.Helpers;
 using AppSopralluoghi.Models;
 using Xamarin.Forms.PlatformConfiguration;
 using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
-using AppSopralluoghi.Pages.Main;
 
 namespace AppSopralluoghi.Pages.Sopralluoghi
 {

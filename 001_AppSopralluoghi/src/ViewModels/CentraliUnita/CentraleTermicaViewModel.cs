@@ -11,9 +11,6 @@ using AppSopralluoghi.Services;
 using AppSopralluoghi.Helpers;
 using AppSopralluoghi.Pages.CentraliUnita;
 using AppSopralluoghi.Statics;
-using AppSopralluoghi.Pages.Popup;
-using AppSopralluoghi.Pages.SubViews.CentraliUnita;
-using AppSopralluoghi.Commands;
 using AppSopralluoghi.Resx;
 
 namespace AppSopralluoghi.ViewModels.CentraliUnita

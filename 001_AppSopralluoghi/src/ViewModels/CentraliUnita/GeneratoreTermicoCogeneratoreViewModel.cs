@@ -1,4 +1,3 @@
-using AppSopralluoghi.Bindings;
 using AppSopralluoghi.Models;
 using AppSopralluoghi.Statics;
 using AppSopralluoghi.ViewModels.Sopralluoghi;

@@ -2,7 +2,6 @@ using AppSopralluoghi.Models;
 using AppSopralluoghi.Resx;
 using AppSopralluoghi.Services;
 using AppSopralluoghi.Statics;
-using AppSopralluoghi.Statics.Xml;
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Collections.Generic;
 using AppSopralluoghi.Models;
 using AppSopralluoghi.Services;
-using AppSopralluoghi.ViewModels.Base;
 using System.Collections.Specialized;
 using AppSopralluoghi.Helpers;
 using AppSopralluoghi.Statics;

@@ -2,7 +2,6 @@ using AppSopralluoghi.Helpers;
 using AppSopralluoghi.Models;
 using AppSopralluoghi.Resx;
 using AppSopralluoghi.Services;
-using AppSopralluoghi.Views.Sopralluoghi;
 using Plugin.DradeVo.FileHelper;
 using SkiaSharp;
 using System.Collections.Generic;

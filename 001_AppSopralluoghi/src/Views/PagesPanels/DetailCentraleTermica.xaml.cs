@@ -1,10 +1,8 @@
-using AppSopralluoghi.Interfaces;
 using AppSopralluoghi.Models;
 using AppSopralluoghi.Pages.CentraliUnita;
 using AppSopralluoghi.Resx;
 using AppSopralluoghi.Statics;
 using AppSopralluoghi.ViewModels.CentraliUnita;
-using AppSopralluoghi.Views.PagesPanels.CentraliUnita;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,3 @@
-using AppSopralluoghi.Interfaces;
 using AppSopralluoghi.Models;
 using AppSopralluoghi.Pages.CentraliUnita;
 using AppSopralluoghi.Pages.GruppiTrasporto;

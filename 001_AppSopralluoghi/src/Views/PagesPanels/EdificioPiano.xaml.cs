@@ -1,7 +1,4 @@
-using AppSopralluoghi.Debugging;
-using AppSopralluoghi.Extensions;
 using AppSopralluoghi.Models;
-using AppSopralluoghi.ModelsREST.SopralluoghiRest;
 using AppSopralluoghi.Resx;
 using AppSopralluoghi.Statics;
 using AppSopralluoghi.ViewModels.Sopralluoghi;

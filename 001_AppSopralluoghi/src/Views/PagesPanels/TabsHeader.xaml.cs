@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using AppSopralluoghi.Enums;
 using AppSopralluoghi.Pages.CentraliUnita;
 using AppSopralluoghi.Resx;
 using AppSopralluoghi.Statics;

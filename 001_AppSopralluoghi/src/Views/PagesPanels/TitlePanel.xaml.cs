@@ -1,6 +1,5 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using AppSopralluoghi.Extensions;
 using AppSopralluoghi.Resx;
 using Xamarin.Forms.Internals;
 

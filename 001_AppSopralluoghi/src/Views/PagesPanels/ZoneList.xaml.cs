@@ -1,14 +1,9 @@
-using AppSopralluoghi.Enums;
 using AppSopralluoghi.Models;
 using AppSopralluoghi.Pages.CentraliUnita;
-using AppSopralluoghi.Pages.CentraliUnita.Dialogs;
 using AppSopralluoghi.Resx;
-using AppSopralluoghi.Serializer;
-using AppSopralluoghi.Structs;
 using AppSopralluoghi.ViewModels;
 using AppSopralluoghi.ViewModels.CentraliUnita;
 using AppSopralluoghi.Views.PagesPanels;
-using AppSopralluoghi.Views.Utilities;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -7,7 +7,6 @@ using AppSopralluoghi.Models;
 using AppSopralluoghi.Statics;
 using AppSopralluoghi.Resx;
 using AppSopralluoghi.ViewModels.CentraliUnita;
-using AppSopralluoghi.ViewModels.TermicaPanels;
 using System.Linq;
 
 namespace AppSopralluoghi.Views.PagesPanels.ZonaPanels

@@ -2,7 +2,6 @@ using AppSopralluoghi.Models;
 using AppSopralluoghi.Pages;
 using AppSopralluoghi.Statics;
 using AppSopralluoghi.ViewModels.CentraliUnita;
-using AppSopralluoghi.Views.PagesPanels.GeometricPanels;
 using System;
 using System.Linq;
 using Xamarin.Forms;

@@ -1,0 +1,196 @@
+// Stand-in of Android.Views, Android.Widget, Android.Text, Android.Graphics(.Drawables) and
+// Android.Support.V4.Content (Mono.Android and the support library): the window, views with their touch
+// events, the text-field settings the renderers make, toasts the device shows, bitmaps handed on to SkiaSharp,
+// the colour table of the app's resources and the FileProvider of its manifest.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using Android.App;
+using Android.Content;
+using SkiaSharp;
+
+namespace Android.Views
+{
+    [Flags]
+    public enum WindowManagerFlags { DrawsSystemBarBackgrounds = unchecked((int)0x80000000) }
+
+    [Flags]
+    public enum GravityFlags { Right = 5, Top = 48 }
+
+    public class Window
+    {
+        public WindowManagerFlags Flags { get; private set; }
+        public Android.Graphics.Color StatusBarColor { get; private set; }
+        public void AddFlags(WindowManagerFlags flags) { Flags |= flags; }
+        public void SetStatusBarColor(Android.Graphics.Color color) { StatusBarColor = color; }
+    }
+
+    public class View
+    {
+        public View() { }
+        public View(Context context) { Context = context; }
+        public Context Context { get; }
+        public Android.Graphics.Drawables.Drawable Background { get; set; }
+    }
+}
+
+namespace Android.Widget
+{
+    public enum ToastLength { Short = 0, Long = 1 }
+
+    public class Toast
+    {
+        readonly string _text;
+        Toast(string text) { _text = text; }
+
+        public static Toast MakeText(Context context, string text, ToastLength duration) => new Toast(text);
+
+        public void Show() { Tablet.Toasts.Add(_text); }
+    }
+
+    public class TextView : Android.Views.View
+    {
+        public TextView(Context context) : base(context) { }
+        public Android.Text.InputTypes InputType { get; set; }
+        public Android.Views.GravityFlags Gravity { get; set; }
+        public bool SelectAllOnFocus { get; private set; }
+        public bool SingleLine { get; private set; } = true;
+        public bool HorizontallyScrolling { get; private set; }
+        public void SetSelectAllOnFocus(bool value) { SelectAllOnFocus = value; }
+        public void SetSingleLine(bool value) { SingleLine = value; }
+        public void SetHorizontallyScrolling(bool value) { HorizontallyScrolling = value; }
+    }
+
+    public class EditText : TextView
+    {
+        public EditText(Context context) : base(context) { }
+    }
+}
+
+namespace Android.Text
+{
+    [Flags]
+    public enum InputTypes
+    {
+        DateTimeVariationNormal = 0,
+        ClassText = 1,
+        ClassNumber = 2,
+        ClassDatetime = 4,
+        NumberFlagDecimal = 0x2000,
+        TextFlagNoSuggestions = 0x80000
+    }
+}
+
+namespace Android.Graphics
+{
+    public struct Color
+    {
+        public Color(int argb) { ToArgb = argb; }
+        public int ToArgb { get; }
+        public override string ToString() => "#" + ToArgb.ToString("X8");
+    }
+
+    public class Matrix
+    {
+        public SKMatrix Value { get; private set; } = SKMatrix.CreateIdentity();
+
+        public bool PostScale(float sx, float sy)
+        {
+            Value = Value.PostConcat(SKMatrix.CreateScale(sx, sy));
+            return true;
+        }
+    }
+
+    public class BitmapFactory
+    {
+        public class Options
+        {
+            public bool InPurgeable { get; set; }
+            public int InSampleSize { get; set; } = 1;
+        }
+
+        public static Bitmap DecodeByteArray(byte[] data, int offset, int length, Options opts)
+        {
+            using (var stream = new MemoryStream(data, offset, length))
+            {
+                var decoded = SKBitmap.Decode(stream);
+                return decoded == null ? null : new Bitmap(decoded);
+            }
+        }
+    }
+
+    public class Bitmap : IDisposable
+    {
+        SKBitmap _pixels;
+
+        public Bitmap(SKBitmap pixels) { _pixels = pixels; }
+
+        public sealed class CompressFormat
+        {
+            CompressFormat(SKEncodedImageFormat format) { Format = format; }
+            internal SKEncodedImageFormat Format { get; }
+            public static readonly CompressFormat Jpeg = new CompressFormat(SKEncodedImageFormat.Jpeg);
+            public static readonly CompressFormat Png = new CompressFormat(SKEncodedImageFormat.Png);
+        }
+
+        SKBitmap Pixels => _pixels ?? throw new InvalidOperationException("Can't call on a recycled bitmap");
+        public int Width => Pixels.Width;
+        public int Height => Pixels.Height;
+        public SKBitmap ToSKBitmap() => Pixels;
+
+        public void Recycle()
+        {
+            _pixels?.Dispose();
+            _pixels = null;
+        }
+
+        public bool Compress(CompressFormat format, int quality, Stream stream)
+        {
+            using (var image = SKImage.FromBitmap(Pixels))
+            using (var data = image.Encode(format.Format, quality))
+                data.SaveTo(stream);
+            return true;
+        }
+
+        /// <summary>As on Android, the same bitmap comes back when the size does not change.</summary>
+        public static Bitmap CreateScaledBitmap(Bitmap src, int dstWidth, int dstHeight, bool filter)
+        {
+            if (src.Width == dstWidth && src.Height == dstHeight)
+                return src;
+            var scaled = src.Pixels.Resize(new SKImageInfo(dstWidth, dstHeight), filter ? SKFilterQuality.Medium : SKFilterQuality.None);
+            return new Bitmap(scaled);
+        }
+
+        /// <summary>The (x, y, width, height) part of the source drawn through the matrix; the result takes the size of the mapped part.</summary>
+        public static Bitmap CreateBitmap(Bitmap source, int x, int y, int width, int height, Matrix m, bool filter)
+        {
+            var mapped = m.Value.MapRect(SKRect.Create(width, height));
+            var result = new SKBitmap((int)Math.Round(mapped.Width), (int)Math.Round(mapped.Height));
+            using (var canvas = new SKCanvas(result))
+            using (var paint = new SKPaint { FilterQuality = filter ? SKFilterQuality.Medium : SKFilterQuality.None })
+            {
+                canvas.SetMatrix(m.Value.PostConcat(SKMatrix.CreateTranslation(-mapped.Left, -mapped.Top)));
+                canvas.DrawBitmap(source.Pixels, SKRect.Create(x, y, width, height), SKRect.Create(width, height), paint);
+            }
+            return new Bitmap(result);
+        }
+
+        public void Dispose() { }
+    }
+}
+
+namespace Android.Graphics.Drawables
+{
+    public class Drawable
+    {
+    }
+
+    public class GradientDrawable : Drawable
+    {
+        public int StrokeWidth { get; private set; }
+        public Android.Graphics.Color StrokeColor { get; private set; }
+        public float CornerRadius { get; private set; }
+        public void SetStroke(int width, Android.Graphics.Color color) { StrokeWidth = width; StrokeColor = color; }
+        public void SetCornerRadius(float radius) { CornerRadius = radius; }
+    }
+}

@@ -3,6 +3,7 @@ using System;
 using System.Globalization;
 using System.Threading;
 
+[assembly: Xamarin.Forms.Dependency(typeof(AppSopralluoghi.Droid.Localize))]
 namespace AppSopralluoghi.Droid
 {
     internal class Localize : ILocalize

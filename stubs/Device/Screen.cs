@@ -1,0 +1,327 @@
+// The tablet's screen: prints what a person would see on the current page (title, the visible labels, entries,
+// buttons, list rows and toolbar items, the open popups and alerts, the toasts and the activities the app
+// started), and finds the view that a typed command touches.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using Android.App;
+using Rg.Plugins.Popup.Pages;
+using Rg.Plugins.Popup.Services;
+using Xamarin.Forms;
+using Xamarin.Forms.Internals;
+using Xamarin.Forms.Platform.Android;
+
+namespace Stubs.Device
+{
+    public class Screen
+    {
+        readonly FormsAppCompatActivity _activity;
+        int _toastsShown, _activitiesShown;
+
+        public Screen(FormsAppCompatActivity activity) { _activity = activity; }
+
+        Page Current => _activity.CurrentPage();
+        MasterDetailPage Root => _activity.Application?.MainPage as MasterDetailPage;
+
+        /// <summary>What the user touches: the top popup, else the open menu, else the current page.</summary>
+        Element Surface
+        {
+            get
+            {
+                var popups = PopupNavigation.Instance.PopupStack;
+                if (popups.Count > 0) return popups[popups.Count - 1];
+                if (Root != null && Root.IsPresented) return Root.Master;
+                return Current;
+            }
+        }
+
+        public void Print()
+        {
+            var page = Current;
+            Console.WriteLine("== " + (page?.Title ?? ""));
+            if (page != null)
+            {
+                foreach (var item in page.ToolbarItems)
+                    Console.WriteLine("toolbar: " + ToolbarText(item));
+                foreach (var line in Describe(page)) Console.WriteLine(line);
+            }
+            if (Root != null && Root.IsPresented)
+            {
+                Console.WriteLine("-- menu");
+                foreach (var line in Describe(Root.Master)) Console.WriteLine(line);
+            }
+            foreach (var popup in PopupNavigation.Instance.PopupStack)
+            {
+                Console.WriteLine("-- popup " + popup.GetType().Name);
+                foreach (var line in Describe(popup)) Console.WriteLine(line);
+            }
+            switch (_activity.PendingQuestion)
+            {
+                case AlertArguments alert:
+                    Console.WriteLine("-- alert: " + alert.Title + " / " + alert.Message + " [" + alert.Accept + "]" + (alert.Cancel != null ? " [" + alert.Cancel + "]" : ""));
+                    break;
+                case ActionSheetArguments sheet:
+                    Console.WriteLine("-- choose: " + sheet.Title + " " + string.Concat(sheet.Buttons.Select(b => "[" + b + "]")) + (sheet.Cancel != null ? " [" + sheet.Cancel + "]" : ""));
+                    break;
+            }
+            foreach (var toast in Tablet.Toasts.Skip(_toastsShown)) Console.WriteLine("-- toast: " + toast);
+            _toastsShown = Tablet.Toasts.Count;
+            foreach (var intent in Tablet.StartedActivities.Skip(_activitiesShown)) Console.WriteLine("-- started: " + intent);
+            _activitiesShown = Tablet.StartedActivities.Count;
+            if (Tablet.Finished) Console.WriteLine("-- the app has closed");
+            Console.WriteLine("---");
+            Console.Out.Flush();
+        }
+
+        static string ToolbarText(ToolbarItem item) =>
+            !string.IsNullOrEmpty(item.Text) ? item.Text : (item.IconImageSource as FileImageSource)?.File ?? "";
+
+        IEnumerable<string> Describe(Element element, string indent = "")
+        {
+            if (element is VisualElement visual && !visual.IsVisible) yield break;
+            switch (element)
+            {
+                case Label label:
+                    var text = label.Text ?? string.Concat(label.FormattedText?.Spans.Select(s => s.Text) ?? new string[0]);
+                    if (!string.IsNullOrWhiteSpace(text)) yield return indent + "label: " + text;
+                    yield break;
+                case Button button:
+                    yield return indent + "[" + button.Text + "]";
+                    yield break;
+                case Entry entry:
+                    yield return indent + "entry " + NameOf(entry) + ": " + entry.Text + (string.IsNullOrEmpty(entry.Text) && !string.IsNullOrEmpty(entry.Placeholder) ? "(" + entry.Placeholder + ")" : "");
+                    yield break;
+                case Editor editor:
+                    yield return indent + "editor " + NameOf(editor) + ": " + editor.Text;
+                    yield break;
+                case Picker picker:
+                    yield return indent + "picker " + NameOf(picker) + ": " + picker.SelectedItem;
+                    yield break;
+                case DatePicker date:
+                    yield return indent + "date " + NameOf(date) + ": " + date.Date.ToString("dd/MM/yyyy");
+                    yield break;
+                case Switch toggle:
+                    yield return indent + "switch " + NameOf(toggle) + ": " + (toggle.IsToggled ? "on" : "off");
+                    yield break;
+                case Stepper stepper:
+                    yield return indent + "stepper " + NameOf(stepper) + ": " + stepper.Value;
+                    yield break;
+                case ListView list:
+                    var rows = Rows(list).ToList();
+                    foreach (var row in rows)
+                        yield return indent + "row: " + string.Join(" | ", Describe(row.Value, "").Select(l => l.Replace("label: ", "")));
+                    yield break;
+            }
+            if (element is TabbedPage tabbed)
+            {
+                foreach (var child in tabbed.Children) yield return indent + "tab: " + child.Title + (child == tabbed.CurrentPage ? " *" : "");
+                if (tabbed.CurrentPage != null)
+                    foreach (var line in Describe(tabbed.CurrentPage, indent)) yield return line;
+                yield break;
+            }
+            foreach (var child in Children(element))
+                foreach (var line in Describe(child, indent)) yield return line;
+        }
+
+        static IEnumerable<Element> Children(Element element)
+        {
+            switch (element)
+            {
+                case ContentPage page: return page.Content == null ? new Element[0] : new Element[] { page.Content };
+                case ScrollView scroll: return scroll.Content == null ? new Element[0] : new Element[] { scroll.Content };
+                case ContentView view: return view.Children.Cast<Element>();
+                default: return ((IElementController)element).LogicalChildren;
+            }
+        }
+
+        /// <summary>The list's rows, each realised from its template as the platform would.</summary>
+        static IEnumerable<KeyValuePair<int, Element>> Rows(ListView list)
+        {
+            var templated = ((ITemplatedItemsView<Cell>)list).TemplatedItems;
+            for (var i = 0; i < templated.Count; i++)
+            {
+                var cell = templated[i];
+                Element content = cell is ViewCell viewCell ? viewCell.View : (Element)cell;
+                if (content is VisualElement visual)
+                {
+                    visual.IsPlatformEnabled = true;
+                    foreach (var child in visual.Descendants().OfType<VisualElement>()) child.IsPlatformEnabled = true;
+                }
+                yield return new KeyValuePair<int, Element>(i, content);
+            }
+        }
+
+
+        static string NameOf(Element element)
+        {
+            for (var scope = element; scope != null; scope = scope.Parent)
+            {
+                if (!(NameScope.GetNameScope(scope) is NameScope names)) continue;
+                var table = (IDictionary)typeof(NameScope).GetField("_names", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(names);
+                foreach (DictionaryEntry entry in table)
+                    if (entry.Value == element) return (string)entry.Key;
+            }
+            return "";
+        }
+
+        static IEnumerable<Element> All(Element root)
+        {
+            if (root is VisualElement visual && !visual.IsVisible) yield break;
+            yield return root;
+            if (root is TabbedPage tabs)
+            {
+                if (tabs.CurrentPage != null)
+                    foreach (var e in All(tabs.CurrentPage)) yield return e;
+                yield break;
+            }
+            foreach (var child in Children(root))
+                foreach (var e in All(child)) yield return e;
+        }
+
+        public void Tap(string text)
+        {
+            var surface = Surface;
+            if (surface is Page page && !(surface is PopupPage))
+            {
+                var item = page.ToolbarItems.FirstOrDefault(t => ToolbarText(t) == text);
+                if (item != null) { ((IMenuItemController)item).Activate(); return; }
+            }
+            if (surface is TabbedPage tabbed)
+            {
+                var tab = tabbed.Children.FirstOrDefault(c => c.Title == text);
+                if (tab != null) { tabbed.CurrentPage = tab; return; }
+            }
+            foreach (var element in All(surface))
+            {
+                switch (element)
+                {
+                    case Button button when button.Text == text:
+                        ((IButtonController)button).SendClicked();
+                        return;
+                    case ListView list:
+                        foreach (var row in Rows(list))
+                        {
+                            var tapped = All(row.Value).FirstOrDefault(e => e is Label l && l.Text == text || e is Button b && b.Text == text);
+                            if (tapped == null) continue;
+                            if (tapped is Button rowButton) { ((IButtonController)rowButton).SendClicked(); return; }
+                            if (TapGesture(tapped, row.Value)) return;
+                            ((IListViewController)list).NotifyRowTapped(row.Key, null);
+                            return;
+                        }
+                        break;
+                    case Label label when label.Text == text:
+                        if (TapGesture(label, surface)) return;
+                        break;
+                    case Image image when (image.Source as FileImageSource)?.File == text:
+                        if (TapGesture(image, surface)) return;
+                        break;
+                }
+            }
+            throw new InvalidOperationException("nothing to tap shows '" + text + "'");
+        }
+
+        /// <summary>Raises the tap gesture of the view or of the nearest parent that has one.</summary>
+        static bool TapGesture(Element element, Element stop)
+        {
+            for (var e = element; e != null; e = e.Parent)
+            {
+                if (e is View view)
+                {
+                    var gesture = view.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault();
+                    if (gesture != null)
+                    {
+                        typeof(TapGestureRecognizer).GetMethod("SendTapped", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(gesture, new object[] { view });
+                        return true;
+                    }
+                }
+                if (e == stop) break;
+            }
+            return false;
+        }
+
+        /// <summary>The entry, editor or picker named so (x:Name), or with that placeholder/title, or the first one after a label with that text.</summary>
+        T Find<T>(string name) where T : View
+        {
+            var all = All(Surface).ToList();
+            var found = all.OfType<T>().FirstOrDefault(v => NameOf(v) == name)
+                ?? all.OfType<T>().FirstOrDefault(v => v is Entry e && e.Placeholder == name || v is Picker p && p.Title == name);
+            if (found != null) return found;
+            var label = all.FindIndex(e => e is Label l && l.Text == name);
+            if (label >= 0)
+                found = all.Skip(label).OfType<T>().FirstOrDefault();
+            return found ?? throw new InvalidOperationException("no " + typeof(T).Name + " named '" + name + "'");
+        }
+
+        public void Type(string name, string text)
+        {
+            var view = Find<InputView>(name);
+            Focus(view, true);
+            view.Text = text;
+            if (view is Entry entry) entry.SendCompleted();
+            Focus(view, false);
+        }
+
+        public void Pick(string name, string text)
+        {
+            var picker = Find<Picker>(name);
+            var items = picker.ItemsSource != null ? picker.ItemsSource.Cast<object>().Select(o => picker.ItemDisplayBinding == null ? o?.ToString() : Display(picker, o)).ToList() : picker.Items.ToList();
+            var index = items.IndexOf(text);
+            if (index < 0) throw new InvalidOperationException("'" + text + "' is not among " + string.Join(", ", items));
+            Focus(picker, true);
+            picker.SelectedIndex = index;
+            Focus(picker, false);
+        }
+
+        static string Display(Picker picker, object item)
+        {
+            var probe = new Label { BindingContext = item };
+            probe.SetBinding(Label.TextProperty, picker.ItemDisplayBinding);
+            return probe.Text;
+        }
+
+        static void Focus(VisualElement view, bool focused)
+        {
+            var key = (BindablePropertyKey)typeof(VisualElement).GetField("IsFocusedPropertyKey", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            ((IElementController)view).SetValueFromRenderer(key, focused);
+        }
+
+        public void Back()
+        {
+            var popups = PopupNavigation.Instance.PopupStack;
+            if (popups.Count > 0)
+            {
+                var popup = popups[popups.Count - 1];
+                if (!popup.SendBackButtonPressed())
+                    PopupNavigation.Instance.RemovePageAsync(popup);
+                return;
+            }
+            if (!(_activity.Application.MainPage?.SendBackButtonPressed() ?? false))
+                Tablet.Finished = true;
+        }
+
+        public void Answer(string text)
+        {
+            switch (_activity.PendingQuestion)
+            {
+                case AlertArguments alert:
+                    if (text != alert.Accept && text != alert.Cancel) throw new InvalidOperationException("the alert has no button '" + text + "'");
+                    _activity.AnswerQuestion(text == alert.Accept);
+                    return;
+                case ActionSheetArguments sheet:
+                    if (!sheet.Buttons.Contains(text) && text != sheet.Cancel && text != sheet.Destruction) throw new InvalidOperationException("no choice '" + text + "'");
+                    _activity.AnswerQuestion(text);
+                    return;
+                default:
+                    throw new InvalidOperationException("no alert is open");
+            }
+        }
+
+        public void OpenMenu()
+        {
+            if (Root == null) throw new InvalidOperationException("this page has no menu");
+            Root.IsPresented = true;
+        }
+    }
+}

@@ -9,7 +9,6 @@ using Xamarin.Forms.Xaml;
 
 namespace AppSopralluoghi.Views.PagesPanels
 {
-    [XamlFilePath("Views\\PagesPanels\\ZoneList.xaml")]
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ZoneList : DetailBaseListView
     {

@@ -7,7 +7,6 @@ using Xamarin.Forms.Xaml;
 
 namespace AppSopralluoghi.Pages.CentraliUnita
 {
-	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class GeneratoreElettricoDetail : BaseItemDetail
     {
         private AbsoluteLayout FirstFrame;
@@ -41,6 +40,7 @@ namespace AppSopralluoghi.Pages.CentraliUnita
         private EntryNumericValidatedView entryEnergiaNov;
         private EntryNumericValidatedView entryEnergiaDic;
 
+#if false // constructors of another variant (no BaseItemDetail() / BaseItemDetail(bool)); the page keeps its own
         public GeneratoreElettricoDetail()
         {
             base.Item = new GeneratoreElettricoModello();
@@ -104,6 +104,7 @@ namespace AppSopralluoghi.Pages.CentraliUnita
             entryEnergiaDic.LongTextBoxViewReadOnly = LongTextBoxView.ReadOnly;
             entryEnergiaDic.SetReadOnly(true);
         }
+#endif
 
         #region Layout
         /// <summary>
@@ -389,6 +390,7 @@ namespace AppSopralluoghi.Pages.CentraliUnita
         }
         #endregion
 
+#if false // clashes with GeneratoreElettricoDetail.xaml.cs (its handlers are kept); needs types this app lacks
         /// <summary>
         /// Only a positive peak power picks a method; zero or negative leaves the picker empty, so
         /// no items load until the user picks one.
@@ -633,5 +635,6 @@ namespace AppSopralluoghi.Pages.CentraliUnita
         {
             ((GeneratoreElettricoDetailVM)base.BindingContext).SetAlbedoButtonValue(Consts.GeneratoreElettricoCoefficientiPath);
         }
+#endif
     }
 }

@@ -9,6 +9,28 @@ namespace AppSopralluoghi.Pages.CentraliUnita
 {
     public partial class GeneratoreTermicoCombustioneDetail : BaseItemDetail
     {
+        private DetailHeaderNome DetailHeader;
+        private HeaderGeneratoreTermico headerPanel;
+        private Picker tipoServizi;
+        private Picker pickerCombustibile;
+        private TitlePanel TechDataPanel;
+        private Picker pickerMetodoCalcolo;
+        private Picker pickerTipoGeneratoreCombustione;
+        private Picker pickerStadioGeneratoreCombustione;
+        private Picker pickerTipoCaricamento;
+        private Picker pickerTipologiaGeneratore;
+        private Picker Ubicazione;
+        private Picker pickerFluido;
+        private Picker pickerRipartizioneCarico;
+        private EntryNumericValidatedView entryPotenzaFocolareNominale;
+        private EntryNumericValidatedView entryPotenzaUtileNominale;
+        private EntryNumericValidatedView entryRendimento100;
+        private EntryNumericValidatedView entryRendimento30;
+        private EntryNumericValidatedView entryRendimentoGenerazione;
+        private Button ButtonRendimentoDistribuzioneRisc;
+        private Picker pickerTipoBruciatore;
+        private AppSopralluoghi.Views.CheckBox checkAcsIstantaneo;
+
         /// <summary>
         /// Builds the data-entry tree in code. Rows bound to IsBiomasse, IsUbicazioneVisible and
         /// IsMetodoSemplificato hide themselves; the burner-type row uses the "inverter" converter,
@@ -103,7 +125,7 @@ namespace AppSopralluoghi.Pages.CentraliUnita
                 HorizontalOptions = LayoutOptions.Start,
                 VerticalOptions = LayoutOptions.Center
             };
-            acsCheck.SetBinding(ToggleButton.CheckedProperty, "Item.AcsIstantaneo");
+            acsCheck.SetBinding(AppSopralluoghi.Views.CheckBox.CheckedProperty, "Item.AcsIstantaneo");
             checkAcsIstantaneo = acsCheck;
             var acsLabel = CreateDataLabel("DataLabelVariableSpeed");
             acsLabel.Margin = new Thickness(16d, 0d, 0d, 0d);

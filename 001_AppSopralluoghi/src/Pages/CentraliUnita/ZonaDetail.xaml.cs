@@ -1,5 +1,4 @@
 using AppSopralluoghi.Models;
-using AppSopralluoghi.Pages.Common;
 using AppSopralluoghi.Resx;
 using AppSopralluoghi.ViewModels;
 using AppSopralluoghi.ViewModels.CentraliUnita;

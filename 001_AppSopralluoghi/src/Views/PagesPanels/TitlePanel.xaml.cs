@@ -5,7 +5,6 @@ using Xamarin.Forms.Internals;
 
 namespace AppSopralluoghi.Views.PagesPanels
 {
-    [XamlFilePath("Views\\PagesPanels\\TitlePanel.xaml")]
     public partial class TitlePanel : ContentView
     {
         public static readonly BindableProperty TextViewProperty =

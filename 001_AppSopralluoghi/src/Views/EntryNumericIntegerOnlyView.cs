@@ -1,0 +1,27 @@
+using System.Linq;
+using Xamarin.Forms;
+
+namespace AppSopralluoghi.Views
+{
+    /// <summary>
+    /// Entry che accetta solo cifre (numeri interi senza segno); la tastiera numerica è data dal
+    /// renderer di piattaforma (EntryNumericIntegerOnlyRenderer su Android).
+    /// </summary>
+    public class EntryNumericIntegerOnlyView : Entry
+    {
+        public EntryNumericIntegerOnlyView()
+        {
+            Keyboard = Keyboard.Numeric;
+            TextChanged += OnTextChanged;
+        }
+
+        void OnTextChanged(object sender, TextChangedEventArgs e)
+        {
+            // Any text with a non-digit is reverted, so callers can convert it with Convert.ToInt32.
+            if (!string.IsNullOrEmpty(e.NewTextValue) && !e.NewTextValue.All(char.IsDigit))
+            {
+                Text = e.OldTextValue;
+            }
+        }
+    }
+}

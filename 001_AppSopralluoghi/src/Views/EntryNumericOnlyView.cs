@@ -1,0 +1,90 @@
+using Xamarin.Forms;
+
+namespace AppSopralluoghi.Views
+{
+    /// <summary>
+    /// Entry per numeri decimali: solo cifre, un segno meno iniziale e un solo separatore "," o ".",
+    /// con al massimo DecimalPlaces decimali. La tastiera è data dal renderer di piattaforma
+    /// (EntryNumericOnlyRenderer su Android). MinValue, MaxValue e IsValid sono letti e scritti
+    /// da MinMaxValidatorBehavior.
+    /// </summary>
+    public class EntryNumericOnlyView : Entry
+    {
+        public static readonly BindableProperty DecimalPlacesProperty =
+            BindableProperty.Create("DecimalPlaces", typeof(int), typeof(EntryNumericOnlyView), 3, BindingMode.OneWay);
+
+        public static readonly BindableProperty MinValueProperty =
+            BindableProperty.Create("MinValue", typeof(double?), typeof(EntryNumericOnlyView), null, BindingMode.OneWay);
+
+        public static readonly BindableProperty MaxValueProperty =
+            BindableProperty.Create("MaxValue", typeof(double?), typeof(EntryNumericOnlyView), null, BindingMode.OneWay);
+
+        public EntryNumericOnlyView()
+        {
+            Keyboard = Keyboard.Numeric;
+            TextChanged += OnTextChanged;
+        }
+
+        public int DecimalPlaces
+        {
+            get => (int)GetValue(DecimalPlacesProperty);
+            set => SetValue(DecimalPlacesProperty, value);
+        }
+
+        public double? MinValue
+        {
+            get => (double?)GetValue(MinValueProperty);
+            set => SetValue(MinValueProperty, value);
+        }
+
+        public double? MaxValue
+        {
+            get => (double?)GetValue(MaxValueProperty);
+            set => SetValue(MaxValueProperty, value);
+        }
+
+        /// <summary>
+        /// False while the value is outside MinValue/MaxValue (set by MinMaxValidatorBehavior).
+        /// </summary>
+        public bool IsValid { get; set; } = true;
+
+        void OnTextChanged(object sender, TextChangedEventArgs e)
+        {
+            if (!IsNumericText(e.NewTextValue))
+            {
+                // Text that is not an acceptable number is reverted to the previous value.
+                Text = e.OldTextValue;
+            }
+        }
+
+        bool IsNumericText(string value)
+        {
+            if (string.IsNullOrEmpty(value)) return true;
+
+            bool separatore = false;
+            int decimali = 0;
+            for (int i = 0; i < value.Length; i++)
+            {
+                char c = value[i];
+                if (char.IsDigit(c))
+                {
+                    if (separatore && ++decimali > DecimalPlaces) return false;
+                }
+                else if (c == ',' || c == '.')
+                {
+                    if (separatore || DecimalPlaces <= 0) return false;
+                    separatore = true;
+                }
+                else if (c == '-')
+                {
+                    if (i != 0) return false;
+                }
+                else
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+    }
+}

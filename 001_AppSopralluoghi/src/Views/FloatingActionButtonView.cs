@@ -1,0 +1,80 @@
+using System;
+using Xamarin.Forms;
+
+namespace AppSopralluoghi.Views
+{
+    /// <summary>
+    /// Pulsante d'azione flottante (FAB): cerchio di 56 di colore ColorNormal con l'icona ImageName,
+    /// ColorPressed mentre è premuto. Al tocco chiama l'azione Clicked (assegnata, non sottoscritta).
+    /// </summary>
+    public class FloatingActionButtonView : ContentView
+    {
+        const double Diametro = 56;
+
+        public static readonly BindableProperty ImageNameProperty =
+            BindableProperty.Create("ImageName", typeof(string), typeof(FloatingActionButtonView), string.Empty,
+                propertyChanged: (bindable, oldValue, newValue) => ((FloatingActionButtonView)bindable).button.Source = (string)newValue);
+
+        public static readonly BindableProperty ColorNormalProperty =
+            BindableProperty.Create("ColorNormal", typeof(Color), typeof(FloatingActionButtonView), Color.Default,
+                propertyChanged: (bindable, oldValue, newValue) => ((FloatingActionButtonView)bindable).button.BackgroundColor = (Color)newValue);
+
+        public static readonly BindableProperty ColorPressedProperty =
+            BindableProperty.Create("ColorPressed", typeof(Color), typeof(FloatingActionButtonView), Color.Default);
+
+        public static readonly BindableProperty ColorRippleProperty =
+            BindableProperty.Create("ColorRipple", typeof(Color), typeof(FloatingActionButtonView), Color.Default);
+
+        readonly ImageButton button;
+
+        public FloatingActionButtonView()
+        {
+            button = new ImageButton
+            {
+                WidthRequest = Diametro,
+                HeightRequest = Diametro,
+                CornerRadius = (int)(Diametro / 2),
+                Padding = 16,
+                Aspect = Aspect.AspectFit
+            };
+            button.Pressed += (o, e) =>
+            {
+                if (ColorPressed != Color.Default) button.BackgroundColor = ColorPressed;
+            };
+            button.Released += (o, e) => button.BackgroundColor = ColorNormal;
+            button.Clicked += (o, e) => Clicked?.Invoke(this, e);
+
+            Margin = 16;
+            Content = button;
+        }
+
+        public string ImageName
+        {
+            get => (string)GetValue(ImageNameProperty);
+            set => SetValue(ImageNameProperty, value);
+        }
+
+        public Color ColorNormal
+        {
+            get => (Color)GetValue(ColorNormalProperty);
+            set => SetValue(ColorNormalProperty, value);
+        }
+
+        public Color ColorPressed
+        {
+            get => (Color)GetValue(ColorPressedProperty);
+            set => SetValue(ColorPressedProperty, value);
+        }
+
+        /// <summary>
+        /// Colore dell'effetto ripple di Android; senza renderer dedicato non è disegnato.
+        /// </summary>
+        public Color ColorRipple
+        {
+            get => (Color)GetValue(ColorRippleProperty);
+            set => SetValue(ColorRippleProperty, value);
+        }
+
+        public Action<object, EventArgs> Clicked { get; set; }
+    }
+}

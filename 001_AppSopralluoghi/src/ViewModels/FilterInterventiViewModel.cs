@@ -7,7 +7,6 @@ using Plugin.Media;
 using Xamarin.Forms;
 using AppSopralluoghi.Helpers;
 using Rg.Plugins.Popup.Services;
-using AppSopralluoghi.SQLite;
 
 namespace AppSopralluoghi.ViewModels
 {

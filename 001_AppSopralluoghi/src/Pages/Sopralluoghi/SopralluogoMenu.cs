@@ -14,7 +14,6 @@ using Xamarin.Forms.Xaml;
 using static AppSopralluoghi.Pages.CentraliUnita.CentraliUnita;
 using static AppSopralluoghi.Resx.Localization;
 using static AppSopralluoghi.Services.ManageTranslation;
-using static AppSopralluoghi.Services.ThreadManager;
 using static Plugin.DradeVo.FileHelper.CrossFileHelper;
 
 namespace AppSopralluoghi.Pages.Sopralluoghi

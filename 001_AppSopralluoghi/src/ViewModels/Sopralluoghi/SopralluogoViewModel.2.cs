@@ -3,7 +3,6 @@ using System.Runtime.CompilerServices;
 using AppSopralluoghi.Services;
 using Xamarin.Forms;
 using Rg.Plugins.Popup.Services;
-using AppSopralluoghi.SQLite;
 using AppSopralluoghi.Pages.Sopralluoghi;
 using AppSopralluoghi.Pages;
 

@@ -7,7 +7,6 @@ using System;
 using System.Linq;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using static AppSopralluoghi.Enums.EnumsCentralieTermiche;
 
 namespace AppSopralluoghi.Views.PagesPanels
 {

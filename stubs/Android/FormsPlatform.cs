@@ -405,6 +405,9 @@ namespace Xamarin.Forms.Platform.Android
     {
         protected VisualElementRenderer(Context context) : base(context) { }
 
+        [Obsolete("Use the constructor with a Context.")]
+        protected VisualElementRenderer() : base(Forms.Context) { }
+
         public TElement Element { get; private set; }
         VisualElement IVisualElementRenderer.Element => Element;
 

@@ -1,6 +1,6 @@
 // Stand-ins of the Android side of the packages MainActivity starts: Plugin.Permissions (statuses from the
 // device's settings, granted on request unless the device refuses them), Plugin.CurrentActivity, and the Init
-// calls of Rg.Plugins.Popup and PdfSharp.Xamarin.Forms, which have nothing to set up here.
+// calls of Rg.Plugins.Popup (nothing to set up here) and PdfSharp.Xamarin.Forms (the fonts of PdfSharpCore).
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
@@ -79,6 +79,7 @@ namespace PdfSharp.Xamarin.Forms.Droid
 {
     public static class Platform
     {
-        public static void Init() { }
+        /// <summary>PdfSharpCore draws with the system's DejaVu fonts, from before the app first measures text.</summary>
+        public static void Init() => global::PdfSharp.Xamarin.Forms.DejaVuFontResolver.Install();
     }
 }

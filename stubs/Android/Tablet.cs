@@ -24,6 +24,8 @@ namespace Android.App
         public static readonly HashSet<string> RefusedPermissions = new HashSet<string>();
         /// <summary>The shared storage root (ExternalStorageDirectory).</summary>
         public static string ExternalStorage;
+        /// <summary>The geocoder's table of places: a file of latitude;longitude;address lines (Xamarin.FormsMaps).</summary>
+        public static string GeocoderPlaces;
 
         public static readonly List<string> Toasts = new List<string>();
         public static readonly List<Intent> StartedActivities = new List<Intent>();

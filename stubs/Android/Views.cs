@@ -31,6 +31,123 @@ namespace Android.Views
         public View(Context context) { Context = context; }
         public Context Context { get; }
         public Android.Graphics.Drawables.Drawable Background { get; set; }
+
+        public class TouchEventArgs : EventArgs
+        {
+            public TouchEventArgs(bool handled, MotionEvent e) { Handled = handled; Event = e; }
+            public bool Handled { get; set; }
+            public MotionEvent Event { get; }
+        }
+
+        public class GenericMotionEventArgs : EventArgs
+        {
+            public GenericMotionEventArgs(bool handled, MotionEvent e) { Handled = handled; Event = e; }
+            public bool Handled { get; set; }
+            public MotionEvent Event { get; }
+        }
+
+        public event EventHandler<TouchEventArgs> Touch;
+        public event EventHandler<GenericMotionEventArgs> GenericMotion;
+
+        /// <summary>A touch the device puts on the view: it goes to the Touch listeners.</summary>
+        public bool DispatchTouchEvent(MotionEvent e)
+        {
+            var handler = Touch;
+            if (handler == null)
+                return false;
+            var args = new TouchEventArgs(true, e);
+            handler(this, args);
+            return args.Handled;
+        }
+
+        /// <summary>A non-touch motion (mouse, trackball) the device puts on the view: it goes to the GenericMotion listeners.</summary>
+        public bool DispatchGenericMotionEvent(MotionEvent e)
+        {
+            var handler = GenericMotion;
+            if (handler == null)
+                return false;
+            var args = new GenericMotionEventArgs(true, e);
+            handler(this, args);
+            return args.Handled;
+        }
+    }
+
+    public enum MotionEventActions { Down = 0, Up = 1, Move = 2, Cancel = 3 }
+
+    public class MotionEvent
+    {
+        readonly float _x, _y;
+
+        MotionEvent(long downTime, long eventTime, MotionEventActions action, float x, float y)
+        {
+            DownTime = downTime;
+            EventTime = eventTime;
+            Action = action;
+            _x = x;
+            _y = y;
+        }
+
+        /// <summary>Times in milliseconds; x and y in pixels of the view.</summary>
+        public static MotionEvent Obtain(long downTime, long eventTime, MotionEventActions action, float x, float y, int metaState) =>
+            new MotionEvent(downTime, eventTime, action, x, y);
+
+        public long DownTime { get; }
+        public long EventTime { get; }
+        public MotionEventActions Action { get; }
+        public float GetX() => _x;
+        public float GetY() => _y;
+    }
+
+    /// <summary>Tells taps from other gestures: a DOWN then an UP near it within the long-press time is a single tap.</summary>
+    public class GestureDetector
+    {
+        const int TouchSlopDp = 8;
+        const int LongPressTimeout = 500;
+
+        readonly IOnGestureListener _listener;
+        MotionEvent _down;
+        bool _stillTap;
+
+        public GestureDetector(IOnGestureListener listener) { _listener = listener; }
+
+        public interface IOnGestureListener
+        {
+            bool OnSingleTapUp(MotionEvent e);
+        }
+
+        public class SimpleOnGestureListener : IOnGestureListener
+        {
+            public virtual bool OnSingleTapUp(MotionEvent e) => false;
+        }
+
+        public bool OnTouchEvent(MotionEvent e)
+        {
+            switch (e.Action)
+            {
+                case MotionEventActions.Down:
+                    _down = e;
+                    _stillTap = true;
+                    return true;
+                case MotionEventActions.Move:
+                    if (_down != null && Moved(e))
+                        _stillTap = false;
+                    return false;
+                case MotionEventActions.Up:
+                    var tap = _down != null && _stillTap && !Moved(e) && e.EventTime - _down.EventTime < LongPressTimeout;
+                    _down = null;
+                    return tap && _listener.OnSingleTapUp(e);
+                default:
+                    _down = null;
+                    return false;
+            }
+        }
+
+        bool Moved(MotionEvent e)
+        {
+            var slop = TouchSlopDp * Tablet.Density;
+            float dx = e.GetX() - _down.GetX(), dy = e.GetY() - _down.GetY();
+            return dx * dx + dy * dy > slop * slop;
+        }
     }
 }
 

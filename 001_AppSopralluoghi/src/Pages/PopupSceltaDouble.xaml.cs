@@ -9,6 +9,11 @@ namespace AppSopralluoghi.Pages
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class PopupSceltaDouble : Rg.Plugins.Popup.Pages.PopupPage
     {
+        /// <summary>
+        /// Width of the popup's value column.
+        /// </summary>
+        public enum PopupLayouts { Long = 1 }
+
         private PopupSceltaDoubleViewModel ViewModel;
         private int NumeroValori;
 

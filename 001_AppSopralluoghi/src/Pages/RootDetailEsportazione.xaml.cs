@@ -8,6 +8,8 @@ using Plugin.DradeVo.FileHelper;
 using Xamarin.Forms;
 using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
 using Xamarin.Forms.Xaml;
+using Consts = AppSopralluoghi.Statics.Consts;
+using Xamarin.Forms.PlatformConfiguration;
 
 namespace AppSopralluoghi.Pages
 {

@@ -71,7 +71,7 @@ namespace AppSopralluoghi.Services
             }
         }
 
-        public void UpdateModel(BaseDataObject model)
+        public void UpdateModel<T>(T model) where T : BaseDataObject
         {
             // Only Normal rows become Updated. Any other state, such as pending deletion, is kept.
             if (model.RecordsState == RecordState.Normal)

@@ -61,7 +61,7 @@ namespace AppSopralluoghi.Statics
         /// A single add button opens an action sheet when a child handler exists and otherwise
         /// calls the main handler directly. The main handler is never checked for null.
         /// </summary>
-        public static ToolbarItem GetNewToolbarItemCentraliUnita(Page page, CentraliUnita.CentraliUnitaMode mode, Action<Object, EventArgs> OnAddElementoPrincipaleItem, Action<Object, EventArgs> OnAddFirstChildItem, Action<Object, EventArgs> OnAddSecondChildItem)
+        public static ToolbarItem GetNewToolbarItemCentraliUnita(Page page, Pages.CentraliUnita.CentraliUnitaMode mode, Action<Object, EventArgs> OnAddElementoPrincipaleItem, Action<Object, EventArgs> OnAddFirstChildItem, Action<Object, EventArgs> OnAddSecondChildItem)
         {
             var toolbarItem = CreateToolbarItem(Localization.ButtonNewElement, "add_ios_gray");
 
@@ -75,19 +75,19 @@ namespace AppSopralluoghi.Statics
                 // only the actions that can be carried out.
                 switch (mode)
                 {
-                    case CentraliUnita.CentraliUnitaMode.CentraliElettriche:
+                    case Pages.CentraliUnita.CentraliUnitaMode.CentraliElettriche:
                         tastoPrincipale = Localization.LabelShortPowerPlant;
                         if (OnAddFirstChildItem != null)
                             tastoChild1 = Localization.LabelShortGenerator;
                         break;
-                    case CentraliUnita.CentraliUnitaMode.CentraliTermiche:
+                    case Pages.CentraliUnita.CentraliUnitaMode.CentraliTermiche:
                         tastoPrincipale = Localization.LabelShortThermalPlant;
                         if (OnAddFirstChildItem != null)
                             tastoChild1 = Localization.LabelShortGenerator;
                         if (OnAddSecondChildItem != null)
                             tastoChild2 = Localization.LabelShortAccumulator;
                         break;
-                    case CentraliUnita.CentraliUnitaMode.UnitaImmobiliari:
+                    case Pages.CentraliUnita.CentraliUnitaMode.UnitaImmobiliari:
                         tastoPrincipale = Localization.LabelShortRealEstateUnit;
                         if (OnAddFirstChildItem != null)
                             tastoChild1 = Localization.LabelShortZone;
@@ -122,7 +122,7 @@ namespace AppSopralluoghi.Statics
         /// <summary>
         /// Same pattern as the centrals and units button, with one possible child type.
         /// </summary>
-        public static ToolbarItem GetNewToolbarItemGruppiTrasporto(Page page, Action<Object, EventArgs> OnAddElementoPrincipaleItem, Action<Object, EventArgs> OnAddFirstChildItem)
+        public static ToolbarItem GetNewToolbarItemGruppiTrasporto(Page page, Action<Object, EventArgs> OnAddElementoPrincipaleItem, Action<Object, EventArgs> OnAddFirstChildItem = null)
         {
             var toolbarItem = CreateToolbarItem(Localization.ButtonNewElement, "add_ios_gray");
 
@@ -230,7 +230,7 @@ namespace AppSopralluoghi.Statics
             return frame;
         }
 
-        public static void SetAbsoluteFullScreen(View view)
+        public static void SetAbsoluteFullScreen(this View view)
         {
             // With AbsoluteLayoutFlags.All, (0, 0, 1, 1) is proportional and fills the whole
             // parent.
@@ -245,7 +245,7 @@ namespace AppSopralluoghi.Statics
         }
 
 
-        public static void SetCheckboxReadOnly(AppSopralluoghi.Views.CheckBox view)
+        public static void SetCheckboxReadOnly(this AppSopralluoghi.Views.CheckBox view)
         {
             view.IsEnabled = false;
             view.Opacity = 0.3;
@@ -263,7 +263,7 @@ namespace AppSopralluoghi.Statics
             return 0;
         }
 
-        public static void SetPickerToDictionary(Picker picker, Dictionary<int, string> dict, int fieldvalue, Action eventhandler, bool isnew)
+        public static void SetPickerToDictionary(this Picker picker, Dictionary<int, string> dict, int fieldvalue, Action eventhandler, bool isnew)
         {
             if (eventhandler != null)
             {
@@ -300,7 +300,7 @@ namespace AppSopralluoghi.Statics
             return stringArray;
         }
 
-        public static void SetEntryReadOnly(View view)
+        public static void SetEntryReadOnly(this View view)
         {
             view.IsEnabled = false;
             view.Opacity = 0.5;

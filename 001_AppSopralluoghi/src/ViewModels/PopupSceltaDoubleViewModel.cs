@@ -7,6 +7,11 @@ namespace AppSopralluoghi.ViewModels
 {
     public class PopupSceltaDoubleViewModel : BaseViewModel
     {
+        /// <summary>
+        /// How many values each preset shows.
+        /// </summary>
+        public enum PopupTipologiaLayout { Single = 1 }
+
         public ICommand ItemTappedCommand { get; set; }
         public IEnumerable Items { get; set; }
         public PopupSceltaDoubleViewModel(IEnumerable datasource, ICommand itemtappedcommand, int numerovalori = 1)

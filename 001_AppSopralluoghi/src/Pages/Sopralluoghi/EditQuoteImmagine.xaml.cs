@@ -10,6 +10,7 @@ using SkiaSharp;
 using System.Linq;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using Consts = AppSopralluoghi.Statics.Consts;
 
 namespace AppSopralluoghi.Pages.Sopralluoghi {
     [XamlCompilation(XamlCompilationOptions.Compile)]

@@ -230,7 +230,7 @@ namespace AppSopralluoghi.Statics
             return frame;
         }
 
-        public static void SetAbsoluteFullScreen(View view)
+        public static void SetAbsoluteFullScreen(this View view)
         {
             // With AbsoluteLayoutFlags.All, (0, 0, 1, 1) is proportional and fills the whole
             // parent.
@@ -263,7 +263,7 @@ namespace AppSopralluoghi.Statics
             return 0;
         }
 
-        public static void SetPickerToDictionary(Picker picker, Dictionary<int, string> dict, int fieldvalue, Action eventhandler, bool isnew)
+        public static void SetPickerToDictionary(this Picker picker, Dictionary<int, string> dict, int fieldvalue, Action eventhandler, bool isnew)
         {
             if (eventhandler != null)
             {

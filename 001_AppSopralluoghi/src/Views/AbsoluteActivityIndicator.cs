@@ -23,7 +23,7 @@ namespace AppSopralluoghi.Views
             indicator.SetBinding(ActivityIndicator.IsRunningProperty, new Binding(nameof(IsVisible), source: this));
             Content = indicator;
 
-            SetBinding(IsVisibleProperty, new Binding("ShowLoadingIndicator", fallbackValue: false, targetNullValue: false));
+            SetBinding(IsVisibleProperty, new Binding("ShowLoadingIndicator") { FallbackValue = false, TargetNullValue = false });
         }
     }
 }

@@ -74,16 +74,16 @@ namespace AppSopralluoghi.Pages.CentraliUnita
                 if (ObjectSelected != null)
                 {
                     if (this.Mode == CentraliUnitaMode.CentraliElettriche)
-                        Navigation.PushAsync(new CentraleElettricaDetail(new CentraleElettricaViewModel(ObjectSelected)), false);
+                        Navigation.PushAsync(new CentraleElettricaDetail(new CentraleElettricaViewModel(ObjectSelected, false)), false);
                     else if (this.Mode == CentraliUnitaMode.CentraliTermiche)
                     {
-                        Navigation.PushAsync(new CentraleTermicaDetail(new CentraleTermicaViewModel(ObjectSelected)), false);
+                        Navigation.PushAsync(new CentraleTermicaDetail(new CentraleTermicaViewModel(ObjectSelected, false)), false);
                         // Flag read in OnAppearing to rebuild the detail panel once the edit page
                         // is closed.
                         this.WasTermicaModifyOpened = true;
                     }
                     else
-                        Navigation.PushAsync(new UnitaImmobiliareDetail(new UnitaImmobiliareViewModel(ObjectSelected)), false);
+                        Navigation.PushAsync(new UnitaImmobiliareDetail(new UnitaImmobiliareViewModel(ObjectSelected, false)), false);
                 }
                 else
                     DisplayAlert(Localization.TitleWarningAlert, Localization.WarningAlertItemNotSelected, Localization.ButtonInformationAlert);

@@ -33,24 +33,24 @@ namespace AppSopralluoghi.Pages.CentraliUnita
         
         void InitPicker()
         {
-            StaticUtils.SetPickerToDictionary(pickerTipoLocale, ViewModel.listaLocali, SpecificModel.fcveLocale, tapped: () => {
+            StaticUtils.SetPickerToDictionary(pickerTipoLocale, ViewModel.listaLocali, SpecificModel.fcveLocale, eventhandler: () => {
                 if (pickerTipoLocale.SelectedIndex < ViewModel.listaLocali.Count)
                 {
                     SpecificModel.fcveLocale = ViewModel.listaLocali.Keys.ToList()[pickerTipoLocale.SelectedIndex];
                     ViewModel.CalcolaFCve();
                 }
-            }, IsNew: ViewModel.IsNew);
+            }, isnew: ViewModel.IsNew);
 
-            StaticUtils.SetPickerToDictionary(pickerImpianto, ViewModel.listaImpianti, SpecificModel.fcveImpianto, tapped: () => {
+            StaticUtils.SetPickerToDictionary(pickerImpianto, ViewModel.listaImpianti, SpecificModel.fcveImpianto, eventhandler: () => {
                 if (pickerImpianto.SelectedIndex < ViewModel.listaImpianti.Count)
                 {
                     SpecificModel.fcveImpianto = ViewModel.listaImpianti.Keys.ToList()[pickerImpianto.SelectedIndex];
                     UpdateVisibleLocali();
                     ViewModel.CalcolaFCve();
                 }
-            }, IsNew: ViewModel.IsNew);
+            }, isnew: ViewModel.IsNew);
 
-            StaticUtils.SetPickerToDictionary(pickerTipoSensore, ViewModel.listaSensori, SpecificModel.fcveSensore, tapped: () => {
+            StaticUtils.SetPickerToDictionary(pickerTipoSensore, ViewModel.listaSensori, SpecificModel.fcveSensore, eventhandler: () => {
                 if (pickerTipoSensore.SelectedIndex < ViewModel.listaSensori.Count)
                 {
                     SpecificModel.fcveSensore = ViewModel.listaSensori.Keys.ToList()[pickerTipoSensore.SelectedIndex];
@@ -59,7 +59,7 @@ namespace AppSopralluoghi.Pages.CentraliUnita
                     UpdateVisibleLocali();
                     ViewModel.CalcolaFCve();
                 }
-            }, IsNew: ViewModel.IsNew);
+            }, isnew: ViewModel.IsNew);
         }
 
         void UpdateVisibleLocali()

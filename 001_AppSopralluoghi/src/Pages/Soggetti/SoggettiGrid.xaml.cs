@@ -154,7 +154,7 @@ namespace AppSopralluoghi.Pages.Soggetti
             int col = 0;
             foreach (var item in ViewModel.Items)
             {
-                GridSoggetti.Children.Add(GetCell(item), col, row);
+                GridSoggetti.Children.Add(GetCell((Soggetto)item), col, row);
                 if (col < NumCol - 1)
                     col++;
                 else

@@ -49,8 +49,8 @@ namespace AppSopralluoghi.Pages.Sopralluoghi {
 			Filtro = filtro;
 
 			ViewModel = new GalleriaFotograficaViewModel(
-				idSopralluogo: StaticUtils.IDSopralluogoSelected,
-				multiSel: true,
+				idParent: StaticUtils.IDSopralluogoSelected,
+				canAddItems: true,
 				filtro: Filtro
 				);
 
@@ -210,7 +210,7 @@ namespace AppSopralluoghi.Pages.Sopralluoghi {
 			int r = 0, c = 0;
 			foreach (var item in ViewModel.Items)
 			{
-				GridImmagini.Children.Add(this.GetCell(item), c, r);
+				GridImmagini.Children.Add(this.GetCell((Immagine)item), c, r);
 
 				if (c < NumCol - 1)
 				{

@@ -232,7 +232,7 @@ namespace AppSopralluoghi.Pages.Sopralluoghi
             try
             {
                 // The export always contains just the current inspection, as a one-element list.
-                DocToExport = new JSONResult(new System.Collections.Generic.List<Sopralluogo>() { ViewModel.Item });
+                DocToExport = new JSONResult(new System.Collections.Generic.List<Sopralluogo>() { ViewModel.SpecificModel });
 
                 if (LastExportAction == ButtonSaveToDevice)
                 {

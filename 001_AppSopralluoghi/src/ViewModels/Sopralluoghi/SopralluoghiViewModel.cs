@@ -11,7 +11,7 @@ namespace AppSopralluoghi.ViewModels.Sopralluoghi
     /// </summary>
     public class SopralluoghiViewModel : ItemsViewModel
     {
-        public SopralluoghiViewModel(bool canAddItems = false) : base(canAddItems: canAddItems)
+        public SopralluoghiViewModel(bool canAddItems = false) : base(idParent: 0, canAddItems: canAddItems)
         {
         }
 

@@ -93,10 +93,10 @@ namespace AppSopralluoghi.Views.PagesPanels
                 genDict.Remove((int)TipoGeneratoreTermico.ScaldaAcqua);
                 if (!ConstsCentraleTermica.HasHeating(centrale.TipoServizio))
                 {
-                    genDict.Remove((int)TipoGeneratoreTermico.GeneratoreACondensazione);
+                    genDict.Remove((int)TipoGeneratoreTermico.Combustione);
                     genDict.Remove((int)TipoGeneratoreTermico.Cogeneratore);
-                    genDict.Remove((int)TipoGeneratoreTermico.Elettrico);
-                    genDict.Remove((int)TipoGeneratoreTermico.Teleriscaldamento);
+                    genDict.Remove((int)TipoGeneratoreTermico.GeneratoreElettrico);
+                    genDict.Remove((int)TipoGeneratoreTermico.TeleRiscaldamento);
                 }
             }
 

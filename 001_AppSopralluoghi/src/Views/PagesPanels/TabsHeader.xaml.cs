@@ -37,8 +37,8 @@ namespace AppSopralluoghi.Views.PagesPanels
 
             switch (Tipo)
             {
-                case HeaderType.Building:
-                    if (Mode == CentraliUnitaMode.CentraliTermiche || Mode == CentraliUnitaMode.None)
+                case HeaderType.Centrali:
+                    if (Mode == CentraliUnitaMode.CentraliTermiche || Mode == CentraliUnitaMode.CentraliElettriche)
                         Buttons.Add(new TabButton { Name = Localization.LabelShortGenerators.ToUpper() });
                     if (Mode == CentraliUnitaMode.CentraliTermiche)
                         Buttons.Add(new TabButton { Name = Localization.LabelShortAccumulators.ToUpper() });

@@ -6,8 +6,10 @@ using AppSopralluoghi.Statics;
 using AppSopralluoghi.ViewModels;
 using Plugin.DradeVo.FileHelper;
 using Xamarin.Forms;
+using Xamarin.Forms.PlatformConfiguration;
 using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
 using Xamarin.Forms.Xaml;
+using Consts = AppSopralluoghi.Statics.Consts;
 
 namespace AppSopralluoghi.Pages
 {

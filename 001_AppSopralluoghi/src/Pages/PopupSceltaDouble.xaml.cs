@@ -6,7 +6,7 @@ using Xamarin.Forms.Xaml;
 
 namespace AppSopralluoghi.Pages
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
+    [XamlCompilation(XamlCompilationOptions.Skip)]
     public partial class PopupSceltaDouble : Rg.Plugins.Popup.Pages.PopupPage
     {
         /// <summary>

@@ -1,4 +1,3 @@
-using Android.App;
 using Android.Widget;
 using AppSopralluoghi.Droid.Services;
 using AppSopralluoghi.Services;
@@ -14,12 +13,12 @@ namespace AppSopralluoghi.Droid.Services
     {
         public void LongAlert(string message)
         {
-            Toast.MakeText(Application.Context, message, ToastLength.Long).Show();
+            Toast.MakeText(Android.App.Application.Context, message, ToastLength.Long).Show();
         }
 
         public void ShortAlert(string message)
         {
-            Toast.MakeText(Application.Context, message, ToastLength.Short).Show();
+            Toast.MakeText(Android.App.Application.Context, message, ToastLength.Short).Show();
         }
     }
 }

@@ -12,7 +12,7 @@ using Rg.Plugins.Popup.Extensions;
 
 namespace AppSopralluoghi.Pages.CentraliUnita
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
+    [XamlCompilation(XamlCompilationOptions.Skip)]
     public partial class PopupRendDistrSemplificato : PopupPage
     {
         /// <summary>

@@ -11,7 +11,7 @@ using AppSopralluoghi.ViewModels.CentraliUnita;
 
 namespace AppSopralluoghi.Pages.CentraliUnita
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
+    [XamlCompilation(XamlCompilationOptions.Skip)]
     public partial class PopupRendDistrSemplificatoGeneratoreCombustione : Rg.Plugins.Popup.Pages.PopupPage
     {
         GeneratoreTermicoCombustioneViewModel ViewModel;

@@ -12,7 +12,7 @@ using AppSopralluoghi.Statics;
 
 namespace AppSopralluoghi.Pages.CentraliUnita
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
+    [XamlCompilation(XamlCompilationOptions.Skip)]
     public partial class PopupZonaFCve : PopupPage
     {
         ZonaViewModel ViewModel;

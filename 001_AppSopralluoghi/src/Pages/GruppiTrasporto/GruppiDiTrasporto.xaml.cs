@@ -108,7 +108,7 @@ namespace AppSopralluoghi.Pages.GruppiTrasporto
             // The add button goes in the toolbar only on iOS.
             if (Device.RuntimePlatform.Equals("iOS"))
             {
-                ToolbarItems.Add(LastAddItem = StaticUtils.GetNewToolbarItemGruppiTrasporto(this, AzionePrincipale, null));
+                ToolbarItems.Add(LastAddItem = StaticUtils.GetNewToolbarItemGruppiTrasporto(this, AzionePrincipale));
             }
 
         }

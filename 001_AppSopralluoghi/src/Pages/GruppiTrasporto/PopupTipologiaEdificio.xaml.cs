@@ -5,7 +5,7 @@ using Xamarin.Forms.Xaml;
 
 namespace AppSopralluoghi.Pages.GruppiTrasporto
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
+    [XamlCompilation(XamlCompilationOptions.Skip)]
     public partial class PopupTipologiaEdificio
     {
         PopupTipologiaEdificioViewModel ViewModel = null;

@@ -214,7 +214,7 @@ namespace AppSopralluoghi.Pages.Sopralluoghi
 				sopralluogo.VerbaleSigned = true;
 				sopralluogo.VerbaleFilePath = this.InternalFilepath;
 				sopralluogo.VerbaleBase64 = filebase64;
-				DataStoreSopralluoghi.GetInstance.UpdateModel(sopralluogo);
+				DataStoreSopralluoghi.GetInstance.UpdateModel<Sopralluogo>(sopralluogo);
 				this.InternalFilepath = "";
 				await DisplayAlert(ManageTranslation.GetLocalizedMessage("Salvataggio completato"),
 								   ManageTranslation.GetLocalizedMessage("Documento salvato correttamente"), "OK");
@@ -559,7 +559,7 @@ namespace AppSopralluoghi.Pages.Sopralluoghi
                 sopralluogo.VerbaleSigned = false;
                 sopralluogo.VerbaleFilePath = filepath;
                 sopralluogo.VerbaleBase64 = filebase64;
-                DataStoreSopralluoghi.GetInstance.UpdateModel(sopralluogo);
+                DataStoreSopralluoghi.GetInstance.UpdateModel<Sopralluogo>(sopralluogo);
 
                 this.DisplayViewMessage(ManageTranslation.GetLocalizedMessage("Documento generato e salvato"), "", "OK");
             }

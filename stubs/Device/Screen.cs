@@ -90,6 +90,9 @@ namespace Stubs.Device
                 case Button button:
                     yield return indent + "[" + button.Text + "]";
                     yield break;
+                case ImageButton imageButton:
+                    yield return indent + "[" + (imageButton.Source as FileImageSource)?.File + "]";
+                    yield break;
                 case Entry entry:
                     yield return indent + "entry " + NameOf(entry) + ": " + entry.Text + (string.IsNullOrEmpty(entry.Text) && !string.IsNullOrEmpty(entry.Placeholder) ? "(" + entry.Placeholder + ")" : "");
                     yield break;
@@ -200,6 +203,9 @@ namespace Stubs.Device
                     case Button button when button.Text == text:
                         ((IButtonController)button).SendClicked();
                         return;
+                    case ImageButton imageButton when (imageButton.Source as FileImageSource)?.File == text:
+                        ((IButtonController)imageButton).SendClicked();
+                        return;
                     case ListView list:
                         foreach (var row in Rows(list))
                         {
@@ -283,8 +289,7 @@ namespace Stubs.Device
 
         static void Focus(VisualElement view, bool focused)
         {
-            var key = (BindablePropertyKey)typeof(VisualElement).GetField("IsFocusedPropertyKey", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            ((IElementController)view).SetValueFromRenderer(key, focused);
+            ((IElementController)view).SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, focused);
         }
 
         public void Back()

@@ -75,6 +75,9 @@ namespace Stubs.Device
             Console.Out.Flush();
         }
 
+        static string ButtonText(Button button) =>
+            !string.IsNullOrEmpty(button.Text) ? button.Text : (button.ImageSource as FileImageSource)?.File ?? "";
+
         static string ToolbarText(ToolbarItem item) =>
             !string.IsNullOrEmpty(item.Text) ? item.Text : (item.IconImageSource as FileImageSource)?.File ?? "";
 
@@ -88,7 +91,7 @@ namespace Stubs.Device
                     if (!string.IsNullOrWhiteSpace(text)) yield return indent + "label: " + text;
                     yield break;
                 case Button button:
-                    yield return indent + "[" + button.Text + "]";
+                    yield return indent + "[" + ButtonText(button) + "]";
                     yield break;
                 case ImageButton imageButton:
                     yield return indent + "[" + (imageButton.Source as FileImageSource)?.File + "]";
@@ -200,7 +203,7 @@ namespace Stubs.Device
             {
                 switch (element)
                 {
-                    case Button button when button.Text == text:
+                    case Button button when ButtonText(button) == text:
                         ((IButtonController)button).SendClicked();
                         return;
                     case ImageButton imageButton when (imageButton.Source as FileImageSource)?.File == text:
@@ -209,7 +212,7 @@ namespace Stubs.Device
                     case ListView list:
                         foreach (var row in Rows(list))
                         {
-                            var tapped = All(row.Value).FirstOrDefault(e => e is Label l && l.Text == text || e is Button b && b.Text == text);
+                            var tapped = All(row.Value).FirstOrDefault(e => e is Label l && l.Text == text || e is Button b && ButtonText(b) == text);
                             if (tapped == null) continue;
                             if (tapped is Button rowButton) { ((IButtonController)rowButton).SendClicked(); return; }
                             if (TapGesture(tapped, row.Value)) return;

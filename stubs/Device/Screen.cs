@@ -41,6 +41,8 @@ namespace Stubs.Device
         {
             var page = Current;
             Console.WriteLine("== " + (page?.Title ?? ""));
+            if (page?.Parent is TabbedPage tabs)
+                foreach (var child in tabs.Children) Console.WriteLine("tab: " + child.Title + (child == tabs.CurrentPage ? " *" : ""));
             if (page != null)
             {
                 foreach (var item in page.ToolbarItems)
@@ -194,7 +196,7 @@ namespace Stubs.Device
                 var item = page.ToolbarItems.FirstOrDefault(t => ToolbarText(t) == text);
                 if (item != null) { ((IMenuItemController)item).Activate(); return; }
             }
-            if (surface is TabbedPage tabbed)
+            if (surface.Parent is TabbedPage tabbed)
             {
                 var tab = tabbed.Children.FirstOrDefault(c => c.Title == text);
                 if (tab != null) { tabbed.CurrentPage = tab; return; }

@@ -13,7 +13,8 @@ namespace AppSopralluoghi.Tests
     /// </summary>
     public sealed class TabletSession : IDisposable
     {
-        readonly Process _process;
+        Process _process;
+        readonly string _settingsFile;
         public string Sandbox { get; }
         public string Screen { get; private set; }
 
@@ -21,13 +22,19 @@ namespace AppSopralluoghi.Tests
         {
             Sandbox = Path.Combine(Path.GetTempPath(), "tablet-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Sandbox);
-            var device = AppContext.BaseDirectory.Replace(Path.Combine("tests", "AppSopralluoghi.Tests"), Path.Combine("stubs", "Device"));
-            var settingsFile = Path.Combine(Sandbox, "device.settings");
+            var device = DeviceFolder;
+            _settingsFile = Path.Combine(Sandbox, "device.settings");
             var lines = new List<string>(File.ReadAllLines(Path.Combine(device, "device.settings")));
             lines.AddRange(settings);
-            File.WriteAllLines(settingsFile, lines);
+            File.WriteAllLines(_settingsFile, lines);
+            Start();
+        }
 
-            var start = new ProcessStartInfo("dotnet", $"\"{Path.Combine(device, "Device.dll")}\" --sandbox \"{Sandbox}\" --settings \"{settingsFile}\"")
+        static string DeviceFolder => AppContext.BaseDirectory.Replace(Path.Combine("tests", "AppSopralluoghi.Tests"), Path.Combine("stubs", "Device"));
+
+        void Start()
+        {
+            var start = new ProcessStartInfo("dotnet", $"\"{Path.Combine(DeviceFolder, "Device.dll")}\" --sandbox \"{Sandbox}\" --settings \"{_settingsFile}\"")
             {
                 RedirectStandardInput = true,
                 RedirectStandardOutput = true,
@@ -36,6 +43,14 @@ namespace AppSopralluoghi.Tests
             };
             _process = Process.Start(start);
             Screen = ReadScreen();
+        }
+
+        /// <summary>Stops the app and starts it again on the same sandbox.</summary>
+        public void Restart()
+        {
+            _process.StandardInput.WriteLine("quit");
+            _process.WaitForExit(10000);
+            Start();
         }
 
         public string FilesFolder => Path.Combine(Sandbox, "files");

@@ -52,7 +52,7 @@ namespace Xamarin.Forms
             DependencyService.Register<HeadlessDeserializer>();
             Registrar.RegisterAll(new Type[0]);
             foreach (var attribute in assemblies.SelectMany(a => a.GetCustomAttributes<ExportRendererAttribute>()))
-                Renderers[attribute.Target] = attribute.Handler;
+                Renderers[attribute.Handler] = attribute.Target; // as in Forms: [ExportRenderer(typeof(View), typeof(Renderer))]
             IsInitialized = true;
         }
 

@@ -6,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using PdfImageSource = MigraDocCore.DocumentObjectModel.MigraDoc.DocumentObjectModel.Shapes.ImageSource;
 using PdfSharpCore;
 using PdfSharpCore.Drawing;
@@ -95,6 +96,8 @@ namespace PdfSharp.Xamarin.Forms
                     x += visual.X;
                     y += visual.Y;
                 }
+                if (visual.Width < 0 || visual.Height < 0)
+                    return; // never laid out
                 if (visual is Label || visual is Entry || visual is Editor || visual is Image)
                 {
                     items.Add(new Placed { Element = visual, Bounds = new Rectangle(x, y, visual.Width, visual.Height) });
@@ -160,7 +163,8 @@ namespace PdfSharp.Xamarin.Forms
                     bytes = File.ReadAllBytes(file.File);
                     break;
                 case StreamImageSource stream:
-                    using (var data = ((IStreamImageSource)stream).GetStreamAsync().GetAwaiter().GetResult())
+                    // Off the caller's thread: the stream's task would otherwise wait for the main thread that waits here.
+                    using (var data = Task.Run(() => ((IStreamImageSource)stream).GetStreamAsync()).GetAwaiter().GetResult())
                     using (var copy = new MemoryStream())
                     {
                         if (data == null) return;

@@ -17,10 +17,16 @@ namespace Stubs.Device
 {
     public class Screen
     {
-        readonly FormsAppCompatActivity _activity;
+        FormsAppCompatActivity _activity;
         int _toastsShown, _activitiesShown;
+        readonly Dictionary<VisualElement, IVisualElementRenderer> _renderers = new Dictionary<VisualElement, IVisualElementRenderer>();
 
         public Screen(FormsAppCompatActivity activity) { _activity = activity; }
+
+        public FormsAppCompatActivity Activity { get => _activity; set { _activity = value; _renderers.Clear(); } }
+
+        /// <summary>Another app covers this one (an app it started).</summary>
+        public bool Paused { get; set; }
 
         Page Current => _activity.CurrentPage();
         MasterDetailPage Root => _activity.Application?.MainPage as MasterDetailPage;
@@ -297,8 +303,55 @@ namespace Stubs.Device
             ((IElementController)view).SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, focused);
         }
 
+        /// <summary>The platform's renderer of the view, made the first time the user touches the view.</summary>
+        IVisualElementRenderer RendererOf<T>() where T : VisualElement
+        {
+            var view = All(Surface).OfType<T>().FirstOrDefault() ?? throw new InvalidOperationException("no " + typeof(T).Name + " on this page");
+            if (!_renderers.TryGetValue(view, out var renderer))
+            {
+                _renderers[view] = renderer = Forms.CreateRenderer(view) ?? throw new InvalidOperationException("no renderer for " + view.GetType().Name);
+                Tablet.UiThread.RunUntilIdle(50);
+            }
+            return renderer;
+        }
+
+        Android.Gms.Maps.GoogleMap Map => ((Xamarin.Forms.Maps.Android.MapRenderer)RendererOf<Xamarin.Forms.Maps.Map>()).Control.Map;
+
+        public void LongPress(double latitude, double longitude) => Map.PerformLongClick(latitude, longitude);
+
+        public void Location(double latitude, double longitude) => Map.ReportLocation(latitude, longitude);
+
+        public void Touch(float x, float y)
+        {
+            var view = (global::Android.Views.View)RendererOf<SkiaSharp.Views.Forms.SKCanvasView>();
+            view.DispatchTouchEvent(global::Android.Views.MotionEvent.Obtain(0, 0, global::Android.Views.MotionEventActions.Down, x, y, 0));
+            view.DispatchTouchEvent(global::Android.Views.MotionEvent.Obtain(0, 80, global::Android.Views.MotionEventActions.Up, x, y, 0));
+        }
+
+        /// <summary>The started app returns to this one with its answer; the activity resumes.</summary>
+        public void Result(string outcome, string value)
+        {
+            if (Tablet.PendingResults.Count == 0) throw new InvalidOperationException("no app is waiting to answer");
+            var request = Tablet.PendingResults[0].Key;
+            var data = new Android.Content.Intent();
+            if (int.TryParse(value, out var count))
+                data.PutExtra("signature_signed_field_count", count);
+            else if (value.Length > 0)
+                data.SetData(Android.Net.Uri.FromFile(new Java.IO.File(System.IO.Path.Combine(Tablet.ExternalStorage, value))));
+            _activity.DispatchActivityResult(request, outcome == "ok" ? Android.App.Result.Ok : Android.App.Result.Canceled, data);
+            Resume();
+        }
+
+        void Resume()
+        {
+            if (!Paused) return;
+            Paused = false;
+            _activity.PerformResume();
+        }
+
         public void Back()
         {
+            if (Paused) { Resume(); return; }
             var popups = PopupNavigation.Instance.PopupStack;
             if (popups.Count > 0)
             {

@@ -207,6 +207,13 @@ namespace Stubs.Device
                 var tab = tabbed.Children.FirstOrDefault(c => c.Title == text);
                 if (tab != null) { tabbed.CurrentPage = tab; return; }
             }
+            var stepper = All(surface).OfType<Stepper>().FirstOrDefault(v => text == NameOf(v) + " +" || text == NameOf(v) + " -");
+            if (stepper != null)
+            {
+                // One press of the stepper's + or - button, within its bounds.
+                stepper.Value = Math.Max(stepper.Minimum, Math.Min(stepper.Maximum, stepper.Value + (text.EndsWith("+") ? stepper.Increment : -stepper.Increment)));
+                return;
+            }
             foreach (var element in All(surface))
             {
                 switch (element)
@@ -304,9 +311,10 @@ namespace Stubs.Device
         }
 
         /// <summary>The platform's renderer of the view, made the first time the user touches the view.</summary>
-        IVisualElementRenderer RendererOf<T>() where T : VisualElement
+        IVisualElementRenderer RendererOf<T>(bool topmost = false) where T : VisualElement
         {
-            var view = All(Surface).OfType<T>().FirstOrDefault() ?? throw new InvalidOperationException("no " + typeof(T).Name + " on this page");
+            var views = All(Surface).OfType<T>();
+            var view = (topmost ? views.LastOrDefault() : views.FirstOrDefault()) ?? throw new InvalidOperationException("no " + typeof(T).Name + " on this page");
             if (!_renderers.TryGetValue(view, out var renderer))
             {
                 _renderers[view] = renderer = Forms.CreateRenderer(view) ?? throw new InvalidOperationException("no renderer for " + view.GetType().Name);
@@ -323,7 +331,8 @@ namespace Stubs.Device
 
         public void Touch(float x, float y)
         {
-            var view = (global::Android.Views.View)RendererOf<SkiaSharp.Views.Forms.SKCanvasView>();
+            // The finger lands on the canvas drawn last, over any drawn before it in the same place.
+            var view = (global::Android.Views.View)RendererOf<SkiaSharp.Views.Forms.SKCanvasView>(true);
             view.DispatchTouchEvent(global::Android.Views.MotionEvent.Obtain(0, 0, global::Android.Views.MotionEventActions.Down, x, y, 0));
             view.DispatchTouchEvent(global::Android.Views.MotionEvent.Obtain(0, 80, global::Android.Views.MotionEventActions.Up, x, y, 0));
         }

@@ -20,6 +20,7 @@ namespace Stubs.Device
         FormsAppCompatActivity _activity;
         int _toastsShown, _activitiesShown;
         readonly Dictionary<VisualElement, IVisualElementRenderer> _renderers = new Dictionary<VisualElement, IVisualElementRenderer>();
+        Element _row;
 
         public Screen(FormsAppCompatActivity activity) { _activity = activity; }
 
@@ -36,6 +37,7 @@ namespace Stubs.Device
         {
             get
             {
+                if (_row != null) return _row;
                 var popups = PopupNavigation.Instance.PopupStack;
                 if (popups.Count > 0) return popups[popups.Count - 1];
                 if (Root != null && Root.IsPresented) return Root.Master;
@@ -220,7 +222,7 @@ namespace Stubs.Device
                     case ListView list:
                         foreach (var row in Rows(list))
                         {
-                            var tapped = All(row.Value).FirstOrDefault(e => e is Label l && l.Text == text || e is Button b && ButtonText(b) == text);
+                            var tapped = All(row.Value).FirstOrDefault(e => e is Label l && l.Text == text || e is Button b && ButtonText(b) == text || e is Image i && (i.Source as FileImageSource)?.File == text);
                             if (tapped == null) continue;
                             if (tapped is Button rowButton) { ((IButtonController)rowButton).SendClicked(); return; }
                             if (TapGesture(tapped, row.Value)) return;
@@ -269,6 +271,22 @@ namespace Stubs.Device
             if (label >= 0)
                 found = all.Skip(label).OfType<T>().FirstOrDefault();
             return found ?? throw new InvalidOperationException("no " + typeof(T).Name + " named '" + name + "'");
+        }
+
+        /// <summary>Runs the command on row N (from 1) of the page's list only: its views, as the user touches them.</summary>
+        public void InRow(int n, Action command)
+        {
+            var list = All(Surface).OfType<ListView>().FirstOrDefault(l => Rows(l).Count() >= n) ?? throw new InvalidOperationException("no list has a row " + n);
+            _row = Rows(list).ElementAt(n - 1).Value;
+            try { command(); }
+            finally { _row = null; }
+        }
+
+        /// <summary>Taps the + or the - of the stepper named NAME.</summary>
+        public void Step(string name, string sign)
+        {
+            var stepper = Find<Stepper>(name);
+            stepper.Value += sign == "-" ? -stepper.Increment : stepper.Increment;
         }
 
         public void Type(string name, string text)

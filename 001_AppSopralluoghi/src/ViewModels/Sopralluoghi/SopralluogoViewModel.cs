@@ -210,7 +210,8 @@ namespace AppSopralluoghi.ViewModels.Sopralluoghi
                 new SopralluogoMenuItem { Id = 10, ImageSource = Consts.ElevatorIcon, Title = ListTitleGruppiTrasporto + string.Format(" ({0})", DataStoreSopralluoghi.GetInstance.GetCountItems<GruppoDiTrasporto>(Item.KeyId)) },
                 new SopralluogoMenuItem { Id = 6, ImageSource = Consts.FloorPlanIcon, Title = ListTitleRealEstateUnits + string.Format(" ({0})", DataStoreSopralluoghi.GetInstance.GetCountItems<UnitaImmobiliare>(Item.KeyId)) },
                 new SopralluogoMenuItem { Id = 7, ImageSource = Consts.ColdIcon, Title = LabelMenuUnheatedAreas + string.Format(" ({0})", DataStoreSopralluoghi.GetInstance.GetCountItems<Models.ZonaNonRiscaldata>(Item.KeyId)) },
-                new SopralluogoMenuItem { Id = 11, ImageSource = Consts.BusinessIcon, Title = LabelMenuZoneRiscaldateNonCalcolate + string.Format(" ({0})", DataStoreSopralluoghi.GetInstance.GetCountItems<Models.ZonaRiscaldataNonCalcolata>(Item.KeyId)) }
+                new SopralluogoMenuItem { Id = 11, ImageSource = Consts.BusinessIcon, Title = LabelMenuZoneRiscaldateNonCalcolate + string.Format(" ({0})", DataStoreSopralluoghi.GetInstance.GetCountItems<Models.ZonaRiscaldataNonCalcolata>(Item.KeyId)) },
+                new SopralluogoMenuItem { Id = 8, ImageSource = Consts.AgendaIcon, Title = TitlePageRapportini + string.Format(" ({0})", DataStoreSopralluoghi.GetInstance.GetCountItems<Models.Rapportino>(Item.KeyId)) }
             };
             // Ids 9 and 100 have no count and are not in the update id lists.
             ListMenuDx.Add(new SopralluogoMenuItem { Id = 9, ImageSource = Consts.CollectionsIcon, Title = LabelMenuPicturesGallery }); // Foto e documenti non devono avere il conteggio
@@ -218,7 +219,7 @@ namespace AppSopralluoghi.ViewModels.Sopralluoghi
             #endregion
 
             // List height is the item height times the entry count. A phone uses 45 per item, so 4
-            // left entries give 180. Other devices use 75, so 6 right entries give 450.
+            // left entries give 180. Other devices use 75, so 7 right entries give 525.
             int itemHeight;
             if (Xamarin.Forms.Device.Idiom == Xamarin.Forms.TargetIdiom.Phone) // Phone
             {

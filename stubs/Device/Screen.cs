@@ -289,13 +289,6 @@ namespace Stubs.Device
             finally { _row = null; }
         }
 
-        /// <summary>Taps the + or the - of the stepper named NAME.</summary>
-        public void Step(string name, string sign)
-        {
-            var stepper = Find<Stepper>(name);
-            stepper.Value += sign == "-" ? -stepper.Increment : stepper.Increment;
-        }
-
         public void Type(string name, string text)
         {
             var view = Find<InputView>(name);

@@ -37,7 +37,7 @@ namespace AppSopralluoghi.Tests
                 tablet.Send("type entryOre 3");
                 tablet.Send("type entryMinuti 30");
                 tablet.Send("tap OK");
-                tablet.Send("row 2 step NumeroPersone +");
+                tablet.Send("row 2 tap NumeroPersone +");
                 var menu = tablet.Send("back");
 
                 Assert.Contains("row: Rapportini (2)", menu);

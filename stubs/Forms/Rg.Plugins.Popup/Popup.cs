@@ -17,28 +17,10 @@ namespace Rg.Plugins.Popup.Pages
 {
     public class PopupPage : ContentPage
     {
-        public static readonly BindableProperty CloseWhenBackgroundIsClickedProperty =
-            BindableProperty.Create(nameof(CloseWhenBackgroundIsClicked), typeof(bool), typeof(PopupPage), true);
-
-        public bool CloseWhenBackgroundIsClicked
+        /// <summary>Back closes the popup unless the page handles it.</summary>
+        protected override bool OnBackButtonPressed()
         {
-            get { return (bool)GetValue(CloseWhenBackgroundIsClickedProperty); }
-            set { SetValue(CloseWhenBackgroundIsClickedProperty, value); }
-        }
-
-        public event EventHandler BackgroundClicked;
-
-        protected virtual bool OnBackgroundClicked()
-        {
-            return CloseWhenBackgroundIsClicked;
-        }
-
-        /// <summary>The device's back on a popup: closes it unless the page handles it.</summary>
-        public async Task SendBackgroundClick()
-        {
-            BackgroundClicked?.Invoke(this, EventArgs.Empty);
-            if (OnBackgroundClicked())
-                await PopupNavigation.Instance.RemovePageAsync(this);
+            return false;
         }
     }
 }

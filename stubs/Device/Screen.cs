@@ -104,6 +104,9 @@ namespace Stubs.Device
                 case ImageButton imageButton:
                     yield return indent + "[" + (imageButton.Source as FileImageSource)?.File + "]";
                     yield break;
+                case Image tappable when tappable.GestureRecognizers.Count > 0 && tappable.Source is FileImageSource:
+                    yield return indent + "[" + System.IO.Path.GetFileName(((FileImageSource)tappable.Source).File) + "]";
+                    yield break;
                 case Entry entry:
                     yield return indent + "entry " + NameOf(entry) + ": " + entry.Text + (string.IsNullOrEmpty(entry.Text) && !string.IsNullOrEmpty(entry.Placeholder) ? "(" + entry.Placeholder + ")" : "");
                     yield break;
@@ -231,7 +234,7 @@ namespace Stubs.Device
                     case Label label when label.Text == text:
                         if (TapGesture(label, surface)) return;
                         break;
-                    case Image image when (image.Source as FileImageSource)?.File == text:
+                    case Image image when (image.Source as FileImageSource)?.File == text || System.IO.Path.GetFileName((image.Source as FileImageSource)?.File ?? "") == text:
                         if (TapGesture(image, surface)) return;
                         break;
                 }

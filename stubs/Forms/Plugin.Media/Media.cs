@@ -2,7 +2,9 @@
 // The tablet has no gallery or camera to show, so the photo is the image file the device was handed last
 // (NextPhoto, set by the device's `photo FILE` command); it is used once. With none handed, the user is taken
 // to have cancelled and the result is null. As the plugin does, the result is a copy in the app's pictures
-// folder, scaled by PhotoSize and saved at CompressionQuality; the handed file is left as it is.
+// folder (a name already there gets _1, _2, ...), scaled by PhotoSize and saved at CompressionQuality; the
+// handed file is left as it is. The gallery or camera app covers the app meanwhile, so the answer comes back
+// only after the work already queued on the main thread has run (the page that asked shows first, as on the device).
 using System;
 using System.IO;
 using System.Threading;
@@ -74,21 +76,40 @@ namespace Plugin.Media
         public Task<MediaFile> PickPhotoAsync(PickMediaOptions options = null, CancellationToken token = default(CancellationToken))
         {
             options = options ?? new PickMediaOptions();
-            var source = TakeHandedPhoto();
-            if (source == null)
-                return Task.FromResult<MediaFile>(null);
-            var target = Path.Combine(CrossMedia.PicturesFolder, "temp", Path.GetFileName(source));
-            return Task.FromResult(Store(source, target, options.PhotoSize, options.CompressionQuality));
+            return Later(() =>
+            {
+                var source = TakeHandedPhoto();
+                if (source == null)
+                    return null;
+                var target = Path.Combine(CrossMedia.PicturesFolder, "temp", Path.GetFileName(source));
+                return Store(source, target, options.PhotoSize, options.CompressionQuality);
+            });
         }
 
         public Task<MediaFile> TakePhotoAsync(StoreCameraMediaOptions options, CancellationToken token = default(CancellationToken))
         {
-            var source = TakeHandedPhoto();
-            if (source == null)
-                return Task.FromResult<MediaFile>(null);
-            var name = string.IsNullOrEmpty(options.Name) ? "IMG_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".jpg" : options.Name;
-            var target = Path.Combine(CrossMedia.PicturesFolder, options.Directory ?? "", name);
-            return Task.FromResult(Store(source, target, options.PhotoSize, options.CompressionQuality));
+            return Later(() =>
+            {
+                var source = TakeHandedPhoto();
+                if (source == null)
+                    return null;
+                var name = string.IsNullOrEmpty(options.Name) ? "IMG_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".jpg" : options.Name;
+                var target = Path.Combine(CrossMedia.PicturesFolder, options.Directory ?? "", name);
+                return Store(source, target, options.PhotoSize, options.CompressionQuality);
+            });
+        }
+
+        /// <summary>The answer, once the main thread has run what was queued before it and what that queued in turn.</summary>
+        static Task<MediaFile> Later(Func<MediaFile> answer)
+        {
+            var result = new TaskCompletionSource<MediaFile>();
+            var mainThread = SynchronizationContext.Current ?? new SynchronizationContext();
+            mainThread.Post(_ => mainThread.Post(__ =>
+            {
+                try { result.SetResult(answer()); }
+                catch (Exception e) { result.SetException(e); }
+            }, null), null);
+            return result.Task;
         }
 
         static string TakeHandedPhoto()
@@ -105,6 +126,9 @@ namespace Plugin.Media
         static MediaFile Store(string source, string target, PhotoSize size, int quality)
         {
             Directory.CreateDirectory(Path.GetDirectoryName(target));
+            var stem = Path.Combine(Path.GetDirectoryName(target), Path.GetFileNameWithoutExtension(target));
+            for (var i = 1; File.Exists(target); i++)
+                target = stem + "_" + i + Path.GetExtension(target);
             var scale = size == PhotoSize.Small ? 0.25 : size == PhotoSize.Medium ? 0.5 : size == PhotoSize.Large ? 0.75 : 1.0;
             SKBitmap photo = null;
             if (scale < 1 || quality < 100)

@@ -345,6 +345,29 @@ namespace Xamarin.Forms.Platform.Android
                     nav.PoppedToRoot += OnPopped;
                     break;
             }
+            WatchTabs(page);
+        }
+
+        /// <summary>As Android's TabbedPageRenderer: the tab left disappears and the tab selected appears.</summary>
+        void WatchTabs(Page page)
+        {
+            if (!(page is TabbedPage tabs)) return;
+            tabs.PropertyChanging -= OnTabChanging;
+            tabs.PropertyChanging += OnTabChanging;
+            tabs.CurrentPageChanged -= OnTabChanged;
+            tabs.CurrentPageChanged += OnTabChanged;
+        }
+
+        void OnTabChanging(object sender, PropertyChangingEventArgs e)
+        {
+            if (e.PropertyName == nameof(TabbedPage.CurrentPage))
+                ((TabbedPage)sender).CurrentPage?.SendDisappearing();
+        }
+
+        void OnTabChanged(object sender, EventArgs e)
+        {
+            LayoutMainPage();
+            ((TabbedPage)sender).CurrentPage?.SendAppearing();
         }
 
         void OnDetailChanging(object sender, PropertyChangingEventArgs e)
@@ -370,6 +393,7 @@ namespace Xamarin.Forms.Platform.Android
             Enable(e.Page);
             LayoutMainPage();
             e.Page.SendAppearing();
+            WatchTabs(e.Page);
         }
 
         void OnPopped(object sender, NavigationEventArgs e)

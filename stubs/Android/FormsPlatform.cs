@@ -3,7 +3,7 @@
 // the device info and the system resources, and registers the renderers and dependencies of the loaded
 // assemblies. FormsAppCompatActivity.LoadApplication enables and lays out the pages at the screen size, sends
 // Appearing/Disappearing as pages come and go, and hands alerts and action sheets to the device to answer.
-// Renderers are created only when the device touches their view.
+// Renderers are created only when the device touches their view; the effects of the view attach to them then.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -401,7 +401,7 @@ namespace Xamarin.Forms.Platform.Android
         public TElement NewElement { get; }
     }
 
-    public class VisualElementRenderer<TElement> : global::Android.Views.View, IVisualElementRenderer where TElement : VisualElement
+    public class VisualElementRenderer<TElement> : global::Android.Views.View, IVisualElementRenderer, IEffectControlProvider where TElement : VisualElement
     {
         protected VisualElementRenderer(Context context) : base(context) { }
 
@@ -416,9 +416,31 @@ namespace Xamarin.Forms.Platform.Android
             var old = Element;
             Element = (TElement)element;
             OnElementChanged(new ElementChangedEventArgs<TElement>(old, Element));
+            element.EffectControlProvider = this; // as Forms does: the element's effects attach to this view
         }
 
         protected virtual void OnElementChanged(ElementChangedEventArgs<TElement> e) { }
+
+        void IEffectControlProvider.RegisterEffect(Effect effect) => (effect as PlatformEffect)?.SetContainer(this);
+    }
+
+    /// <summary>The renderer of a view that has no renderer of its own.</summary>
+    public class DefaultRenderer : VisualElementRenderer<View>
+    {
+        public DefaultRenderer(Context context) : base(context) { }
+    }
+
+    /// <summary>An effect of the Android platform: Container is the view of the element it is attached to.</summary>
+    public abstract class PlatformEffect : PlatformEffect<global::Android.Views.View, global::Android.Views.View>
+    {
+        internal void SetContainer(global::Android.Views.View container) =>
+            typeof(PlatformEffect<global::Android.Views.View, global::Android.Views.View>).GetProperty("Container").SetValue(this, container);
+    }
+
+    public static class ContextExtensions
+    {
+        /// <summary>Pixels of the screen to device-independent units.</summary>
+        public static double FromPixels(this Context context, double pixels) => pixels / Tablet.Density;
     }
 
     public class ViewRenderer<TView, TNativeView> : VisualElementRenderer<TView> where TView : View where TNativeView : global::Android.Views.View

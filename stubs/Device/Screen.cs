@@ -111,7 +111,7 @@ namespace Stubs.Device
                     yield return indent + "editor " + NameOf(editor) + ": " + editor.Text;
                     yield break;
                 case Picker picker:
-                    yield return indent + "picker " + NameOf(picker) + ": " + picker.SelectedItem;
+                    yield return indent + "picker " + NameOf(picker) + ": " + (picker.ItemDisplayBinding != null && picker.SelectedItem != null ? Display(picker, picker.SelectedItem) : picker.SelectedItem);
                     yield break;
                 case DatePicker date:
                     yield return indent + "date " + NameOf(date) + ": " + date.Date.ToString("dd/MM/yyyy");
@@ -263,7 +263,8 @@ namespace Stubs.Device
         {
             var all = All(Surface).ToList();
             var found = all.OfType<T>().FirstOrDefault(v => NameOf(v) == name)
-                ?? all.OfType<T>().FirstOrDefault(v => v is Entry e && e.Placeholder == name || v is Picker p && p.Title == name);
+                ?? all.OfType<T>().FirstOrDefault(v => v is Entry e && e.Placeholder == name || v is Picker p && p.Title == name)
+                ?? all.OfType<View>().Where(v => NameOf(v) == name).SelectMany(v => All(v).OfType<T>()).FirstOrDefault();
             if (found != null) return found;
             var label = all.FindIndex(e => e is Label l && l.Text == name);
             if (label >= 0)
@@ -295,7 +296,9 @@ namespace Stubs.Device
         {
             var probe = new Label { BindingContext = item };
             probe.SetBinding(Label.TextProperty, picker.ItemDisplayBinding);
-            return probe.Text;
+            var text = probe.Text;
+            probe.RemoveBinding(Label.TextProperty);
+            return text;
         }
 
         static void Focus(VisualElement view, bool focused)
@@ -326,6 +329,45 @@ namespace Stubs.Device
             var view = (global::Android.Views.View)RendererOf<SkiaSharp.Views.Forms.SKCanvasView>();
             view.DispatchTouchEvent(global::Android.Views.MotionEvent.Obtain(0, 0, global::Android.Views.MotionEventActions.Down, x, y, 0));
             view.DispatchTouchEvent(global::Android.Views.MotionEvent.Obtain(0, 80, global::Android.Views.MotionEventActions.Up, x, y, 0));
+        }
+
+        /// <summary>
+        /// A finger put down at (x1, y1) and slid to (x2, y2), in pixels of the page: the touches go to the
+        /// topmost view there that has an effect, each in the pixels of that view where it is at that moment.
+        /// </summary>
+        public void Drag(float x1, float y1, float x2, float y2)
+        {
+            var density = Tablet.Density;
+            var view = All(Surface).OfType<View>().LastOrDefault(v => v.Effects.Count > 0 && PageBounds(v).Contains(x1 / density, y1 / density))
+                ?? throw new InvalidOperationException("nothing to drag at " + x1 + " " + y1 + "; views to drag (page units): "
+                    + string.Join(", ", All(Surface).OfType<View>().Where(v => v.Effects.Count > 0).Select(v => PageBounds(v))));
+            if (!_renderers.TryGetValue(view, out var renderer))
+            {
+                renderer = Forms.CreateRenderer(view);
+                if (renderer == null) (renderer = new DefaultRenderer(Forms.Context)).SetElement(view);
+                _renderers[view] = renderer;
+            }
+            const int steps = 4;
+            for (var i = 0; i <= steps + 1; i++)
+            {
+                var action = i == 0 ? Android.Views.MotionEventActions.Down : i <= steps ? Android.Views.MotionEventActions.Move : Android.Views.MotionEventActions.Up;
+                var part = Math.Min(i, steps) / (float)steps;
+                var at = PageBounds(view);
+                ((Android.Views.View)renderer).DispatchTouchEvent(Android.Views.MotionEvent.Obtain(0, i * 20, action,
+                    x1 + (x2 - x1) * part - (float)(at.X * density), y1 + (y2 - y1) * part - (float)(at.Y * density), 0));
+                Tablet.UiThread.RunUntilIdle();
+            }
+        }
+
+        static Rectangle PageBounds(VisualElement view)
+        {
+            double x = 0, y = 0;
+            for (var e = view; e != null && !(e is Page); e = e.Parent as VisualElement)
+            {
+                x += e.X + e.TranslationX;
+                y += e.Y + e.TranslationY;
+            }
+            return new Rectangle(x, y, view.Width, view.Height);
         }
 
         /// <summary>The started app returns to this one with its answer; the activity resumes.</summary>

@@ -205,7 +205,7 @@ namespace Stubs.Device
             if (surface.Parent is TabbedPage tabbed)
             {
                 var tab = tabbed.Children.FirstOrDefault(c => c.Title == text);
-                if (tab != null) { tabbed.CurrentPage = tab; return; }
+                if (tab != null) { var left = tabbed.CurrentPage; tabbed.CurrentPage = tab; if (left != tab) { left?.SendDisappearing(); tab.SendAppearing(); } return; }
             }
             foreach (var element in All(surface))
             {

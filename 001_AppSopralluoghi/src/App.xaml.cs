@@ -1,3 +1,6 @@
+using System;
+using System.Linq;
+using AppSopralluoghi.Models;
 using AppSopralluoghi.Pages;
 using AppSopralluoghi.Services;
 using Xamarin.Forms;
@@ -22,6 +25,59 @@ namespace AppSopralluoghi
             DataStoreSopralluoghi.GetInstance.Init();
 
             MainPage = new Root();
+        }
+
+        protected override void OnStart()
+        {
+            ImportExternalPDF();
+        }
+
+        protected override void OnResume()
+        {
+            ImportExternalPDF();
+        }
+
+        /// <summary>
+        /// A PDF shared into the app (the report signed by the signature app) becomes the stored report
+        /// of the inspection being signed, or of the one the user chooses.
+        /// </summary>
+        private async void ImportExternalPDF()
+        {
+            if (!ExchangeService.GetImportExternalPDFFile())
+                return;
+            byte[] pdf = ExchangeService.GetImportedExternalPDFFIle();
+            ExchangeService.SetImportExternalPDFFile(false, null);
+            try
+            {
+                var sopralluoghi = DataStoreSopralluoghi.GetInstance.GetAllItems<Sopralluogo>().ToList();
+                if (sopralluoghi.Count == 0)
+                {
+                    await MainPage.DisplayAlert(ManageTranslation.GetLocalizedMessage("Impossibile importare il documento"), ManageTranslation.GetLocalizedMessage("Nessun sopralluogo definito"), "OK");
+                    return;
+                }
+
+                Sopralluogo sopralluogo = sopralluoghi.FirstOrDefault(s => s.KeyId == ExchangeService.GetProcessDocumentID());
+                if (sopralluogo == null)
+                {
+                    string scelta = await MainPage.DisplayActionSheet(ManageTranslation.GetLocalizedMessage("Scegli il sopralluogo in cui importare il documento "),
+                                                                      ManageTranslation.GetLocalizedMessage("Annulla"), null, sopralluoghi.Select(s => s.Nome).ToArray());
+                    sopralluogo = sopralluoghi.FirstOrDefault(s => s.Nome == scelta);
+                    if (sopralluogo == null)
+                        return;
+                }
+
+                if (!await MainPage.DisplayAlert(ManageTranslation.GetLocalizedMessage("Conferma importazione documento"), sopralluogo.Nome,
+                                                 ManageTranslation.GetLocalizedMessage("SI"), ManageTranslation.GetLocalizedMessage("NO")))
+                    return;
+
+                sopralluogo.VerbaleBase64 = Convert.ToBase64String(pdf);
+                DataStoreSopralluoghi.GetInstance.UpdateModel<Sopralluogo>(sopralluogo);
+                await MainPage.DisplayAlert(ManageTranslation.GetLocalizedMessage("Importazione completata"), ManageTranslation.GetLocalizedMessage("Documento importato e salvato correttamente"), "OK");
+            }
+            catch (Exception ex)
+            {
+                await MainPage.DisplayAlert(ManageTranslation.GetLocalizedMessage("Errore nell'importazione del documento"), ex.Message, "OK");
+            }
         }
     }
 }

@@ -242,7 +242,17 @@ namespace Xamarin.Forms.Platform.Android
             MessagingCenter.Subscribe<Page, ActionSheetArguments>(this, Page.ActionSheetSignalName, (page, args) => PendingQuestion = args);
             PopupNavigation.Instance.Pushed += (s, popup) => Enable(popup);
             ShowMainPage(null);
-            application.SendStart();
+            // Forms sends Start from the activity's OnStart, after OnCreate.
+            if (_started) application.SendStart();
+        }
+
+        bool _started;
+
+        protected override void OnStart()
+        {
+            base.OnStart();
+            if (!_started) _application?.SendStart();
+            _started = true;
         }
 
         public Application Application => _application;

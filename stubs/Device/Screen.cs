@@ -210,7 +210,7 @@ namespace Stubs.Device
             if (surface.Parent is TabbedPage tabbed)
             {
                 var tab = tabbed.Children.FirstOrDefault(c => c.Title == text);
-                if (tab != null) { var left = tabbed.CurrentPage; tabbed.CurrentPage = tab; if (left != tab) { left?.SendDisappearing(); tab.SendAppearing(); } return; }
+                if (tab != null) { tabbed.CurrentPage = tab; return; }
             }
             var stepper = All(surface).OfType<Stepper>().FirstOrDefault(v => text == NameOf(v) + " +" || text == NameOf(v) + " -");
             if (stepper != null)

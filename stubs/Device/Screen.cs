@@ -104,6 +104,9 @@ namespace Stubs.Device
                 case ImageButton imageButton:
                     yield return indent + "[" + (imageButton.Source as FileImageSource)?.File + "]";
                     yield break;
+                case Image image when image.Source is FileImageSource && (image.GestureRecognizers.Any() || (image.Parent as View)?.GestureRecognizers.Any() == true):
+                    yield return indent + "[" + ((FileImageSource)image.Source).File + "]"; // a tappable image (the zone's section buttons)
+                    yield break;
                 case Entry entry:
                     yield return indent + "entry " + NameOf(entry) + ": " + entry.Text + (string.IsNullOrEmpty(entry.Text) && !string.IsNullOrEmpty(entry.Placeholder) ? "(" + entry.Placeholder + ")" : "");
                     yield break;
@@ -196,6 +199,10 @@ namespace Stubs.Device
 
         public void Tap(string text)
         {
+            // "TEXT #N": the N-th view showing TEXT (e.g. the add button of the second list on the screen)
+            var skip = 0;
+            var hash = text.LastIndexOf(" #", StringComparison.Ordinal);
+            if (hash > 0 && int.TryParse(text.Substring(hash + 2), out var nth)) { skip = nth - 1; text = text.Substring(0, hash); }
             var surface = Surface;
             if (surface is Page page && !(surface is PopupPage))
             {
@@ -211,17 +218,17 @@ namespace Stubs.Device
             {
                 switch (element)
                 {
-                    case Button button when ButtonText(button) == text:
+                    case Button button when ButtonText(button) == text && skip-- == 0:
                         ((IButtonController)button).SendClicked();
                         return;
-                    case ImageButton imageButton when (imageButton.Source as FileImageSource)?.File == text:
+                    case ImageButton imageButton when (imageButton.Source as FileImageSource)?.File == text && skip-- == 0:
                         ((IButtonController)imageButton).SendClicked();
                         return;
                     case ListView list:
                         foreach (var row in Rows(list))
                         {
                             var tapped = All(row.Value).FirstOrDefault(e => e is Label l && l.Text == text || e is Button b && ButtonText(b) == text);
-                            if (tapped == null) continue;
+                            if (tapped == null || skip-- > 0) continue;
                             if (tapped is Button rowButton) { ((IButtonController)rowButton).SendClicked(); return; }
                             if (TapGesture(tapped, row.Value)) return;
                             ((IListViewController)list).NotifyRowTapped(row.Key, null);
@@ -229,9 +236,11 @@ namespace Stubs.Device
                         }
                         break;
                     case Label label when label.Text == text:
+                        if (skip > 0) { skip--; break; }
                         if (TapGesture(label, surface)) return;
                         break;
                     case Image image when (image.Source as FileImageSource)?.File == text:
+                        if (skip > 0) { skip--; break; }
                         if (TapGesture(image, surface)) return;
                         break;
                 }
@@ -263,7 +272,8 @@ namespace Stubs.Device
         {
             var all = All(Surface).ToList();
             var found = all.OfType<T>().FirstOrDefault(v => NameOf(v) == name)
-                ?? all.OfType<T>().FirstOrDefault(v => v is Entry e && e.Placeholder == name || v is Picker p && p.Title == name);
+                ?? all.OfType<T>().FirstOrDefault(v => v is Entry e && e.Placeholder == name || v is Picker p && p.Title == name)
+                ?? all.Where(v => !(v is T) && NameOf(v) == name).SelectMany(v => All(v)).OfType<T>().FirstOrDefault(); // a named view holding it (EntryNumericValidatedView)
             if (found != null) return found;
             var label = all.FindIndex(e => e is Label l && l.Text == name);
             if (label >= 0)
@@ -295,7 +305,9 @@ namespace Stubs.Device
         {
             var probe = new Label { BindingContext = item };
             probe.SetBinding(Label.TextProperty, picker.ItemDisplayBinding);
-            return probe.Text;
+            var text = probe.Text;
+            probe.RemoveBinding(Label.TextProperty); // a binding serves one object at a time
+            return text;
         }
 
         static void Focus(VisualElement view, bool focused)

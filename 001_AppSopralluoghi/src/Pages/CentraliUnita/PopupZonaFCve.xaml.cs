@@ -12,7 +12,7 @@ using AppSopralluoghi.Statics;
 
 namespace AppSopralluoghi.Pages.CentraliUnita
 {
-    [XamlCompilation(XamlCompilationOptions.Skip)]
+    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class PopupZonaFCve : PopupPage
     {
         ZonaViewModel ViewModel;

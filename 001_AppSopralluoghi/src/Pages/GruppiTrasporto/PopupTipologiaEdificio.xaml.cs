@@ -5,7 +5,7 @@ using Xamarin.Forms.Xaml;
 
 namespace AppSopralluoghi.Pages.GruppiTrasporto
 {
-    [XamlCompilation(XamlCompilationOptions.Skip)]
+    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class PopupTipologiaEdificio
     {
         PopupTipologiaEdificioViewModel ViewModel = null;

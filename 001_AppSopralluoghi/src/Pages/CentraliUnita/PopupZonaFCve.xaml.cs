@@ -27,6 +27,9 @@ namespace AppSopralluoghi.Pages.CentraliUnita
 
             ValorePrecedente = SpecificModel.fcve;
             entryClassificazione.Text = ConstsZona.ClassificazioneZonaShort_IT[SpecificModel.Classificazione];
+            // the classification may have changed since the zone's view model was made
+            ViewModel.InitListaSensori();
+            ViewModel.InitListaLocali();
 
             InitPicker();
         }
@@ -55,6 +58,7 @@ namespace AppSopralluoghi.Pages.CentraliUnita
                 {
                     SpecificModel.fcveSensore = ViewModel.listaSensori.Keys.ToList()[pickerTipoSensore.SelectedIndex];
                     ViewModel.InitListaImpianti();
+                    StaticUtils.RefreshPickerDictionary(pickerImpianto, ViewModel.listaImpianti, SpecificModel.fcveImpianto);
                     ViewModel.showImpianto = !new List<ConstsZona.TipoSensoreFCve>() { ConstsZona.TipoSensoreFCve.Assente, ConstsZona.TipoSensoreFCve.UmiditaRelativa }.Contains((ConstsZona.TipoSensoreFCve)SpecificModel.fcveSensore);
                     UpdateVisibleLocali();
                     ViewModel.CalcolaFCve();

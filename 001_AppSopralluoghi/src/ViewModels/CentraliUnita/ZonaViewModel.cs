@@ -311,7 +311,7 @@ namespace AppSopralluoghi.ViewModels.CentraliUnita
             ShowPortataRaffr = visibleValues.Contains(SpecificModel.MetodoCalcoloTemperatureMandRitRaffr);
         }
 
-        void InitListaLocali()
+        public void InitListaLocali()
         {
             // E2 zones get their own room list. Every other classification, including ones with no
             // room concept, falls back to the E7 list.
@@ -339,7 +339,7 @@ namespace AppSopralluoghi.ViewModels.CentraliUnita
             }
         }
 
-        void InitListaSensori()
+        public void InitListaSensori()
         {
             ClassificazioneZona cz = (ClassificazioneZona)SpecificModel.Classificazione;
             // "Assente" uses key -1 so it never collides with the sensor codes 0–3. It is always

@@ -28,8 +28,8 @@ namespace AppSopralluoghi.ViewModels.CentraliUnita
             base.DoExecuteDeleteItem(item);
 
             // Purge any join detail
-            DataStoreSopralluoghi.GetInstance.PurgeJoinDetail(IDParent, "ZoneCentraliTermiche", "IDZona", deletedKey);
-            DataStoreSopralluoghi.GetInstance.PurgeJoinDetail(IDParent, "ZoneCentraliElettriche", "IDZona", deletedKey);
+            DataStoreSopralluoghi.GetInstance.PurgeJoinDetail(Unita.IDSopralluogo, "ZoneCentraliTermiche", "IDZona", deletedKey);
+            DataStoreSopralluoghi.GetInstance.PurgeJoinDetail(Unita.IDSopralluogo, "ZoneCentraliElettriche", "IDZona", deletedKey);
         }
     }
 }

@@ -106,7 +106,7 @@ namespace Stubs.Device
                 case ImageButton imageButton:
                     yield return indent + "[" + (imageButton.Source as FileImageSource)?.File + "]";
                     yield break;
-                case Image tappable when tappable.GestureRecognizers.Count > 0 && tappable.Source is FileImageSource:
+                case Image tappable when tappable.Source is FileImageSource && (tappable.GestureRecognizers.Count > 0 || (tappable.Parent as View)?.GestureRecognizers.Count > 0):
                     yield return indent + "[" + System.IO.Path.GetFileName(((FileImageSource)tappable.Source).File) + "]";
                     yield break;
                 case Entry entry:
@@ -201,6 +201,10 @@ namespace Stubs.Device
 
         public void Tap(string text)
         {
+            // "TEXT #N": the N-th view showing TEXT (e.g. the add button of the second list on the screen)
+            var skip = 0;
+            var hash = text.LastIndexOf(" #", StringComparison.Ordinal);
+            if (hash > 0 && int.TryParse(text.Substring(hash + 2), out var nth)) { skip = nth - 1; text = text.Substring(0, hash); }
             var surface = Surface;
             if (surface is Page page && !(surface is PopupPage))
             {
@@ -223,17 +227,17 @@ namespace Stubs.Device
             {
                 switch (element)
                 {
-                    case Button button when ButtonText(button) == text:
+                    case Button button when ButtonText(button) == text && skip-- == 0:
                         ((IButtonController)button).SendClicked();
                         return;
-                    case ImageButton imageButton when (imageButton.Source as FileImageSource)?.File == text:
+                    case ImageButton imageButton when (imageButton.Source as FileImageSource)?.File == text && skip-- == 0:
                         ((IButtonController)imageButton).SendClicked();
                         return;
                     case ListView list:
                         foreach (var row in Rows(list))
                         {
                             var tapped = All(row.Value).FirstOrDefault(e => e is Label l && l.Text == text || e is Button b && ButtonText(b) == text || e is Image i && (i.Source as FileImageSource)?.File == text);
-                            if (tapped == null) continue;
+                            if (tapped == null || skip-- > 0) continue;
                             if (tapped is Button rowButton) { ((IButtonController)rowButton).SendClicked(); return; }
                             if (TapGesture(tapped, row.Value)) return;
                             ((IListViewController)list).NotifyRowTapped(row.Key, null);
@@ -241,9 +245,11 @@ namespace Stubs.Device
                         }
                         break;
                     case Label label when label.Text == text:
+                        if (skip > 0) { skip--; break; }
                         if (TapGesture(label, surface)) return;
                         break;
                     case Image image when (image.Source as FileImageSource)?.File == text || System.IO.Path.GetFileName((image.Source as FileImageSource)?.File ?? "") == text:
+                        if (skip > 0) { skip--; break; }
                         if (TapGesture(image, surface)) return;
                         break;
                 }

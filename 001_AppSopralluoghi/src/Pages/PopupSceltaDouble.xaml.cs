@@ -6,7 +6,7 @@ using Xamarin.Forms.Xaml;
 
 namespace AppSopralluoghi.Pages
 {
-    [XamlCompilation(XamlCompilationOptions.Skip)]
+    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class PopupSceltaDouble : Rg.Plugins.Popup.Pages.PopupPage
     {
         /// <summary>

@@ -111,7 +111,7 @@ namespace Stubs.Device
                     yield return indent + "editor " + NameOf(editor) + ": " + editor.Text;
                     yield break;
                 case Picker picker:
-                    yield return indent + "picker " + NameOf(picker) + ": " + picker.SelectedItem;
+                    yield return indent + "picker " + NameOf(picker) + ": " + (picker.SelectedItem != null && picker.ItemDisplayBinding != null ? Display(picker, picker.SelectedItem) : picker.SelectedItem);
                     yield break;
                 case DatePicker date:
                     yield return indent + "date " + NameOf(date) + ": " + date.Date.ToString("dd/MM/yyyy");
@@ -197,6 +197,9 @@ namespace Stubs.Device
         public void Tap(string text)
         {
             var surface = Surface;
+            var nth = 1; // "TEXT #2": the second view that shows TEXT
+            var hash = text.LastIndexOf(" #");
+            if (hash > 0 && int.TryParse(text.Substring(hash + 2), out nth)) text = text.Substring(0, hash); else nth = 1;
             if (surface is Page page && !(surface is PopupPage))
             {
                 var item = page.ToolbarItems.FirstOrDefault(t => ToolbarText(t) == text);
@@ -211,10 +214,10 @@ namespace Stubs.Device
             {
                 switch (element)
                 {
-                    case Button button when ButtonText(button) == text:
+                    case Button button when ButtonText(button) == text && --nth == 0:
                         ((IButtonController)button).SendClicked();
                         return;
-                    case ImageButton imageButton when (imageButton.Source as FileImageSource)?.File == text:
+                    case ImageButton imageButton when (imageButton.Source as FileImageSource)?.File == text && --nth == 0:
                         ((IButtonController)imageButton).SendClicked();
                         return;
                     case ListView list:
@@ -228,10 +231,10 @@ namespace Stubs.Device
                             return;
                         }
                         break;
-                    case Label label when label.Text == text:
+                    case Label label when label.Text == text && --nth == 0:
                         if (TapGesture(label, surface)) return;
                         break;
-                    case Image image when (image.Source as FileImageSource)?.File == text:
+                    case Image image when (image.Source as FileImageSource)?.File == text && --nth == 0:
                         if (TapGesture(image, surface)) return;
                         break;
                 }
@@ -258,14 +261,14 @@ namespace Stubs.Device
             return false;
         }
 
-        /// <summary>The entry, editor or picker named so (x:Name), or with that placeholder/title, or the first one after a label with that text.</summary>
+        /// <summary>The entry, editor or picker named so (x:Name), or with that placeholder/title, or the first one after a label with that text (_ for spaces).</summary>
         T Find<T>(string name) where T : View
         {
             var all = All(Surface).ToList();
             var found = all.OfType<T>().FirstOrDefault(v => NameOf(v) == name)
                 ?? all.OfType<T>().FirstOrDefault(v => v is Entry e && e.Placeholder == name || v is Picker p && p.Title == name);
             if (found != null) return found;
-            var label = all.FindIndex(e => e is Label l && l.Text == name);
+            var label = all.FindIndex(e => e is Label l && (l.Text == name || l.Text == name.Replace('_', ' '))); // "Servizi_serviti": the label "Servizi serviti"
             if (label >= 0)
                 found = all.Skip(label).OfType<T>().FirstOrDefault();
             return found ?? throw new InvalidOperationException("no " + typeof(T).Name + " named '" + name + "'");
@@ -294,7 +297,8 @@ namespace Stubs.Device
         static string Display(Picker picker, object item)
         {
             var probe = new Label { BindingContext = item };
-            probe.SetBinding(Label.TextProperty, picker.ItemDisplayBinding);
+            var binding = picker.ItemDisplayBinding as Binding;
+            probe.SetBinding(Label.TextProperty, binding != null ? new Binding(binding.Path, binding.Mode, binding.Converter, binding.ConverterParameter, binding.StringFormat) : picker.ItemDisplayBinding);
             return probe.Text;
         }
 

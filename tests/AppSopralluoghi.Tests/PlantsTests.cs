@@ -1,0 +1,142 @@
+using Xunit;
+
+namespace AppSopralluoghi.Tests
+{
+    /// <summary>
+    /// Thermal plants (generators, storage tanks, yields) and electrical plants (generators) of an inspection.
+    /// </summary>
+    public class PlantsTests
+    {
+        const string Live = "RecordsState < 3";
+
+        /// <summary>A new inspection "Casa" with a thermal plant "CT1" for heating and hot water, left open on its edit page.</summary>
+        static void StartThermalPlant(TabletSession tablet)
+        {
+            tablet.Send("tap fab_add.png");
+            tablet.Send("type EntryNome Casa");
+            tablet.Send("back");
+            tablet.Send("tap Casa");
+            tablet.Send("tap Impianto Termico (0)");
+            tablet.Send("tap fab_add.png");
+            tablet.Send("pick tipoServizio Riscaldamento + ACS");
+            tablet.Send("type EntryNome CT1");
+        }
+
+        /// <summary>The plant saved and selected, the add of its generators tab asked for a generator of that kind.</summary>
+        static void AddThermalGenerator(TabletSession tablet, string kind)
+        {
+            tablet.Send("back");
+            tablet.Send("tap CT1");
+            tablet.Send("tap GEN.");
+            tablet.Send("tap fab_add.png #2");
+            tablet.Send("answer " + kind);
+        }
+
+        [Fact]
+        public void AThermalPlantWithACombustionGeneratorAndAStorageTankIsSavedAndSummed()
+        {
+            using (var tablet = new TabletSession())
+            {
+                StartThermalPlant(tablet);
+                AddThermalGenerator(tablet, "A combustione");
+                tablet.Send("type EntryNome Caldaia");
+                tablet.Send("pick Servizi_serviti Riscaldamento + acqua calda");
+                tablet.Send("pick Combustibile Metano");
+                tablet.Send("type Potenza_utile_nominale_(kW) 24");
+                tablet.Send("back");
+                tablet.Send("tap ACCUMULATORI");
+                tablet.Send("tap fab_add.png #2");
+                tablet.Send("type EntryNome Boiler");
+                tablet.Send("pick tipoServizio Solo acqua calda");
+                tablet.Send("type Volume_utile_dell'accumulatore_(l) 200");
+                var list = tablet.Send("back");
+
+                Assert.Contains("row: CT1 | 1 Gen. ,1 Acc.", list);
+                Assert.Contains("row: Boiler | Solo acqua calda", list);
+                using (var store = tablet.Store())
+                {
+                    var plant = store.ExecuteScalar<int>("select KeyId from CentraliTermiche where Nome = 'CT1' and TipoServizio = 3 and " + Live);
+                    Assert.Equal(1, store.ExecuteScalar<int>("select count(*) from GeneratoriTermici where IDCentrale = ? and Nome = 'Caldaia' and TipoGeneratoreTermico = 1 and ServiziGeneratoreTermico = 3 and Combustibile = 3 and PotenzaUtileNominale = 24 and Detail = 'A combustione - Metano'", plant));
+                    Assert.Equal(1, store.ExecuteScalar<int>("select count(*) from Accumuli where IDCentrale = ? and Nome = 'Boiler' and TipoServizio = 2 and Volume = 200", plant));
+                }
+            }
+        }
+
+        [Fact]
+        public void TheHeatingYieldOfAnAutonomousPlantIsTheTableValueOfTheChosenDistributionAndInsulation()
+        {
+            using (var tablet = new TabletSession())
+            {
+                StartThermalPlant(tablet);
+                tablet.Send("pick pickerFluidoRisc Acqua");
+                tablet.Send("pick pickerMetodoCalcoloPerditeRisc UNI/TS 11300-2 - Prospetti 21/22/23 - Semplificato");
+                var popup = tablet.Send("tap viewlist.png #2");
+                Assert.Contains("-- popup PopupRendDistrSemplificato", popup);
+                tablet.Send("pick pickerTipoDistribuzioneB Impianto autonomo a piano terreno con distribuzione monotubo");
+                tablet.Send("pick pickerLivelloIsolamento Isolamento scadente o inesistente");
+                tablet.Send("tap OK");
+                tablet.Send("back");
+
+                using (var store = tablet.Store())
+                    Assert.Equal(95.0, store.ExecuteScalar<double>("select RendimentoDistribuzioneRisc from CentraliTermiche where Nome = 'CT1' and TipoImpianto = 0"));
+            }
+        }
+
+        [Fact]
+        public void TheGenerationEfficiencyPopupWritesTheTableValueOfTheChosenGeneratorType()
+        {
+            using (var tablet = new TabletSession())
+            {
+                StartThermalPlant(tablet);
+                AddThermalGenerator(tablet, "A combustione");
+                tablet.Send("type EntryNome Caldaia");
+                tablet.Send("pick Metodo_di_calcolo UNI/TS 11300-2 - Semplificato");
+                tablet.Send("tap viewlist.png");
+                var popup = tablet.Send("pick pickerTipoGeneratore a camera stagna tipo C classificato ***");
+                Assert.Contains("entry : 93", popup);
+                tablet.Send("tap OK");
+                tablet.Send("back");
+
+                using (var store = tablet.Store())
+                    Assert.Equal(93.0, store.ExecuteScalar<double>("select RendimentoGenerazione from GeneratoriTermici where Nome = 'Caldaia' and PopupTipoGeneratore = 3 and MetodoDiCalcolo = 2"));
+            }
+        }
+
+        [Fact]
+        public void ANewHeatPumpIsSavedAtOnceWithItsTwelvePerformanceRows()
+        {
+            using (var tablet = new TabletSession())
+            {
+                StartThermalPlant(tablet);
+                AddThermalGenerator(tablet, "Pompa di calore");
+
+                Assert.Contains("entry EntryNome: Nuova pompa di calore", tablet.Screen);
+                Assert.Contains("label: 55°C", tablet.Screen);
+                Assert.Contains("label: 12°C", tablet.Screen);
+                using (var store = tablet.Store())
+                {
+                    var pump = store.ExecuteScalar<int>("select KeyId from GeneratoriTermici where TipoGeneratoreTermico = 2");
+                    Assert.Equal(12, store.ExecuteScalar<int>("select count(*) from PotenzaDatiCopGue where IDGeneratoreTermico = ?", pump));
+                    Assert.Equal(4, store.ExecuteScalar<int>("select count(distinct RigaPotenza) from PotenzaDatiCopGue where IDGeneratoreTermico = ?", pump));
+                }
+            }
+        }
+
+        [Fact]
+        public void APlantOffersOnlyTheServicesItsGeneratorsNeed()
+        {
+            using (var tablet = new TabletSession())
+            {
+                StartThermalPlant(tablet);
+                AddThermalGenerator(tablet, "A combustione");
+                tablet.Send("type EntryNome Caldaia");
+                tablet.Send("pick Servizi_serviti Riscaldamento + acqua calda");
+                tablet.Send("back");
+                tablet.Send("tap Modifica");
+                var refused = tablet.Send("pick tipoServizio Solo riscaldamento");
+
+                Assert.Contains("is not among Riscaldamento + ACS, Riscaldamento + ACS + raffrescamento", refused);
+            }
+        }
+    }
+}

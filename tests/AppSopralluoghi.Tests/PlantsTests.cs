@@ -138,5 +138,77 @@ namespace AppSopralluoghi.Tests
                 Assert.Contains("is not among Riscaldamento + ACS, Riscaldamento + ACS + raffrescamento", refused);
             }
         }
+            /// <summary>A new inspection "Casa" with an electrical plant "CE1", its generators tab asked for a photovoltaic generator "PV1".</summary>
+        static void StartPhotovoltaicGenerator(TabletSession tablet)
+        {
+            tablet.Send("tap fab_add.png");
+            tablet.Send("type EntryNome Casa");
+            tablet.Send("back");
+            tablet.Send("tap Casa");
+            tablet.Send("tap Impianto Elettrico (0)");
+            tablet.Send("tap fab_add.png");
+            tablet.Send("type EntryNome CE1");
+            tablet.Send("type editorNote tetto");
+            tablet.Send("back");
+            tablet.Send("tap CE1");
+            tablet.Send("tap GEN.");
+            Assert.Contains("-- choose: Tipologia Del Generatore Elettrico [Fotovoltaico][Eolico][Idroelettrico]", tablet.Send("tap fab_add.png #2"));
+            tablet.Send("answer Fotovoltaico");
+            tablet.Send("type EntryNome PV1");
+        }
+
+        [Fact]
+        public void AnElectricalPlantWithAPhotovoltaicGeneratorIsSavedAndSummed()
+        {
+            using (var tablet = new TabletSession())
+            {
+                StartPhotovoltaicGenerator(tablet);
+                tablet.Send("type Superficie_di_captazione 30");
+                tablet.Send("type Potenza_di_picco 4,5");
+                tablet.Send("type Inclinazione 30");
+                tablet.Send("pick Integrazione_con_moduli Moduli molto ventilati");
+                var list = tablet.Send("back");
+
+                Assert.Contains("row: CE1 | 1 Gen.", list);
+                Assert.Contains("row: PV1 | Fotovoltaico", list);
+                using (var store = tablet.Store())
+                {
+                    var plant = store.ExecuteScalar<int>("select KeyId from CentraliElettriche where Nome = 'CE1' and Note = 'tetto' and " + Live);
+                    Assert.Equal(1, store.ExecuteScalar<int>("select count(*) from GeneratoriElettrici where IDCentrale = ? and Nome = 'PV1' and TipoGeneratoreElettrico = 1 and MetodoDiCalcolo = 0 and SuperficieCaptante = 30 and PotenzaDiPicco = 4.5 and Inclinazione = 30 and IntegrazioneModuli = 2", plant));
+                }
+            }
+        }
+
+        [Fact]
+        public void AnOrientationPickedFromThePresetsLandsInTheFieldAndIsSaved()
+        {
+            using (var tablet = new TabletSession())
+            {
+                StartPhotovoltaicGenerator(tablet);
+                var presets = tablet.Send("tap viewlist.png");
+                Assert.Contains("row: Est | -90", presets);
+                var page = tablet.Send("tap Est");
+                Assert.DoesNotContain("-- popup", page);
+                Assert.Contains("label: Exposizione\nentry entryNumeric: -90", page.Replace("\r", ""));
+                tablet.Send("back");
+
+                using (var store = tablet.Store())
+                    Assert.Equal(-90.0, store.ExecuteScalar<double>("select Orientamento from GeneratoriElettrici where Nome = 'PV1'"));
+            }
+        }
+
+        [Fact]
+        public void AValueOverItsMaximumIsClampedOnSave()
+        {
+            using (var tablet = new TabletSession())
+            {
+                StartPhotovoltaicGenerator(tablet);
+                Assert.Contains("valore massimo superato nel campo 90", tablet.Send("type Inclinazione 120"));
+                tablet.Send("back");
+
+                using (var store = tablet.Store())
+                    Assert.Equal(90.0, store.ExecuteScalar<double>("select Inclinazione from GeneratoriElettrici where Nome = 'PV1'"));
+            }
+        }
     }
 }

@@ -223,7 +223,7 @@ namespace Stubs.Device
                     case ListView list:
                         foreach (var row in Rows(list))
                         {
-                            var tapped = All(row.Value).FirstOrDefault(e => e is Label l && l.Text == text || e is Button b && ButtonText(b) == text);
+                            var tapped = All(row.Value).FirstOrDefault(e => (e is Label l && l.Text == text || e is Button b && ButtonText(b) == text) && --nth == 0);
                             if (tapped == null) continue;
                             if (tapped is Button rowButton) { ((IButtonController)rowButton).SendClicked(); return; }
                             if (TapGesture(tapped, row.Value)) return;

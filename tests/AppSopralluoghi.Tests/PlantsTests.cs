@@ -103,6 +103,51 @@ namespace AppSopralluoghi.Tests
         }
 
         [Fact]
+        public void ADeletedGeneratorIsConfirmedSoftDeletedAndNoLongerCounted()
+        {
+            using (var tablet = new TabletSession())
+            {
+                StartThermalPlant(tablet);
+                AddThermalGenerator(tablet, "A combustione");
+                tablet.Send("type EntryNome Caldaia");
+                tablet.Send("back");
+                Assert.Contains("-- alert:  / Cancella elemento [Si] [No]", tablet.Send("tap delete.png #2"));
+                var list = tablet.Send("answer Si");
+
+                Assert.Contains("row: CT1 | 0 Gen.,0 Accumulatori", list);
+                Assert.DoesNotContain("row: Caldaia", list);
+                using (var store = tablet.Store())
+                    Assert.Equal(3, store.ExecuteScalar<int>("select RecordsState from GeneratoriTermici where Nome = 'Caldaia'"));
+            }
+        }
+
+        [Fact]
+        public void ADeletedThermalPlantTakesItsGeneratorsAndStorageTanksWithIt()
+        {
+            using (var tablet = new TabletSession())
+            {
+                StartThermalPlant(tablet);
+                AddThermalGenerator(tablet, "Cogeneratore");
+                tablet.Send("type EntryNome Cogen");
+                tablet.Send("back");
+                tablet.Send("tap ACCUMULATORI");
+                tablet.Send("tap fab_add.png #2");
+                tablet.Send("type EntryNome Boiler");
+                tablet.Send("back");
+                var list = tablet.Send("tap delete.png");
+
+                Assert.DoesNotContain("row: CT1", list);
+                using (var store = tablet.Store())
+                {
+                    Assert.Equal(0, store.ExecuteScalar<int>("select count(*) from CentraliTermiche where " + Live));
+                    Assert.Equal(0, store.ExecuteScalar<int>("select count(*) from GeneratoriTermici where " + Live));
+                    Assert.Equal(0, store.ExecuteScalar<int>("select count(*) from Accumuli where " + Live));
+                    Assert.Equal(1, store.ExecuteScalar<int>("select count(*) from GeneratoriTermici where Nome = 'Cogen'"));
+                }
+            }
+        }
+
+        [Fact]
         public void ANewHeatPumpIsSavedAtOnceWithItsTwelvePerformanceRows()
         {
             using (var tablet = new TabletSession())

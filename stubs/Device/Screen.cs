@@ -276,7 +276,7 @@ namespace Stubs.Device
             return false;
         }
 
-        /// <summary>The entry, editor or picker named so (x:Name), or with that placeholder/title, or the first one after a label with that text.</summary>
+        /// <summary>The entry, editor or picker named so (x:Name), or with that placeholder/title, or the first one after a label with that text (_ for spaces).</summary>
         T Find<T>(string name) where T : View
         {
             var all = All(Surface).ToList();
@@ -284,7 +284,7 @@ namespace Stubs.Device
                 ?? all.OfType<T>().FirstOrDefault(v => v is Entry e && e.Placeholder == name || v is Picker p && p.Title == name)
                 ?? all.OfType<View>().Where(v => NameOf(v) == name).SelectMany(v => All(v).OfType<T>()).FirstOrDefault();
             if (found != null) return found;
-            var label = all.FindIndex(e => e is Label l && l.Text == name);
+            var label = all.FindIndex(e => e is Label l && (l.Text == name || l.Text == name.Replace('_', ' '))); // "Servizi_serviti": the label "Servizi serviti"
             if (label >= 0)
                 found = all.Skip(label).OfType<T>().FirstOrDefault();
             return found ?? throw new InvalidOperationException("no " + typeof(T).Name + " named '" + name + "'");

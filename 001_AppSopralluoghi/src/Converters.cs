@@ -62,16 +62,6 @@ namespace AppSopralluoghi
     }
 
     /// <summary>
-    /// false hides the view by making it transparent, keeping its place.
-    /// </summary>
-    public class FalseToZeroOpacityConverter : IValueConverter
-    {
-        public object Convert(object value, Type targetType, object parameter, CultureInfo culture) => (bool)value ? 1.0 : 0.0;
-
-        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture) => throw new NotSupportedException();
-    }
-
-    /// <summary>
     /// ConverterParameter "u" gives upper case, "l" lower case.
     /// </summary>
     public class CaseConverter : IValueConverter

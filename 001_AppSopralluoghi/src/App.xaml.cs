@@ -29,7 +29,8 @@ namespace AppSopralluoghi
 
         protected override void OnStart()
         {
-            ImportExternalPDF();
+            // After the activity's OnPostCreate, which reads the shared file a second time.
+            Device.BeginInvokeOnMainThread(ImportExternalPDF);
         }
 
         protected override void OnResume()
@@ -57,6 +58,7 @@ namespace AppSopralluoghi
                 }
 
                 Sopralluogo sopralluogo = sopralluoghi.FirstOrDefault(s => s.KeyId == ExchangeService.GetProcessDocumentID());
+                ExchangeService.SetProcessDocumentID(0);
                 if (sopralluogo == null)
                 {
                     string scelta = await MainPage.DisplayActionSheet(ManageTranslation.GetLocalizedMessage("Scegli il sopralluogo in cui importare il documento "),
@@ -71,6 +73,9 @@ namespace AppSopralluoghi
                     return;
 
                 sopralluogo.VerbaleBase64 = Convert.ToBase64String(pdf);
+                // Where the report page writes the file that it opens.
+                if (string.IsNullOrEmpty(sopralluogo.VerbaleFilePath))
+                    sopralluogo.VerbaleFilePath = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), string.Format("{0}_{1}.pdf", sopralluogo.Nome, sopralluogo.KeyId));
                 DataStoreSopralluoghi.GetInstance.UpdateModel<Sopralluogo>(sopralluogo);
                 await MainPage.DisplayAlert(ManageTranslation.GetLocalizedMessage("Importazione completata"), ManageTranslation.GetLocalizedMessage("Documento importato e salvato correttamente"), "OK");
             }

@@ -177,6 +177,7 @@ namespace AppSopralluoghi.Droid
                         // Notify user permission was denied
                         Toast.MakeText(this, "Permissions are needed to continue", ToastLength.Short).Show();
                         this.FinishAndRemoveTask();
+                        return;
                     }
                 }            
 

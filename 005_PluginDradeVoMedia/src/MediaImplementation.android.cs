@@ -36,8 +36,8 @@ namespace Plugin.DradeVo.Media
 
             var scaled = Bitmap.CreateScaledBitmap(bitmap, (int)ratio, (int)height, true);
             // Frees the source pixels once the scaled copy exists, before compressing adds a JPEG
-            // buffer.
-            bitmap.Recycle();
+            // buffer; at the same size the scaled bitmap is the source itself.
+            if (scaled != bitmap) bitmap.Recycle();
 
             using (var stream = new MemoryStream())
             {

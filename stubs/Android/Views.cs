@@ -189,7 +189,7 @@ namespace Android.Text
     [Flags]
     public enum InputTypes
     {
-        DateTimeVariationNormal = 0,
+        DatetimeVariationNormal = 0,
         ClassText = 1,
         ClassNumber = 2,
         ClassDatetime = 4,

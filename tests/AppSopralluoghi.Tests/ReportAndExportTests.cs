@@ -226,6 +226,11 @@ namespace AppSopralluoghi.Tests
                 Assert.Contains("-- choose: Scegli il sopralluogo in cui importare il documento  [Casa][Villa] [Annulla]", tablet.Send("send " + pdf));
                 tablet.Send("answer Villa");
                 Assert.Contains("-- alert: Importazione completata", tablet.Send("answer SI"));
+                tablet.Send("answer OK");
+                // Leaving the app and coming back does not import the same file again.
+                tablet.Send("menu");
+                tablet.Send("tap App Sicurezza Cantieri");
+                Assert.DoesNotContain("-- alert", tablet.Send("back"));
 
                 using (var store = tablet.Store())
                 {

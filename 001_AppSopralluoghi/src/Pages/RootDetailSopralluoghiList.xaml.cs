@@ -33,6 +33,7 @@ namespace AppSopralluoghi.Pages
 
         protected override void GetAddItemEvent()
         {
+            StaticUtils.SopralluogoName = "";
             this.Navigation.PushAsync(new SopralluogoDetail(new SopralluogoViewModel(new Sopralluogo(), true, ViewModel)), false);
         }
 
@@ -48,7 +49,7 @@ namespace AppSopralluoghi.Pages
 
         protected override string GetCustomNoItemsMessage()
         {
-            return Localization.ListNoItemsInspectionsMessage;
+            return "";
         }
     }
 }

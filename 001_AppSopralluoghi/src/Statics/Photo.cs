@@ -152,9 +152,9 @@ namespace AppSopralluoghi.Statics
             return ea;
         }
 
-        public static async Task TakeAndAddPhoto(Immagine Model, ErrorAlert ea, int documentoId, bool LandscapeIcon = false)
+        public static async Task<ErrorAlert> TakeAndAddPhoto(Immagine Model, ErrorAlert ea, int documentoId, bool LandscapeIcon = false)
         {
-            // ea is passed by value, so assignments to it are not visible to the caller.
+            // The error, if any, goes back as the result.
             ea = null;
 
             try
@@ -168,7 +168,7 @@ namespace AppSopralluoghi.Statics
                         EATitle = Resx.Localization.TitleWarningAlert,
                         EAMessage = Resx.Localization.WarningAlertNoCameraAvailable
                     };
-                    return;
+                    return ea;
                 }
 
                 StoreCameraMediaOptions StoreCameraMediaOptions = new StoreCameraMediaOptions
@@ -185,7 +185,7 @@ namespace AppSopralluoghi.Statics
 
                 var file = await CrossMedia.Current.TakePhotoAsync(StoreCameraMediaOptions);
                 if (file == null)
-                    return;
+                    return ea;
 
                 // true deletes the camera capture after copying, so only the copy in local image
                 // storage remains.
@@ -207,6 +207,8 @@ namespace AppSopralluoghi.Statics
                     EATitle = "Error occured on TakeAndAddPhoto"
                 };
             }
+
+            return ea;
         }
 
         /// <summary>

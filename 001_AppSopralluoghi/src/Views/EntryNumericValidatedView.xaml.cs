@@ -10,7 +10,7 @@ namespace AppSopralluoghi.Views
     public partial class EntryNumericValidatedView : ContentView
     {
         public static readonly BindableProperty DecimalPlacesProperty =
-            BindableProperty.Create("DecimalPlacesValue", typeof(int), typeof(EntryNumericValidatedView), 3, BindingMode.OneWay);
+            BindableProperty.Create("DecimalPlaces", typeof(int), typeof(EntryNumericValidatedView), 3, BindingMode.OneWay);
 
         public static readonly BindableProperty MinValueProperty =
             BindableProperty.Create("MinValue", typeof(double?), typeof(EntryNumericValidatedView), null, BindingMode.OneWay);

@@ -6,7 +6,8 @@ using Android.Widget;
 using Android.Text;
 using Android.Views;
 
-[assembly: ExportRenderer(typeof(Entry), typeof(EntryNumericOnlyRenderer))]
+[assembly: ExportRenderer(typeof(AppSopralluoghi.Views.EntryNumericOnlyView), typeof(EntryNumericOnlyRenderer))]
+[assembly: ExportRenderer(typeof(AppSopralluoghi.Views.EntryNumericIntegerOnlyView), typeof(EntryNumericIntegerOnlyRenderer))]
 
 namespace AppSopralluoghi.Droid.Renderers
 {
@@ -24,9 +25,9 @@ namespace AppSopralluoghi.Droid.Renderers
             base.OnElementChanged(e);
             if (Control != null)
             {
-                // DateTimeVariationNormal is zero, so this amounts to the datetime class plus the
+                // DatetimeVariationNormal is zero, so this amounts to the datetime class plus the
                 // decimal flag.
-                Control.InputType = InputTypes.DateTimeVariationNormal | InputTypes.ClassDatetime | InputTypes.NumberFlagDecimal;
+                Control.InputType = InputTypes.DatetimeVariationNormal | InputTypes.ClassDatetime | InputTypes.NumberFlagDecimal;
                 Control.Gravity = GravityFlags.Right;
                 // Selecting everything on focus makes the first keystroke replace the old value.
                 Control.SetSelectAllOnFocus(true);

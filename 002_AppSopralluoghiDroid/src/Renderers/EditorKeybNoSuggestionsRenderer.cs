@@ -7,7 +7,7 @@ using Xamarin.Forms.Platform.Android;
 using AppSopralluoghi.Droid.Renderers;
 using AppSopralluoghi.Statics;
 
-[assembly: ExportRenderer(typeof(Editor), typeof(EditorKeybNoSuggestionsRenderer))]
+[assembly: ExportRenderer(typeof(AppSopralluoghi.Views.EditorKeybNoSuggestionsView), typeof(EditorKeybNoSuggestionsRenderer))]
 
 namespace AppSopralluoghi.Droid.Renderers
 {

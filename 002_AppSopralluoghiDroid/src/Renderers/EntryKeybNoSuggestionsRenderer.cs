@@ -6,7 +6,7 @@ using Xamarin.Forms.Platform.Android;
 using AppSopralluoghi.Droid.Renderers;
 using Android.Widget;
 
-[assembly: ExportRenderer(typeof(Entry), typeof(EntryKeybNoSuggestionsRenderer))]
+[assembly: ExportRenderer(typeof(AppSopralluoghi.Views.EntryKeybNoSuggestionsView), typeof(EntryKeybNoSuggestionsRenderer))]
 
 namespace AppSopralluoghi.Droid.Renderers
 {

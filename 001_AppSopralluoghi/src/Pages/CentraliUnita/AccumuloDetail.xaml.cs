@@ -37,7 +37,7 @@ namespace AppSopralluoghi.Pages.CentraliUnita
             tipoServizio.SelectedIndex = SpecificViewModel.IsNew ? 0 : ConstsGeneratoreTermico.ServiziGeneratoreTermicoAccumuli_IT.Keys.ToList().IndexOf(SpecificModel.TipoServizio);
 
             tipoInstallazione.SelectedIndex = SpecificViewModel.IsNew ? 0 : SpecificModel.TipoZonaInstallazione;
-            if (SpecificModel.TipoZonaInstallazione >= 2) zoneInstallazione.SelectedIndex = SpecificModel.IDZonaInstallazione;
+            if (SpecificModel.TipoZonaInstallazione >= 2) zoneInstallazione.SelectedIndex = SpecificViewModel.GetZone().FindIndex(z => z.KeyId == SpecificModel.IDZonaInstallazione);
 
             StaticUtils.SetPickerToDictionary(tipoIntegrazione, ConstsGeneratoreTermico.TipoIntegrazione_IT,
                 SpecificModel.tipoIntegrazione, () => SpecificModel.tipoIntegrazione = ConstsGeneratoreTermico.TipoIntegrazione_IT.Keys.ToList()[tipoIntegrazione.SelectedIndex],

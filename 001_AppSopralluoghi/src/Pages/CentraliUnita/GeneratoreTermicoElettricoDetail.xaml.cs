@@ -38,6 +38,6 @@ namespace AppSopralluoghi.Pages.CentraliUnita
             ValuesToCheck.Add(entryRendimentoGenerazione);
         }
 
-        protected override string GetDefaultName() => Localization.LabelShortAccumulator;
+        protected override string GetDefaultName() => Localization.LabelShortGenerator;
     }
 }

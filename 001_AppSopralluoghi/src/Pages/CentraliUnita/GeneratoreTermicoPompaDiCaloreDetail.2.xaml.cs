@@ -180,7 +180,7 @@ namespace AppSopralluoghi.Pages.CentraliUnita
 
         async void btnRemoveTempPozzoCaldo_Clicked(object sender, EventArgs e)
         {
-            var action = await DisplayActionSheet(Localization.TitleChooseActionSorgFreddaRemove, Localization.ButtonCancel, null, StaticUtils.FromDoubleListToStringArray(SpecificViewModel.GetColsPrestazioni()));
+            var action = await DisplayActionSheet(Localization.TitleChooseActionPozzoCaldoRemove, Localization.ButtonCancel, null, StaticUtils.FromDoubleListToStringArray(SpecificViewModel.GetColsPrestazioni()));
             // The action sheet can return null when it is dismissed without a choice, so both null
             // and Cancel leave the table untouched.
             if (action != null && action != Localization.ButtonCancel)

@@ -177,12 +177,11 @@ namespace AppSopralluoghi.Pages.CentraliUnita
             },
             SpecificViewModel.IsNew);
 
-            // The zone handler is attached only when the page opens with a variable-temperature
-            // source. If the source is switched to variable later, the list is filled but no
-            // handler is wired, so a selection there is not saved.
+            // The zone handler is attached whatever the source, so a zone chosen after switching
+            // the source to variable temperature is saved too.
+            pickerZonaPrelievoTemperaturaVariabile.SelectedIndexChanged += PickerZonaPrelievoTemperaturaVariabile_SelectedIndexChanged;
             if (SpecificViewModel.ShowSorgenteFreddaTempVariabile)
             {
-                pickerZonaPrelievoTemperaturaVariabile.SelectedIndexChanged += PickerZonaPrelievoTemperaturaVariabile_SelectedIndexChanged;
                 pickerZonaPrelievoTemperaturaVariabile.ItemsSource = SpecificViewModel.ListaSorgentiAriaFreddaTempVariabile;
                 var selected = SpecificViewModel.GetZonaNonRisc(SpecificModel.ZonaPrelievoAriaPDC);
                 if (selected != null)

@@ -120,11 +120,9 @@ namespace AppSopralluoghi.Pages.Sopralluoghi
 
 		async System.Threading.Tasks.Task TakePhoto()
 		{
-			// _ea stays null here because it is passed by value, so the error branch below runs
-			// only if something reassigns it in this method.
 			ErrorAlert _ea = null;
 			ActivityIndicatorContainer.IsVisible = true;
-			await Statics.Photo.TakeAndAddPhoto(SpecificModel, _ea, StaticUtils.IDSopralluogoSelected, true);
+			_ea = await Statics.Photo.TakeAndAddPhoto(SpecificModel, _ea, StaticUtils.IDSopralluogoSelected, true);
 			ActivityIndicatorContainer.IsVisible = false;
 
 			if (_ea != null)

@@ -122,7 +122,8 @@ namespace AppSopralluoghi.Pages.Sopralluoghi {
 					// it saves.
 					var vm = new ImmagineViewModel(model, true, ApplyLayout, ViewModel);
 
-					await AppSopralluoghi.Statics.Photo.PickAndAddPhoto(model, StaticUtils.IDSopralluogoSelected, vm);
+					var ea = await AppSopralluoghi.Statics.Photo.PickAndAddPhoto(model, StaticUtils.IDSopralluogoSelected, vm);
+					if (ea != null && ea.IsInError()) ea.DisplayErrorAlert(this);
 
 
 

@@ -103,7 +103,7 @@ namespace AppSopralluoghi.Pages.Sopralluoghi
             {
                 this.ActivityIndicatorContainer.IsVisible = true;
 
-                await Photo.TakeAndAddPhoto(
+                _ea = await Photo.TakeAndAddPhoto(
                    this.SpecificModel,
                    _ea,
                    StaticUtils.IDSopralluogoSelected,

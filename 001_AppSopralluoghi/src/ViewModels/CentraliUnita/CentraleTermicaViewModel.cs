@@ -108,8 +108,7 @@ namespace AppSopralluoghi.ViewModels.CentraliUnita
         void UpdateMetodoCalcoloPerdite()
         {
             // The heating simplified row also depends on
-            // ShowMetodoCalcoloPerditeERendimentoDistribuzioneRisc, which this class never sets;
-            // it keeps its value from the base class or its default of false.
+            // ShowMetodoCalcoloPerditeERendimentoDistribuzioneRisc, which the plant's panel sets.
             ShowPerditeSemplificatoRisc = ShowMetodoCalcoloPerditeERendimentoDistribuzioneRisc && SpecificModel.MetodoCalcoloPerditeRisc == 2;
             ShowPerditeSemplificatoAcs = SpecificModel.MetodoCalcoloPerditeAcs == 2;
             ShowPerditeSemplificatoRaffr = SpecificModel.MetodoCalcoloPerditeRaffr == 2;

@@ -69,14 +69,14 @@ namespace AppSopralluoghi.Views.PagesPanels
 
         protected override void OnBindingContextChanged()
         {
-            panelDistribuzioneRiscaldamento.BindingContext = BindingContext;
-            base.OnBindingContextChanged();
-
             // These flags are set to true on every binding context change, whatever the view model
-            // held before.
+            // held before, and before the heating panel's pickers read them.
             SpecificViewModel.ShowMetodoCalcoloPerditeERendimentoDistribuzioneRisc = true;
             SpecificViewModel.ShowMetodoCalcoloPerditeERendimentoDistribuzioneRaffr = true;
             SpecificViewModel.ShowValoriImpostatiPerLutenza = true;
+
+            panelDistribuzioneRiscaldamento.BindingContext = BindingContext;
+            base.OnBindingContextChanged();
 
             StaticUtils.SetPickerToDictionary(TipoServizio,
                                               SpecificViewModel.ListaServiziDisponibili,

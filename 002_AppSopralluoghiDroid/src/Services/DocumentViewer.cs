@@ -43,8 +43,7 @@ namespace AppSopralluoghi.Droid.Services
 
 
         /// <summary>
-        /// Copies the file to the external storage root, registers it with ExchangeService, then
-        /// opens it with ActionView. Any failure, including a missing file, shows a toast instead
+        /// Copies the file to the external storage root, then opens it with ActionView. Any failure, including a missing file, shows a toast instead
         /// of reaching the caller.
         /// </summary>
         public void OpenPdfDocumentWithExternalApp(string fileToOpen)
@@ -83,8 +82,9 @@ namespace AppSopralluoghi.Droid.Services
                 var documentFilename = System.IO.Path.GetFileName(fileToOpen);
                 // Any file of the same name already at the storage root is overwritten.
                 var localFilename = Android.OS.Environment.ExternalStorageDirectory.Path + "/" + documentFilename;
+                // Not a temporary file: the viewer reads it after this app has paused, when the
+                // menu page's cleanup would already have removed it.
                 System.IO.File.WriteAllBytes(localFilename, fileBytes);
-                ExchangeService.AddFile(localFilename);
                 var uridoc = FileProvider.GetUriForFile(
                     context,
                     "com.quatevio.apptermo.fileprovider",

@@ -50,6 +50,22 @@ namespace AppSopralluoghi.Tests
         }
 
         [Fact]
+        public void TheEmptyListAndTheNewInspectionPageAfterAnOpenedOneShowTheirOwnTexts()
+        {
+            using (var tablet = new TabletSession())
+            {
+                Assert.DoesNotContain("Nessuna immagine", tablet.Screen);
+                AddInspection(tablet, "Casa Rossi");
+                tablet.Send("tap Casa Rossi");
+                tablet.Send("back");
+
+                var detail = tablet.Send("tap fab_add.png");
+                Assert.DoesNotContain("Casa Rossi", detail);
+                Assert.Contains("label: Note\n", detail);
+            }
+        }
+
+        [Fact]
         public void ATappedInspectionOpensItsMenuWhereItsNameCanBeChanged()
         {
             using (var tablet = new TabletSession())

@@ -75,6 +75,22 @@ namespace AppSopralluoghi.Tests
         }
 
         [Fact]
+        public void APickedPhotoAlreadyOfTheThumbnailsHeightStillGetsItsThumbnail()
+        {
+            using (var tablet = new TabletSession())
+            {
+                OpenGallery(tablet);
+                // Large (75%) makes it 300x200: the thumbnail's height of 200 (Consts.ThumbRequestSize).
+                HandPhoto(tablet, "bassa.jpg", 400, 267);
+                var gallery = PickPhoto(tablet);
+
+                Assert.Contains("[tb_bassa.jpg]", gallery);
+                Assert.True(File.Exists(Images(tablet, "tb_bassa.jpg")));
+                Assert.Equal(new SKSizeI(300, 200), SizeOf(Images(tablet, "bassa.jpg")));
+            }
+        }
+
+        [Fact]
         public void APickWithNoPhotoHandedAddsNothing()
         {
             using (var tablet = new TabletSession())
@@ -197,6 +213,22 @@ namespace AppSopralluoghi.Tests
 
                 Assert.Contains("[camera_add.png]", gallery);
                 Assert.Contains("-- toast: Non è possibile aggiungere un elemento ulteriore", gallery);
+                using (var store = tablet.Store())
+                    Assert.Equal(0, store.ExecuteScalar<int>("select count(*) from Immagine"));
+            }
+        }
+
+        [Fact]
+        public void WithoutACameraAShotIsRefusedWithItsWarning()
+        {
+            using (var tablet = new TabletSession("camera = no"))
+            {
+                OpenGallery(tablet);
+                HandPhoto(tablet, "shot.jpg", 400, 300);
+                tablet.Send("tap camera_add.png");
+                var detail = tablet.Send("answer Scatta foto");
+
+                Assert.Contains("-- alert: Attenzione / Non ci sono camere disponibili per questa operazione", detail);
                 using (var store = tablet.Store())
                     Assert.Equal(0, store.ExecuteScalar<int>("select count(*) from Immagine"));
             }

@@ -136,6 +136,9 @@ namespace AppSopralluoghi.Tests
                 tablet.Send("answer SI");
                 using (var store = tablet.Store())
                     Assert.Equal(Convert.ToBase64String(File.ReadAllBytes(signed)), store.ExecuteScalar<string>("select VerbaleBase64 from Sopralluoghi"));
+                // A later shared file is no longer taken for the signed one.
+                tablet.Send("answer OK");
+                Assert.Contains("-- choose: Scegli il sopralluogo in cui importare il documento  [Casa]", tablet.Send("send " + signed));
             }
         }
 
@@ -237,6 +240,25 @@ namespace AppSopralluoghi.Tests
                     Assert.Equal(Convert.ToBase64String(File.ReadAllBytes(pdf)), store.ExecuteScalar<string>("select VerbaleBase64 from Sopralluoghi where Nome = 'Villa'"));
                     Assert.Null(store.ExecuteScalar<string>("select VerbaleBase64 from Sopralluoghi where Nome = 'Casa'"));
                 }
+            }
+        }
+
+        [Fact]
+        public void ASharedPdfImportedIntoAnInspectionWithoutAReportOpensFromItsReportEntry()
+        {
+            using (var tablet = new TabletSession())
+            {
+                AddInspectionReadyForTheReport(tablet);
+                var pdf = Path.Combine(tablet.Sandbox, "firmato.pdf");
+                File.WriteAllText(pdf, "%PDF-1.4 firmato");
+                tablet.Send("send " + pdf);
+                tablet.Send("answer Casa");
+                tablet.Send("answer SI");
+                tablet.Send("answer OK");
+                tablet.Send("tap Casa");
+
+                Assert.Contains("[Apri il file]", tablet.Send("tap Verbale"));
+                Assert.Contains("-- started: Intent { act=android.intent.action.VIEW typ=application/pdf", tablet.Send("answer Apri il file"));
             }
         }
     }

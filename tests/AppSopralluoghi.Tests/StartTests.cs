@@ -37,5 +37,15 @@ namespace AppSopralluoghi.Tests
                 Assert.Contains("-- started: Intent { act=android.intent.action.VIEW dat=market://details?id=com.quatevio.appsicurezzacantieri }", store);
             }
         }
+
+        [Fact]
+        public void ARefusedPermissionClosesTheAppWithItsToast()
+        {
+            using (var tablet = new TabletSession("refused = Camera"))
+            {
+                Assert.Contains("-- toast: Permissions are needed to continue", tablet.Screen);
+                Assert.Contains("-- the app has closed", tablet.Screen);
+            }
+        }
     }
 }

@@ -97,6 +97,8 @@ namespace AppSopralluoghi.Tests
                 tablet.Send("back");
                 Assert.Contains("-- choose: Il verbale di sopralluogo è stato già salvato in formato PDF [Apri il file][Rigenera file]", tablet.Send("tap Verbale"));
                 Assert.Contains("-- started: Intent { act=android.intent.action.VIEW typ=application/pdf", tablet.Send("answer Apri il file"));
+                // The viewer reads its copy after the app has paused.
+                Assert.True(File.Exists(Path.Combine(tablet.StorageFolder, "Casa_1.pdf")));
             }
         }
 

@@ -68,8 +68,18 @@ namespace AppSopralluoghi.Tests
         {
             var screen = new StringBuilder();
             string line;
-            while ((line = _process.StandardOutput.ReadLine()) != null && line != "---")
+            while (true)
+            {
+                var read = _process.StandardOutput.ReadLineAsync();
+                // A tablet that hangs fails the test instead of the whole run.
+                if (!read.Wait(TimeSpan.FromSeconds(60)))
+                {
+                    _process.Kill();
+                    throw new TimeoutException("The tablet did not answer:\n" + screen);
+                }
+                if ((line = read.Result) == null || line == "---") break;
                 screen.AppendLine(line);
+            }
             if (line == null)
                 throw new InvalidOperationException("The tablet stopped:\n" + screen);
             return screen.ToString();

@@ -9,13 +9,24 @@ namespace AppSopralluoghi.Tests
     {
         const string Live = "RecordsState < 3";
 
-        /// <summary>A new inspection "Casa" with a thermal plant "CT1" for heating and hot water, left open on its edit page.</summary>
-        static void StartThermalPlant(TabletSession tablet)
+        /// <summary>A new inspection "Casa" (with these unheated zones) and a thermal plant "CT1" for heating and hot water, left open on its edit page.</summary>
+        static void StartThermalPlant(TabletSession tablet, params string[] unheatedZones)
         {
             tablet.Send("tap fab_add.png");
             tablet.Send("type EntryNome Casa");
             tablet.Send("back");
             tablet.Send("tap Casa");
+            if (unheatedZones.Length > 0)
+            {
+                tablet.Send("tap Locali (0)");
+                foreach (var zone in unheatedZones)
+                {
+                    tablet.Send("tap fab_add.png");
+                    tablet.Send("type EntryNome " + zone);
+                    tablet.Send("back");
+                }
+                tablet.Send("back");
+            }
             tablet.Send("tap Impianto Termico (0)");
             tablet.Send("tap fab_add.png");
             tablet.Send("pick tipoServizio Riscaldamento + ACS");
@@ -183,6 +194,85 @@ namespace AppSopralluoghi.Tests
                 Assert.Contains("is not among Riscaldamento + ACS, Riscaldamento + ACS + raffrescamento", refused);
             }
         }
+
+        [Fact]
+        public void ASimplifiedHeatingDistributionStillShowsItsYieldWhenReopened()
+        {
+            using (var tablet = new TabletSession())
+            {
+                StartThermalPlant(tablet);
+                tablet.Send("pick pickerFluidoRisc Acqua");
+                tablet.Send("pick pickerMetodoCalcoloPerditeRisc UNI/TS 11300-2 - Prospetti 21/22/23 - Semplificato");
+                tablet.Send("type Rendimento_termico_di_distribuzione 90");
+                tablet.Send("back");
+                tablet.Send("tap CT1");
+
+                Assert.Contains("label: Rendimento termico di distribuzione\nentry entryNumeric: 90", tablet.Send("tap Modifica").Replace("\r", ""));
+            }
+        }
+
+        [Fact]
+        public void AStorageTankInAnUnheatedZoneReopensOnThatZone()
+        {
+            using (var tablet = new TabletSession())
+            {
+                // three zones: the second one's key (2) is also a valid index, of the third
+                StartThermalPlant(tablet, "Garage", "Cantina", "Soffitta");
+                tablet.Send("back");
+                tablet.Send("tap CT1");
+                tablet.Send("tap ACCUMULATORI");
+                tablet.Send("tap fab_add.png #2");
+                tablet.Send("pick tipoInstallazione Zona non riscaldata");
+                tablet.Send("pick zoneInstallazione Cantina");
+                tablet.Send("back");
+
+                Assert.Contains("picker zoneInstallazione: Cantina", tablet.Send("tap acc."));
+                tablet.Send("back");
+                using (var store = tablet.Store())
+                {
+                    var zone = store.ExecuteScalar<int>("select KeyId from ZoneNonRiscaldate where Nome = 'Cantina'");
+                    Assert.Equal(zone, store.ExecuteScalar<int>("select IDZonaInstallazione from Accumuli where TipoZonaInstallazione = 3"));
+                }
+            }
+        }
+
+        [Fact]
+        public void AHeatPumpKeepsTheUnheatedZoneItDrawsAirFromAndAnElectricGeneratorIsNamedAsAGenerator()
+        {
+            using (var tablet = new TabletSession())
+            {
+                StartThermalPlant(tablet, "Garage", "Cantina");
+                AddThermalGenerator(tablet, "Pompa di calore");
+                tablet.Send("pick pickerSorgenteAria Aria interna a temperatura variabile");
+                tablet.Send("pick pickerZonaPrelievoTemperaturaVariabile Cantina");
+                tablet.Send("back");
+                tablet.Send("tap fab_add.png #2");
+
+                Assert.Contains("entry EntryNome: gen.", tablet.Send("answer Generatore elettrico"));
+                using (var store = tablet.Store())
+                {
+                    var zone = store.ExecuteScalar<int>("select KeyId from ZoneNonRiscaldate where Nome = 'Cantina'");
+                    Assert.Equal(zone, store.ExecuteScalar<int>("select ZonaPrelievoAriaPDC from GeneratoriTermici where TipoGeneratoreTermico = 2"));
+                }
+            }
+        }
+
+        [Fact]
+        public void AHeatPumpsHotSinkTakesOneDecimalAndIsRemovedUnderItsOwnTitle()
+        {
+            using (var tablet = new TabletSession())
+            {
+                StartThermalPlant(tablet);
+                AddThermalGenerator(tablet, "Pompa di calore");
+                tablet.Send("tap fab_add.png #2");
+                Assert.DoesNotContain("12.345", tablet.Send("type entryNumeric 12.345"));
+                tablet.Send("type entryNumeric 12.3");
+                Assert.Contains("label: 12,3°C", tablet.Send("tap OK"));
+
+                Assert.Contains("-- choose: Cosa vuoi rimuovere dal Pozzo Caldo? [35][45][55][12,3] [Annulla]", tablet.Send("tap delete.png #2"));
+            }
+        }
+
             /// <summary>A new inspection "Casa" with an electrical plant "CE1", its generators tab asked for a photovoltaic generator "PV1".</summary>
         static void StartPhotovoltaicGenerator(TabletSession tablet)
         {

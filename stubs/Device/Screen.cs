@@ -302,6 +302,7 @@ namespace Stubs.Device
         public void Type(string name, string text)
         {
             var view = Find<InputView>(name);
+            if (!view.IsEnabled) throw new InvalidOperationException("'" + name + "' is disabled");
             Focus(view, true);
             view.Text = text;
             if (view is Entry entry) entry.SendCompleted();
@@ -311,6 +312,7 @@ namespace Stubs.Device
         public void Pick(string name, string text)
         {
             var picker = Find<Picker>(name);
+            if (!picker.IsEnabled) throw new InvalidOperationException("'" + name + "' is disabled");
             var items = picker.ItemsSource != null ? picker.ItemsSource.Cast<object>().Select(o => picker.ItemDisplayBinding == null ? o?.ToString() : Display(picker, o)).ToList() : picker.Items.ToList();
             var index = items.IndexOf(text);
             if (index < 0) throw new InvalidOperationException("'" + text + "' is not among " + string.Join(", ", items));

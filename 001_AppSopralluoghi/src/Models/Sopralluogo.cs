@@ -65,7 +65,7 @@ namespace AppSopralluoghi.Models
         [JsonProperty("civico")]
         public string Civico { get => civico; set { SetProperty(ref civico, value); UpdateDetail(); } }
         [JsonProperty("comune")]
-        public string Comune { get => comune; set { SetProperty(ref comune, value); } }
+        public string Comune { get => comune; set { SetProperty(ref comune, value); UpdateDetail(); } }
         [JsonProperty("cap")]
         public string Cap { get => cap; set { SetProperty(ref cap, value); } }
         [JsonProperty("provincia")]

@@ -15,9 +15,9 @@ namespace AppSopralluoghi.Statics
             return !string.IsNullOrEmpty(EAMessage);
         }
 
-        public void DisplayErrorAlert(Page page)
+        public System.Threading.Tasks.Task DisplayErrorAlert(Page page)
         {
-            page.DisplayAlert(EATitle, EAMessage, Resx.Localization.ButtonWarningAlert);
+            return page.DisplayAlert(EATitle, EAMessage, Resx.Localization.ButtonWarningAlert);
         }
     }
 }

@@ -55,6 +55,12 @@ namespace AppSopralluoghi.Views
                 // Text that is not an acceptable number is reverted to the previous value.
                 Text = e.OldTextValue;
             }
+            else if (e.NewTextValue != null && e.NewTextValue.Contains(".") && System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator == ",")
+            {
+                // The keyboard's "." stands for the decimal separator, which the binding reads in
+                // the device's language ("," in Italian).
+                Text = e.NewTextValue.Replace('.', ',');
+            }
         }
 
         bool IsNumericText(string value)

@@ -166,6 +166,8 @@ namespace AppSopralluoghi.Pages.CentraliUnita
             if (this.pickerTipoDistribuzioneRaffr.SelectedIndex < 0)
                 return;
 
+            SpecificModel.TipologiaDistribuzioneRaffr = this.pickerTipoDistribuzioneRaffr.SelectedIndex;
+
             // Picks the column for the building's floor count; the row comes from the chosen
             // distribution type.
             int i = ViewModel.NumeroPianiToIndexProspetto23;

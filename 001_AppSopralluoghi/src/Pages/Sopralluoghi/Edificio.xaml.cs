@@ -271,10 +271,10 @@ namespace AppSopralluoghi.Pages.Sopralluoghi
 
             this.EDCanvas.OnCanvasTap = (EventHandler<CanvasTappedEventArgs>)Delegate.Combine(this.EDCanvas.OnCanvasTap, new EventHandler<CanvasTappedEventArgs>((o, e) =>
             {
-                // With no floor panel yet, the tap only builds it; otherwise the existing panel is
-                // rebound to the floor the view model now reports as selected, and the canvas is
-                // redrawn to show it.
-                if (this.PianoAttuale == null)
+                // With no floor panel shown (none yet, or dropped with the last floor), the tap
+                // builds it; otherwise the existing panel is rebound to the floor the view model
+                // now reports as selected, and the canvas is redrawn to show it.
+                if (this.PianoAttuale == null || ScrollPiani.Content == null)
                 {
                     ScrollPiani.Content = GetLayoutPiani();
                 }

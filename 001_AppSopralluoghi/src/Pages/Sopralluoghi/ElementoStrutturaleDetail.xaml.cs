@@ -126,7 +126,11 @@ namespace AppSopralluoghi.Pages.Sopralluoghi
 			ActivityIndicatorContainer.IsVisible = false;
 
 			if (_ea != null)
-				_ea.DisplayErrorAlert(this);
+			{
+				// No photo was saved, so the new element is abandoned as below.
+				await _ea.DisplayErrorAlert(this);
+				await Navigation.PopAsync();
+			}
 			else if (!string.IsNullOrEmpty(SpecificModel.Nomefile))
 			{
 				LabelNome.IsVisible = true;

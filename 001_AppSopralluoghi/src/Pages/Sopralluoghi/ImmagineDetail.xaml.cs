@@ -113,7 +113,9 @@ namespace AppSopralluoghi.Pages.Sopralluoghi
 
                 if (_ea != null)
                 {
-                    _ea.DisplayErrorAlert(this);
+                    // No photo was saved, so the new entry is abandoned as below.
+                    await _ea.DisplayErrorAlert(this);
+                    await this.Navigation.PopAsync();
                 }
                 else
                 {

@@ -284,9 +284,9 @@ namespace AppSopralluoghi.Statics
         public static void RefreshPickerDictionary(Picker picker, Dictionary<int, string> dict, int fieldvalue)
         {
             picker.ItemsSource = dict.ToList<KeyValuePair<int, string>>();
-            // Assumes keys are 0 to Count-1. With sparse keys a value below Count that is not a
-            // key gives -1, and a value of Count or more falls back to 0.
-            picker.SelectedIndex = fieldvalue >= dict.Keys.ToList().Count ? 0 : dict.Keys.ToList().IndexOf(fieldvalue);
+            // A value that is not among the keys falls back to the first entry.
+            var indice = dict.Keys.ToList().IndexOf(fieldvalue);
+            picker.SelectedIndex = indice >= 0 ? indice : 0;
         }
 
         public static string[] FromDoubleListToStringArray(List<double> lista)

@@ -20,6 +20,8 @@ namespace AppSopralluoghi.Views.PagesPanels.ImpiantoTrasportoPanels
 
 			InitializeComponent();
 			EntryNumAscensoriGruppo.MainEntry.TextChanged += MainEntry_TextChanged;
+			// The bound number is already in the entry, so the picker's visibility is worked out once here.
+			MainEntry_TextChanged(this, new TextChangedEventArgs(null, EntryNumAscensoriGruppo.MainEntry.Text));
 			StaticUtils.SetPickerToDictionary(pickerCollegamentoInGruppo, ConstsGruppoTrasporto.CollegamentoInGruppo_IT, SpecificModel.collegamentoGruppo, () => 
 			{
 				SpecificModel.collegamentoGruppo = ConstsGruppoTrasporto.CollegamentoInGruppo_IT.Keys.ToList()[pickerCollegamentoInGruppo.SelectedIndex];

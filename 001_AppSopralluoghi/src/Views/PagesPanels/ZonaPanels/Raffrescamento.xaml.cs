@@ -55,10 +55,10 @@ namespace AppSopralluoghi.Views.PagesPanels.ZonaPanels
 
                 pickerCaratteristiche.ItemsSource = SpecificViewModel.GetListaCaratteristiche().ToList();
 
-                if (SpecificModel.CaratteristicheRegolazioneRaffrescamento > -1 &&
-                    SpecificModel.CaratteristicheRegolazioneRaffrescamento < SpecificViewModel.GetListaCaratteristiche().Keys.ToList().Count)
+                var indiceCaratteristiche = SpecificViewModel.GetListaCaratteristiche().Keys.ToList().IndexOf(SpecificModel.CaratteristicheRegolazioneRaffrescamento);
+                if (indiceCaratteristiche > -1)
                 {
-                    pickerCaratteristiche.SelectedIndex = SpecificViewModel.GetListaCaratteristiche().Keys.ToList()[SpecificModel.CaratteristicheRegolazioneRaffrescamento];
+                    pickerCaratteristiche.SelectedIndex = indiceCaratteristiche;
                 }
 
             }, SpecificViewModel.IsNew);

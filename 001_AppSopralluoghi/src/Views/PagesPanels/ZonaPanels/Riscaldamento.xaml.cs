@@ -119,9 +119,11 @@ namespace AppSopralluoghi.Views.PagesPanels.ZonaPanels
                     // Ridefinisco la lista della tipologia impianto
                     var newListaImpianto = SpecificViewModel.GetActualListImpiantoRiscaldamento();
                     pickerImpiantoDiRiscaldamento.ItemsSource = newListaImpianto.ToList();
-                    // Any change of terminal type resets the system type to the first entry. The
-                    // picker is enabled only when the new list has entries.
-                    pickerImpiantoDiRiscaldamento.SelectedIndex = 0;
+                    // The stored system type stays selected while the new list still holds it;
+                    // otherwise the first entry is taken. The picker is enabled only when the new
+                    // list has entries.
+                    var indiceImpianto = newListaImpianto.Keys.ToList().IndexOf(SpecificModel.impiantoDiRiscaldamento);
+                    pickerImpiantoDiRiscaldamento.SelectedIndex = indiceImpianto >= 0 ? indiceImpianto : 0;
                     SpecificViewModel.IsImpiantoDiRiscaldamentoEnabled = newListaImpianto.Count > 0;
                 }, SpecificViewModel.IsNew);
 

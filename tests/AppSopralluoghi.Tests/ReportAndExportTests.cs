@@ -103,6 +103,24 @@ namespace AppSopralluoghi.Tests
         }
 
         [Fact]
+        public void ANoteWordLongerThanALineIsBrokenInTheReport()
+        {
+            using (var tablet = new TabletSession())
+            {
+                AddInspectionReadyForTheReport(tablet);
+                tablet.Send("tap Casa");
+                tablet.Send("tap Modifica");
+                tablet.Send("type txtNote Vedi " + new string('x', 250));
+                tablet.Send("back");
+
+                var report = tablet.Send("tap Verbale");
+                Assert.Contains("label: VERBALE DI SOPRALLUOGO", report);
+                Assert.Contains("label: Vedi ", report);
+                Assert.Contains("label: xxxxxxxxxx", report);
+            }
+        }
+
+        [Fact]
         public void WithoutARealEstateUnitTheReportIsRefusedWithItsWarning()
         {
             using (var tablet = new TabletSession())

@@ -417,14 +417,20 @@ namespace AppSopralluoghi.Pages.Sopralluoghi
                     {
                         //devo tornare indietro per cercare un blank, quindi quanti caratteri devo contare?
                         int stepsback = 0;
-                        // Walks back to the last space. With "ab cd" overflowing at 'd', stepsback
-                        // is 2 and the line is "ab " with its trailing space. The loop then
-                        // resumes at 'c'.
-                        while (currentchar != ' ')
+                        // Walks back to the last space of the line. With "ab cd" overflowing at 'd',
+                        // stepsback is 2 and the line is "ab " with its trailing space. The loop
+                        // then resumes at 'c'.
+                        while (currentchar != ' ' && stepsback < testPhrase.Length - 1)
                         {
                             stepsback++;
                             index--;
                             currentchar = original[index];
+                        }
+                        // A word longer than the line is broken before the overflowing character.
+                        if (currentchar != ' ' && testPhrase.Length > 1)
+                        {
+                            index += stepsback - 1;
+                            stepsback = 1;
                         }
                         string linetmp = testPhrase.Substring(0, testPhrase.Length - stepsback);
                         returnvalue.Add(linetmp);

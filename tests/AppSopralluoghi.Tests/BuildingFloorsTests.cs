@@ -84,6 +84,23 @@ namespace AppSopralluoghi.Tests
         }
 
         [Fact]
+        public void AFloorAddedAfterTheLastOneWasDeletedShowsItsPanelAndTakesAHeightTypedWithADot()
+        {
+            using (var tablet = new TabletSession())
+            {
+                OpenBuilding(tablet, 1);
+                tablet.Send("touch 480 1050");
+                tablet.Send("tap delete.png");
+                tablet.Send("tap stepperNumPiani +");
+                Assert.Contains("entry entryNome: Piano 0", tablet.Send("touch 480 1050"));
+                Assert.Contains("entry entryAltezza: 4,5", tablet.Send("type entryAltezza 4.5"));
+                tablet.Send("back");
+
+                Assert.Equal(4.5, (double)StoredFloors(tablet)[0]["altezza"]);
+            }
+        }
+
+        [Fact]
         public void AFloorMovesUpToTheTopAndNoFurther()
         {
             using (var tablet = new TabletSession())

@@ -62,6 +62,22 @@ namespace AppSopralluoghi.Tests
         }
 
         [Fact]
+        public void ANewTownAloneChangesTheInspectionsAddressLine()
+        {
+            using (var tablet = new TabletSession())
+            {
+                OpenGeolocation(tablet);
+                tablet.Send("longpress 41.9028 12.4964");
+                tablet.Send("back");
+                tablet.Send("tap Geolocalizzazione");
+                tablet.Send("type EntryComune Tivoli");
+                tablet.Send("back");
+
+                Assert.Contains("row: Casa | Via del Corso, 10 Tivoli (RM)", tablet.Send("back"));
+            }
+        }
+
+        [Fact]
         public void WithNoPlaceKnownALongPressStoresThePositionKeepsTheAddressAndWarns()
         {
             using (var tablet = new TabletSession("places = no-places.txt"))

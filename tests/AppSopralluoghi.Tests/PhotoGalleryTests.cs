@@ -229,6 +229,8 @@ namespace AppSopralluoghi.Tests
                 var detail = tablet.Send("answer Scatta foto");
 
                 Assert.Contains("-- alert: Attenzione / Non ci sono camere disponibili per questa operazione", detail);
+                Assert.Contains("[camera_add.png]", tablet.Send("answer Continua"));
+                tablet.Send("back");
                 using (var store = tablet.Store())
                     Assert.Equal(0, store.ExecuteScalar<int>("select count(*) from Immagine"));
             }

@@ -147,6 +147,22 @@ namespace AppSopralluoghi.Tests
         }
 
         [Fact]
+        public void WithoutACameraANewStructuralElementIsWarnedOfAndClosedUnsaved()
+        {
+            using (var tablet = new TabletSession("camera = no"))
+            {
+                NewUnheatedZone(tablet, "Cantina");
+                tablet.Send("photo " + Photo(tablet));
+
+                Assert.Contains("-- alert: Attenzione / Non ci sono camere disponibili per questa operazione", tablet.Send("tap fab_add.png"));
+                Assert.Contains("entry EntryNome: Cantina", tablet.Send("answer Continua"));
+                Assert.Contains("row: Cantina", tablet.Send("back"));
+                using (var store = tablet.Store())
+                    Assert.Equal(0, store.ExecuteScalar<int>("select count(*) from ElementiStrutturali"));
+            }
+        }
+
+        [Fact]
         public void ADimensionIsAddedOnlyInLandscapeAndSavedOnlyWhenAPointWasMoved()
         {
             using (var tablet = new TabletSession())

@@ -212,6 +212,30 @@ namespace AppSopralluoghi.Tests
         }
 
         [Fact]
+        public void ASimplifiedCoolingDistributionKeepsItsTypeWhenReopened()
+        {
+            using (var tablet = new TabletSession())
+            {
+                StartThermalPlant(tablet);
+                tablet.Send("pick tipoServizio Riscaldamento + ACS + raffrescamento");
+                tablet.Send("pick pickerFluidoRaffr Acqua");
+                tablet.Send("pick pickerMetodoCalcoloPerditeRaffr UNI/TS 11300-2 - Prospetti 21/22/23 - Semplificato");
+                tablet.Send("tap viewlist.png #2");
+                tablet.Send("pick pickerTipoDistribuzioneRaffr Rete a distribuzione orizzontale di piano");
+                tablet.Send("tap OK");
+                tablet.Send("back");
+                using (var store = tablet.Store())
+                    Assert.Equal(1, store.ExecuteScalar<int>("select TipologiaDistribuzioneRaffr from CentraliTermiche where Nome = 'CT1' and RendimentoDistribuzioneRaffr = 98"));
+
+                tablet.Send("tap CT1");
+                tablet.Send("tap Modifica");
+                var popup = tablet.Send("tap viewlist.png #2").Replace("\r", "");
+                Assert.Contains("picker pickerTipoDistribuzioneRaffr: Rete a distribuzione orizzontale di piano", popup);
+                Assert.Contains("label: Rendimento termico di distribuzione\nentry : 98", popup);
+            }
+        }
+
+        [Fact]
         public void AStorageTankInAnUnheatedZoneReopensOnThatZone()
         {
             using (var tablet = new TabletSession())

@@ -154,8 +154,8 @@ namespace AppSopralluoghi.Pages.CentraliUnita
                 .Contains((ClassificazioneZona)SpecificModel.Classificazione);
 
             // With ACS disabled the model still gets AcquaCalda set to true; the checkbox value is
-            // forced rather than cleared.
-            if (!SpecificViewModel.isACSEnabled) { SpecificModel.AcquaCalda = true; }
+            // forced rather than cleared, and its section button shown as the checkbox would.
+            if (!SpecificViewModel.isACSEnabled) { SpecificModel.AcquaCalda = true; ButtonToolbar.ChangeVisibility(ModeZona.AcquaCalda, true); }
 
             // Lighting is shown under the same condition as ACS, so both flags always change
             // together.

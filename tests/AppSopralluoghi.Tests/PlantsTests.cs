@@ -204,6 +204,8 @@ namespace AppSopralluoghi.Tests
                 tablet.Send("pick pickerFluidoRisc Acqua");
                 tablet.Send("pick pickerMetodoCalcoloPerditeRisc UNI/TS 11300-2 - Prospetti 21/22/23 - Semplificato");
                 tablet.Send("type Rendimento_termico_di_distribuzione 90");
+                // the circuit's flow is a whole number: a decimal is refused, not silently lost
+                Assert.Contains("label: Portata circuito\nentry entryNumeric: 0\n", tablet.Send("type Portata_circuito 12,5").Replace("\r", ""));
                 tablet.Send("back");
                 tablet.Send("tap CT1");
 

@@ -105,6 +105,9 @@ namespace AppSopralluoghi.ViewModels
             ObservableCollection<Item> list = new ObservableCollection<Item> { item };
             DataStoreSopralluoghi.GetInstance.DeleteModel(item);
             Items.RemoveRange(list);
+            // Also for the lists whose delete command calls this directly, the empty-list message
+            // shows once the last item is gone.
+            UpdateListVisible();
         }
         protected virtual void ExecuteExportItemCommand(Item item)
         {

@@ -319,6 +319,19 @@ namespace AppSopralluoghi.Tests
         }
 
         [Fact]
+        public void TheSolarAuxiliaryPowerEstimateFillsItsWholeNumberField()
+        {
+            using (var tablet = new TabletSession())
+            {
+                StartThermalPlant(tablet);
+                AddThermalGenerator(tablet, "Solare termico");
+                tablet.Send("type entrySuperficieCaptante 12,5");
+
+                Assert.Contains("label: Potenza elettrica degli ausiliari totale (kW)\nentry entryNumeric: 112\n", tablet.Send("tap viewlist.png #2").Replace("\r", ""));
+            }
+        }
+
+        [Fact]
         public void AnElectricalPlantWithAPhotovoltaicGeneratorIsSavedAndSummed()
         {
             using (var tablet = new TabletSession())
@@ -365,10 +378,16 @@ namespace AppSopralluoghi.Tests
             {
                 StartPhotovoltaicGenerator(tablet);
                 Assert.Contains("valore massimo superato nel campo 90", tablet.Send("type Inclinazione 120"));
+                tablet.Send("type Superficie_di_captazione -5");
+                tablet.Send("type Potenza_di_picco -2");
                 tablet.Send("back");
 
                 using (var store = tablet.Store())
+                {
                     Assert.Equal(90.0, store.ExecuteScalar<double>("select Inclinazione from GeneratoriElettrici where Nome = 'PV1'"));
+                    Assert.Equal(0.0, store.ExecuteScalar<double>("select SuperficieCaptante from GeneratoriElettrici where Nome = 'PV1'"));
+                    Assert.Equal(0.0, store.ExecuteScalar<double>("select PotenzaDiPicco from GeneratoriElettrici where Nome = 'PV1'"));
+                }
             }
         }
     }

@@ -66,6 +66,8 @@ namespace AppSopralluoghi.Pages.CentraliUnita
 
 
             // Each entry registered here is validated by the base page.
+            ValuesToCheck.Add(entrySuperficieCaptante);
+            ValuesToCheck.Add(entryPeakPower);
             ValuesToCheck.Add(entryInclinazione);
             ValuesToCheck.Add(entryOrientamento);
             ValuesToCheck.Add(entryAlbedoMedioMensile);

@@ -81,8 +81,8 @@ namespace AppSopralluoghi.Pages.CentraliUnita
             double.TryParse(entrySuperficieCaptante.TextView, out area);
             // Quick estimate of auxiliary power from the collecting area: 50 + 5 × area, e.g. an
             // area of 12 gives 110. If the area text doesn't parse (current culture), area stays 0
-            // and the result is 50.
-            entryAusiliariElettrici.TextView = (50d + 5d * area).ToString();
+            // and the result is 50. Rounded, as the field takes whole numbers.
+            entryAusiliariElettrici.TextView = Math.Round(50d + 5d * area).ToString();
         }
         
         private void AlbedoButton_Clicked(object sender, EventArgs e)

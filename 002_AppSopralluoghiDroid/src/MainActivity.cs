@@ -220,10 +220,13 @@ namespace AppSopralluoghi.Droid
                     bool isDocumentSigned = modifiedDataCount > 0;
 
                     ExchangeService.SetDocumentSigned(isDocumentSigned);
+                    // Nothing signed comes back, so a later shared PDF is not taken for it.
+                    if (!isDocumentSigned) ExchangeService.SetProcessDocumentID(0);
                 }
             }
             else if (resultCode == Result.Canceled)
             {
+                if (requestCode == MessageSignDocumentWithFirmaGrafocerta) ExchangeService.SetProcessDocumentID(0);
                 ExchangeService.CanceledResponseCreateSAF();
             }
         }

@@ -50,6 +50,10 @@ namespace AppSopralluoghi.Tests
                 page = tablet.Send(SecondFloor);
                 Assert.Contains("entry entryNome: Piano 1", page);
                 Assert.Contains("entry entryAltezza: 4,5", page);
+
+                // reopened and saved again, the floors still name their inspection (for the export)
+                tablet.Send("back");
+                Assert.All(StoredFloors(tablet), f => Assert.Equal(1, (int)f["sopralluogo"]["localKey"]));
             }
         }
 

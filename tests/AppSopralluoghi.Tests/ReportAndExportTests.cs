@@ -95,6 +95,9 @@ namespace AppSopralluoghi.Tests
 
                 tablet.Send("answer OK");
                 tablet.Send("back");
+                // leaving another page of the inspection saves it without losing the report
+                tablet.Send("tap Geolocalizzazione");
+                tablet.Send("back");
                 Assert.Contains("-- choose: Il verbale di sopralluogo è stato già salvato in formato PDF [Apri il file][Rigenera file]", tablet.Send("tap Verbale"));
                 Assert.Contains("-- started: Intent { act=android.intent.action.VIEW typ=application/pdf", tablet.Send("answer Apri il file"));
                 // The viewer reads its copy after the app has paused.
@@ -159,6 +162,22 @@ namespace AppSopralluoghi.Tests
                 // A later shared file is no longer taken for the signed one.
                 tablet.Send("answer OK");
                 Assert.Contains("-- choose: Scegli il sopralluogo in cui importare il documento  [Casa]", tablet.Send("send " + signed));
+            }
+        }
+
+        [Fact]
+        public void AfterACancelledSignatureASharedPdfGoesToTheInspectionTheUserChooses()
+        {
+            using (var tablet = new TabletSession(WithSignatureApp))
+            {
+                AddInspectionReadyForTheReport(tablet);
+                tablet.Send("tap Verbale");
+                tablet.Send("tap Firma");
+                tablet.Send("result cancel");
+                var pdf = Path.Combine(tablet.Sandbox, "altro.pdf");
+                File.WriteAllText(pdf, "%PDF-1.4 altro");
+
+                Assert.Contains("-- choose: Scegli il sopralluogo in cui importare il documento  [Casa]", tablet.Send("send " + pdf));
             }
         }
 

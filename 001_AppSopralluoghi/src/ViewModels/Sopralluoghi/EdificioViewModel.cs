@@ -64,6 +64,7 @@ namespace AppSopralluoghi.ViewModels.Sopralluoghi
                 foreach (Piano piano in SpecificModel.Piani)
                 {
                     piano.ParentList = SpecificModel.Piani;
+                    piano.IDSopralluogo = SpecificModel.IDSopralluogo;
                 }
             }
                 ListaRectPiani = new List<SKRect>();

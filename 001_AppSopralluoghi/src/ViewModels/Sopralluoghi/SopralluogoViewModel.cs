@@ -78,6 +78,12 @@ namespace AppSopralluoghi.ViewModels.Sopralluoghi
                 // IsNew is read before base.AddOrUpdate, so the child records are created
                 // according to the state at entry.
                 bool isNew = IsNew;
+                // The report is stored by the report page and by the import on their own copy of
+                // the inspection, so this one takes it from the store rather than overwrite it.
+                if (!isNew && DataStoreSopralluoghi.GetInstance.GetItemByID<Sopralluogo>(Item.KeyId) is Sopralluogo salvato)
+                {
+                    SpecificModel.VerbaleBase64 = salvato.VerbaleBase64; SpecificModel.VerbaleSigned = salvato.VerbaleSigned; SpecificModel.VerbaleFilePath = salvato.VerbaleFilePath;
+                }
                 keyId = base.AddOrUpdate();    // sopralluogo
 
                 if(isNew)

@@ -3,19 +3,14 @@ using Xamarin.Forms;
 namespace AppSopralluoghi.Views
 {
     /// <summary>
-    /// Sottolineatura del titolo di una sezione (sotto una label LabelTitlePanelDataEntry).
+    /// Sottolineatura del titolo di una sezione (sotto una label LabelTitlePanelDataEntry): la linea
+    /// di PartitionLineView con un margine sotto.
     /// </summary>
-    public class TitlePanelUnderlineView : ContentView
+    public class TitlePanelUnderlineView : PartitionLineView
     {
         public TitlePanelUnderlineView()
         {
-            Content = new BoxView
-            {
-                HeightRequest = 0.8,
-                HorizontalOptions = LayoutOptions.FillAndExpand,
-                Color = Color.FromHex("#E0E0E0"),
-                Margin = new Thickness(0, 0, 0, 8)
-            };
+            Content.Margin = new Thickness(0, 0, 0, 8);
         }
     }
 }

@@ -43,8 +43,8 @@ namespace AppSopralluoghi.Droid.Services
 
 
         /// <summary>
-        /// Copies the file to the external storage root, then opens it with ActionView. Any failure, including a missing file, shows a toast instead
-        /// of reaching the caller.
+        /// Copies the file to the external storage root, then opens it with ActionView. Any
+        /// failure, including a missing file, shows a toast instead of reaching the caller.
         /// </summary>
         public void OpenPdfDocumentWithExternalApp(string fileToOpen)
         {

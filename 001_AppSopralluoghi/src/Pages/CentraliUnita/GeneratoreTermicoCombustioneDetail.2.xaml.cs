@@ -125,7 +125,7 @@ namespace AppSopralluoghi.Pages.CentraliUnita
                 HorizontalOptions = LayoutOptions.Start,
                 VerticalOptions = LayoutOptions.Center
             };
-            acsCheck.SetBinding(AppSopralluoghi.Views.CheckBox.CheckedProperty, "Item.AcsIstantaneo");
+            acsCheck.SetBinding(ToggleButton.CheckedProperty, "Item.AcsIstantaneo");
             checkAcsIstantaneo = acsCheck;
             var acsLabel = CreateDataLabel("DataLabelVariableSpeed");
             acsLabel.Margin = new Thickness(16d, 0d, 0d, 0d);

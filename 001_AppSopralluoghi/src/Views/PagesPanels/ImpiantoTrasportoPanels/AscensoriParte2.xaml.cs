@@ -36,8 +36,8 @@ namespace AppSopralluoghi.Views.PagesPanels.ImpiantoTrasportoPanels
             {
                 case TipoImpiantoTrasporto.Ascensore:
                     _tipologiaImpianto = ConstsGruppoTrasporto.TipologiaImpiantoAscensori_IT;
-                    // Appends to the label text set in XAML rather than replacing it.
-                    labelTipologiaQuadro.Text += AppSopralluoghi.Resx.Localization.DataLabelTipologiaQuadro2;
+                    // Replaces the label text set in XAML.
+                    labelTipologiaQuadro.Text = AppSopralluoghi.Resx.Localization.DataLabelTipologiaQuadro2;
                     labelPresenzaArgano.Text = AppSopralluoghi.Resx.Localization.DataLabelPresenzaArganoInverter;
                     break;
                 case TipoImpiantoTrasporto.Montascale:
@@ -47,7 +47,7 @@ namespace AppSopralluoghi.Views.PagesPanels.ImpiantoTrasportoPanels
                 case TipoImpiantoTrasporto.Montacarichi:
                     // Goods lifts share the passenger-lift type list and labels.
                     _tipologiaImpianto = ConstsGruppoTrasporto.TipologiaImpiantoAscensori_IT;
-                    labelTipologiaQuadro.Text += AppSopralluoghi.Resx.Localization.DataLabelTipologiaQuadro2;
+                    labelTipologiaQuadro.Text = AppSopralluoghi.Resx.Localization.DataLabelTipologiaQuadro2;
                     labelPresenzaArgano.Text = AppSopralluoghi.Resx.Localization.DataLabelPresenzaArganoInverter;
                     break;
                 case TipoImpiantoTrasporto.ScalaMobile:

@@ -299,6 +299,40 @@ namespace AppSopralluoghi.Tests
             }
         }
 
+        [Fact]
+        public void AHeatPumpsDecimalColdSourceIsWrittenWithADotInItsPerformanceText()
+        {
+            using (var tablet = new TabletSession())
+            {
+                StartThermalPlant(tablet);
+                AddThermalGenerator(tablet, "Pompa di calore");
+                tablet.Send("tap fab_add.png");
+                tablet.Send("type entryNumeric -2,5");
+                tablet.Send("tap OK");
+                tablet.Send("back");
+
+                using (var store = tablet.Store())
+                    Assert.Contains("<item>-2.5</item></tf>", store.ExecuteScalar<string>("select CopGuePDC from GeneratoriTermici where TipoGeneratoreTermico = 2"));
+            }
+        }
+
+        [Fact]
+        public void ACancelledHeatPumpPerformanceCellLeavesNothingInThePerformanceText()
+        {
+            using (var tablet = new TabletSession())
+            {
+                StartThermalPlant(tablet);
+                AddThermalGenerator(tablet, "Pompa di calore");
+                tablet.Send("tap edit_black.png #3");
+                tablet.Send("type P10_(kW) 5,5");
+                tablet.Send("tap Cancel");
+                tablet.Send("back");
+
+                using (var store = tablet.Store())
+                    Assert.Contains("<data><row><col><P/><COP/></col>", store.ExecuteScalar<string>("select CopGuePDC from GeneratoriTermici where TipoGeneratoreTermico = 2"));
+            }
+        }
+
             /// <summary>A new inspection "Casa" with an electrical plant "CE1", its generators tab asked for a photovoltaic generator "PV1".</summary>
         static void StartPhotovoltaicGenerator(TabletSession tablet)
         {

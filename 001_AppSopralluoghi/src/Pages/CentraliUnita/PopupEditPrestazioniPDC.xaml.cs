@@ -39,7 +39,9 @@ namespace AppSopralluoghi.Pages.CentraliUnita
 
         private void Cancel_Tapped(object sender, EventArgs e)
         {
-            // Cancel skips the save and the caller's callback.
+            // Cancel skips the save; the caller's callback reloads the stored values over what
+            // the entries bound into the cell.
+            ClosePopupCallback?.Invoke();
             Navigation.PopPopupAsync();
         }
     }

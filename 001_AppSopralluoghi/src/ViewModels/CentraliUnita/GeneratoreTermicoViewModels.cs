@@ -407,7 +407,7 @@ namespace AppSopralluoghi.ViewModels.CentraliUnita
             foreach (var riga in rows)
             {
                 result += "<row>";
-                tf += $"<item>{riga}</item>";
+                tf += $"<item>{riga.ToString().Replace(",", ".")}</item>";
 
                 foreach (var colonna in cols)
                 {
@@ -464,7 +464,7 @@ namespace AppSopralluoghi.ViewModels.CentraliUnita
             string tc = @"<tc>";
             foreach (var col in cols)
             {
-                tc += $"<item>{col}</item>";
+                tc += $"<item>{col.ToString().Replace(",", ".")}</item>";
             }
 
             tc += "</tc>";

@@ -61,9 +61,11 @@ namespace AppSopralluoghi
                 ExchangeService.SetProcessDocumentID(0);
                 if (sopralluogo == null)
                 {
+                    // Inspections of the same name are told apart as the export names them: "Casa", "Casa [1]", ...
+                    var etichette = sopralluoghi.Select((s, i) => { int n = sopralluoghi.Take(i).Count(w => w.Nome == s.Nome); return n > 0 ? $"{s.Nome} [{n}]" : s.Nome; }).ToList();
                     string scelta = await MainPage.DisplayActionSheet(ManageTranslation.GetLocalizedMessage("Scegli il sopralluogo in cui importare il documento "),
-                                                                      ManageTranslation.GetLocalizedMessage("Annulla"), null, sopralluoghi.Select(s => s.Nome).ToArray());
-                    sopralluogo = sopralluoghi.FirstOrDefault(s => s.Nome == scelta);
+                                                                      ManageTranslation.GetLocalizedMessage("Annulla"), null, etichette.ToArray());
+                    sopralluogo = sopralluoghi.ElementAtOrDefault(etichette.IndexOf(scelta));
                     if (sopralluogo == null)
                         return;
                 }

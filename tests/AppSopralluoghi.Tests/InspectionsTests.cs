@@ -88,6 +88,22 @@ namespace AppSopralluoghi.Tests
         }
 
         [Fact]
+        public void ASectionOverFiveCharactersIsRefusedAndAShorterOneIsStillSaved()
+        {
+            using (var tablet = new TabletSession())
+            {
+                tablet.Send("tap fab_add.png");
+                tablet.Send("type EntryNome Casa");
+                Assert.Contains("entry entrySezione: \n", tablet.Send("type entrySezione ABCDEF").Replace("\r", ""));
+                tablet.Send("type entrySezione A7");
+                tablet.Send("back");
+
+                using (var store = tablet.Store())
+                    Assert.Equal("A7", store.ExecuteScalar<string>("select sezione from Sopralluoghi"));
+            }
+        }
+
+        [Fact]
         public void DeletingAnInspectionAsksFirstThenRemovesItAndItsRows()
         {
             using (var tablet = new TabletSession())

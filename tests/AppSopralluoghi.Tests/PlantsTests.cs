@@ -94,6 +94,29 @@ namespace AppSopralluoghi.Tests
         }
 
         [Fact]
+        public void CancellingTheSimplifiedDistributionPopupPutsBackTheYieldAndTheChoicesItFoundOnOpening()
+        {
+            using (var tablet = new TabletSession())
+            {
+                StartThermalPlant(tablet);
+                tablet.Send("pick pickerFluidoRisc Acqua");
+                tablet.Send("pick pickerMetodoCalcoloPerditeRisc UNI/TS 11300-2 - Prospetti 21/22/23 - Semplificato");
+                tablet.Send("tap viewlist.png #2");
+                tablet.Send("pick pickerTipoDistribuzioneB Impianto autonomo a piano terreno con distribuzione monotubo");
+                tablet.Send("pick pickerLivelloIsolamento Isolamento scadente o inesistente");
+                tablet.Send("tap OK");
+                tablet.Send("type Rendimento_termico_di_distribuzione 90");
+                tablet.Send("tap viewlist.png #2");
+                tablet.Send("pick pickerLivelloIsolamento Isolamento conforme al DPR 412/93");
+                tablet.Send("tap Cancel");
+                tablet.Send("back");
+
+                using (var store = tablet.Store())
+                    Assert.Equal(1, store.ExecuteScalar<int>("select RendimentoRiscProspettiTipoIsolamento from CentraliTermiche where Nome = 'CT1' and RendimentoDistribuzioneRisc = 90"));
+            }
+        }
+
+        [Fact]
         public void TheGenerationEfficiencyPopupWritesTheTableValueOfTheChosenGeneratorType()
         {
             using (var tablet = new TabletSession())

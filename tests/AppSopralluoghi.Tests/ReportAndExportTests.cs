@@ -259,14 +259,14 @@ namespace AppSopralluoghi.Tests
                 Assert.Contains("-- alert: Impossibile importare il documento / Nessun sopralluogo definito", tablet.Send("send " + pdf));
                 tablet.Send("answer OK");
 
-                foreach (var name in new[] { "Casa", "Villa" })
+                foreach (var name in new[] { "Casa", "Villa", "Casa" })
                 {
                     tablet.Send("tap fab_add.png");
                     tablet.Send("type EntryNome " + name);
                     tablet.Send("back");
                 }
-                Assert.Contains("-- choose: Scegli il sopralluogo in cui importare il documento  [Casa][Villa] [Annulla]", tablet.Send("send " + pdf));
-                tablet.Send("answer Villa");
+                Assert.Contains("-- choose: Scegli il sopralluogo in cui importare il documento  [Casa][Villa][Casa [1]] [Annulla]", tablet.Send("send " + pdf));
+                tablet.Send("answer Casa [1]");
                 Assert.Contains("-- alert: Importazione completata", tablet.Send("answer SI"));
                 tablet.Send("answer OK");
                 // Leaving the app and coming back does not import the same file again.
@@ -276,8 +276,8 @@ namespace AppSopralluoghi.Tests
 
                 using (var store = tablet.Store())
                 {
-                    Assert.Equal(Convert.ToBase64String(File.ReadAllBytes(pdf)), store.ExecuteScalar<string>("select VerbaleBase64 from Sopralluoghi where Nome = 'Villa'"));
-                    Assert.Null(store.ExecuteScalar<string>("select VerbaleBase64 from Sopralluoghi where Nome = 'Casa'"));
+                    Assert.Equal(Convert.ToBase64String(File.ReadAllBytes(pdf)), store.ExecuteScalar<string>("select VerbaleBase64 from Sopralluoghi where Nome = 'Casa' order by KeyId desc"));
+                    Assert.Null(store.ExecuteScalar<string>("select VerbaleBase64 from Sopralluoghi where Nome = 'Casa' order by KeyId"));
                 }
             }
         }

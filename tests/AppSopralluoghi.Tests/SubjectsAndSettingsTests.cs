@@ -76,15 +76,20 @@ namespace AppSopralluoghi.Tests
 
                 tablet.Send("tap delete.png");
                 tablet.Send("answer No");
+                // the card kept after No still saves what is typed into it
+                tablet.Send("type EntryNome Gina");
+                tablet.Send("back");
                 using (var store = tablet.Store())
-                    Assert.Equal(1, store.ExecuteScalar<int>("select count(*) from Soggetti where Tipo = 5 and RecordsState < 3"));
+                    Assert.Equal(1, store.ExecuteScalar<int>("select count(*) from Soggetti where Tipo = 5 and Nome = 'Gina' and RecordsState < 3"));
 
+                tablet.Send("tap Soggetti");
+                tablet.Send("tap Altro");
                 tablet.Send("tap delete.png");
                 others = tablet.Send("answer Si");
-                Assert.DoesNotContain("Gino", others);
+                Assert.DoesNotContain("Gina", others);
                 Assert.Contains("Nessun Soggetto Presente", others);
                 using (var store = tablet.Store())
-                    Assert.Equal(3, store.ExecuteScalar<int>("select RecordsState from Soggetti where Tipo = 5 and Nome = ?", "Gino"));
+                    Assert.Equal(3, store.ExecuteScalar<int>("select RecordsState from Soggetti where Tipo = 5 and Nome = ?", "Gina"));
             }
         }
 

@@ -35,13 +35,13 @@ namespace AppSopralluoghi.Tests
                 tablet.Send("row 2 tap 1.00");
                 Assert.Contains("-- popup PopupOreRapportini", tablet.Screen);
                 tablet.Send("type entryOre 3");
-                tablet.Send("type entryMinuti 30");
+                Assert.Contains("entry entryMinuti: 05", tablet.Send("type entryMinuti 5"));
                 tablet.Send("tap OK");
                 tablet.Send("row 2 tap NumeroPersone +");
                 var menu = tablet.Send("back");
 
                 Assert.Contains("row: Rapportini (2)", menu);
-                Assert.Equal("3.30", Store(tablet, "OreMinuti", "Primo = 0"));
+                Assert.Equal("3.05", Store(tablet, "OreMinuti", "Primo = 0"));
                 Assert.Equal("2", Store(tablet, "NumeroPersone", "Primo = 0"));
                 Assert.Equal("1.00", Store(tablet, "OreMinuti", "Primo = 1"));
             }

@@ -34,10 +34,11 @@ namespace AppSopralluoghi.Pages.CentraliUnita
         Dictionary<string, double> ValoriFinali = null;
 
         /// <summary>
-        /// Efficiency captured on open so Cancel can write it back, because every picker handler
-        /// writes straight into the plant record.
+        /// Efficiency and choices captured on open so Cancel can write them back, because every picker
+        /// handler writes straight into the plant record.
         /// </summary>
         double ValorePrecedente;
+        (int, int, int, int, int, int) SceltePrecedenti;
 
         /// <summary>
         /// The cast yields null when Item is not a CentraleTermica, and every member below then
@@ -50,10 +51,14 @@ namespace AppSopralluoghi.Pages.CentraliUnita
         public PopupRendDistrSemplificato(DistribuzioneViewModel viewmodel)
         {
             InitializeComponent();
-            BindingContext = ViewModel = viewmodel;
+            ViewModel = viewmodel;
 
-            // Only the efficiency for the active section is saved; any other type leaves
-            // ValorePrecedente at zero.
+            // Captured before the BindingContext is set, whose restored selections already write
+            // into the plant record. Only the efficiency for the active section is saved; any other
+            // type leaves ValorePrecedente at zero.
+            SceltePrecedenti = (SpecificModel.RendimentoRiscProspettiTipoDistrA, SpecificModel.RendimentoRiscProspettiTipoDistrB,
+                SpecificModel.RendimentoRiscProspettiTipoMontanti, SpecificModel.RendimentoRiscProspettiTipoIsolamento,
+                SpecificModel.TipologiaSistemaACS, SpecificModel.TipologiaDistribuzioneRaffr);
             switch (ViewModel.TipoRendimentoDistribuzione)
             {
                 case PopupRendimentoType.Riscaldamento:
@@ -68,6 +73,7 @@ namespace AppSopralluoghi.Pages.CentraliUnita
                 default:
                     break;
             }
+            BindingContext = ViewModel;
         }
 
 
@@ -331,6 +337,9 @@ namespace AppSopralluoghi.Pages.CentraliUnita
 
         void Cancel_Tapped(object sender, EventArgs e)
         {
+            (SpecificModel.RendimentoRiscProspettiTipoDistrA, SpecificModel.RendimentoRiscProspettiTipoDistrB,
+                SpecificModel.RendimentoRiscProspettiTipoMontanti, SpecificModel.RendimentoRiscProspettiTipoIsolamento,
+                SpecificModel.TipologiaSistemaACS, SpecificModel.TipologiaDistribuzioneRaffr) = SceltePrecedenti;
             switch (ViewModel.TipoRendimentoDistribuzione)
             {
                 case PopupRendimentoType.Riscaldamento:

@@ -18,6 +18,7 @@ namespace AppSopralluoghi.Pages.CentraliUnita
         ZonaViewModel ViewModel;
         Zona SpecificModel => ViewModel.Item as Zona;
         double ValorePrecedente;
+        (int, int, int) SceltePrecedenti;
 
         public PopupZonaFCve(ZonaViewModel viewmodel)
         {
@@ -26,6 +27,7 @@ namespace AppSopralluoghi.Pages.CentraliUnita
             BindingContext = ViewModel = viewmodel;
 
             ValorePrecedente = SpecificModel.fcve;
+            SceltePrecedenti = (SpecificModel.fcveSensore, SpecificModel.fcveImpianto, SpecificModel.fcveLocale);
             entryClassificazione.Text = ConstsZona.ClassificazioneZonaShort_IT[SpecificModel.Classificazione];
             // the classification may have changed since the zone's view model was made
             ViewModel.InitListaSensori();
@@ -78,6 +80,7 @@ namespace AppSopralluoghi.Pages.CentraliUnita
 
         void Cancel_Tapped(object sender, EventArgs e)
         {
+            (SpecificModel.fcveSensore, SpecificModel.fcveImpianto, SpecificModel.fcveLocale) = SceltePrecedenti;
             SpecificModel.fcve = ValorePrecedente;
             Navigation.PopPopupAsync(true);
         }

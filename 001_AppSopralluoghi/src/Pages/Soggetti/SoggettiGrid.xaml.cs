@@ -50,6 +50,7 @@ namespace AppSopralluoghi.Pages.Soggetti
             IsTecnico = (tipi.Length == 1 && tipi[0] == TipoSoggetto.TecnicoAbilitato);
             ViewModel = new AppSopralluoghi.ViewModels.Soggetti.SoggettiViewModel(tipi, idSopralluogo, IsAltri);
             ViewModel.LoadItemsCommand.Execute(null);
+            ViewModel.OnItemDeleted += ItemDeleted;
             // Only the "Altri" page adds and removes items at runtime, so only it rebuilds the
             // grid when the collection changes.
             if (IsAltri)
@@ -205,9 +206,13 @@ namespace AppSopralluoghi.Pages.Soggetti
         private void ExecuteDelete(Item model)
         {
             ViewModel?.DeleteItemCommand.Execute(model);
-            // Drops the cached view model so that it is no longer saved in OnDisappearing.
-            SoggettoViewModel vm = ViewModelList.FirstOrDefault(w => w.Item.KeyId == model.KeyId);
-            ViewModelList.Remove(vm);
+        }
+
+        private void ItemDeleted(object sender, EventArgs e)
+        {
+            // Drops the cached view model of the deleted item so that it is no longer saved in OnDisappearing;
+            // a card whose delete is declined keeps it.
+            ViewModelList.RemoveAll(w => !ViewModel.Items.Any(i => i.KeyId == w.Item.KeyId));
         }
 
         private void CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)

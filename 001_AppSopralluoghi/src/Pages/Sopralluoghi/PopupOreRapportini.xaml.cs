@@ -58,7 +58,7 @@ namespace AppSopralluoghi.Pages.Sopralluoghi
                 entryMinuti.Text = "00";
                 return;
             }
-            entryMinuti.Text = t.ToString();
+            entryMinuti.Text = t.ToString("00");
         }
 
         private void entryOre_TextChanged(object sender, TextChangedEventArgs e)

@@ -31,7 +31,7 @@ namespace AppSopralluoghi.Pages.Sopralluoghi
 		}
 		private void entrySezione_TextChanged(object sender, TextChangedEventArgs e)
 		{
-			if (e.NewTextValue.Length > 5)
+			if (e.NewTextValue?.Length > 5)
 			{
 				DependencyService.Get<IToastMessage>().LongAlert(Resx.Localization.WarningAlertSezioneMaggiore5);
 				(sender as Entry).Text = e.OldTextValue;

@@ -1,7 +1,6 @@
-// Stand-in of Android.Views, Android.Widget, Android.Text, Android.Graphics(.Drawables) and
-// Android.Support.V4.Content (Mono.Android and the support library): the window, views with their touch
-// events, the text-field settings the renderers make, toasts the device shows, bitmaps handed on to SkiaSharp,
-// the colour table of the app's resources and the FileProvider of its manifest.
+// Stand-in of Android.Views, Android.Widget, Android.Text and Android.Graphics(.Drawables) (Mono.Android): the
+// window, views with their touch events, the text-field settings the renderers make, toasts the device shows and
+// bitmaps handed on to SkiaSharp.
 using System;
 using System.Collections.Generic;
 using System.IO;

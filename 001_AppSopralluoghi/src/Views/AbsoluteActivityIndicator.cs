@@ -3,10 +3,10 @@ using Xamarin.Forms;
 namespace AppSopralluoghi.Views
 {
     /// <summary>
-    /// Overlay a tutto schermo, semitrasparente, con un ActivityIndicator al centro che gira
-    /// mentre l'overlay è visibile. Nascosto di default: lo mostrano il codice (IsVisible) o
-    /// ShowLoadingIndicator del view model del contesto (una binding in XAML su IsVisible lo
-    /// sostituisce).
+    /// Full-screen, semi-transparent overlay with an ActivityIndicator in the middle that spins
+    /// while the overlay is visible. Hidden by default: the code shows it (IsVisible), or the
+    /// context view model's ShowLoadingIndicator does (a XAML binding on IsVisible replaces
+    /// that).
     /// </summary>
     public class AbsoluteActivityIndicator : ContentView
     {

@@ -4,7 +4,7 @@ using Xamarin.Forms;
 namespace AppSopralluoghi.Views
 {
     /// <summary>
-    /// Punto toccato su un SKCanvasTappableView, in pixel del canvas (lo stesso spazio di SKImageInfo).
+    /// Point tapped on an SKCanvasTappableView, in canvas pixels (the same space as SKImageInfo).
     /// </summary>
     public class CanvasTappedEventArgs : EventArgs
     {

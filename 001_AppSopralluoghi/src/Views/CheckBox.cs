@@ -4,8 +4,8 @@ using Xamarin.Forms;
 namespace AppSopralluoghi.Views
 {
     /// <summary>
-    /// Casella di spunta dell'app (non quella di Xamarin.Forms): un ToggleButton con le icone
-    /// Consts.CheckedIcon / Consts.UnCheckedIcon.
+    /// The app's own check box (not the Xamarin.Forms one): a ToggleButton with the
+    /// Consts.CheckedIcon / Consts.UnCheckedIcon icons.
     /// </summary>
     public class CheckBox : ToggleButton
     {

@@ -4,9 +4,9 @@ using Xamarin.Forms;
 namespace AppSopralluoghi.Views
 {
     /// <summary>
-    /// ListView che toglie la selezione dopo ogni tocco, così la stessa riga può essere toccata di
-    /// nuovo. Se StaticUtils.NextListSelectionColoured è true quando la lista viene costruita
-    /// (liste master di centrali/unità e gruppi di trasporto) la riga toccata resta evidenziata.
+    /// ListView that clears the selection after every tap, so the same row can be tapped again.
+    /// If StaticUtils.NextListSelectionColoured is true when the list is built (the master lists
+    /// of plants/units and of transport groups) the tapped row stays highlighted.
     /// </summary>
     public class DeSelectListView : ListView
     {

@@ -3,8 +3,8 @@ using Xamarin.Forms;
 namespace AppSopralluoghi.Views
 {
     /// <summary>
-    /// Editor multi-riga senza suggerimenti della tastiera; il comportamento è dato dal renderer
-    /// di piattaforma (EditorKeybNoSuggestionsRenderer su Android).
+    /// Multi-line editor without keyboard suggestions; the behaviour comes from the platform
+    /// renderer (EditorKeybNoSuggestionsRenderer on Android).
     /// </summary>
     public class EditorKeybNoSuggestionsView : Editor
     {

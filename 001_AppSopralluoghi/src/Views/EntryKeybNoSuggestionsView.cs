@@ -3,8 +3,8 @@ using Xamarin.Forms;
 namespace AppSopralluoghi.Views
 {
     /// <summary>
-    /// Entry di testo libero senza suggerimenti della tastiera; il comportamento è dato dal renderer
-    /// di piattaforma (EntryKeybNoSuggestionsRenderer su Android).
+    /// Free-text entry without keyboard suggestions; the behaviour comes from the platform
+    /// renderer (EntryKeybNoSuggestionsRenderer on Android).
     /// </summary>
     public class EntryKeybNoSuggestionsView : Entry
     {

@@ -4,8 +4,8 @@ using Xamarin.Forms;
 namespace AppSopralluoghi.Views
 {
     /// <summary>
-    /// Entry che accetta solo cifre (numeri interi senza segno); la tastiera numerica è data dal
-    /// renderer di piattaforma (EntryNumericIntegerOnlyRenderer su Android).
+    /// Entry that takes digits only (unsigned whole numbers); the numeric keyboard comes from the
+    /// platform renderer (EntryNumericIntegerOnlyRenderer on Android).
     /// </summary>
     public class EntryNumericIntegerOnlyView : Entry
     {

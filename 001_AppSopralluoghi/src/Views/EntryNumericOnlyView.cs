@@ -3,10 +3,10 @@ using Xamarin.Forms;
 namespace AppSopralluoghi.Views
 {
     /// <summary>
-    /// Entry per numeri decimali: solo cifre, un segno meno iniziale e un solo separatore "," o ".",
-    /// con al massimo DecimalPlaces decimali. La tastiera è data dal renderer di piattaforma
-    /// (EntryNumericOnlyRenderer su Android). MinValue, MaxValue e IsValid sono letti e scritti
-    /// da MinMaxValidatorBehavior.
+    /// Entry for decimal numbers: digits only, a leading minus sign and a single "," or "."
+    /// separator, with at most DecimalPlaces decimals. The keyboard comes from the platform renderer
+    /// (EntryNumericOnlyRenderer on Android). MinValue, MaxValue and IsValid are read and written
+    /// by MinMaxValidatorBehavior.
     /// </summary>
     public class EntryNumericOnlyView : Entry
     {

@@ -4,8 +4,8 @@ using Xamarin.Forms;
 namespace AppSopralluoghi.Views
 {
     /// <summary>
-    /// Pulsante d'azione flottante (FAB): cerchio di 56 di colore ColorNormal con l'icona ImageName,
-    /// ColorPressed mentre è premuto. Al tocco chiama l'azione Clicked (assegnata, non sottoscritta).
+    /// Floating action button (FAB): a circle of 56 in ColorNormal with the ImageName icon,
+    /// ColorPressed while pressed. A tap calls the Clicked action (assigned, not subscribed).
     /// </summary>
     public class FloatingActionButtonView : ContentView
     {
@@ -67,7 +67,7 @@ namespace AppSopralluoghi.Views
         }
 
         /// <summary>
-        /// Colore dell'effetto ripple di Android; senza renderer dedicato non è disegnato.
+        /// Colour of Android's ripple effect; without a renderer of its own it is not drawn.
         /// </summary>
         public Color ColorRipple
         {

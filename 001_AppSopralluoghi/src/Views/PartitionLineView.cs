@@ -3,7 +3,7 @@ using Xamarin.Forms;
 namespace AppSopralluoghi.Views
 {
     /// <summary>
-    /// Linea di separazione orizzontale, gemella di VertPartitionLineView (0.8 di spessore, #E0E0E0).
+    /// Horizontal separator line, twin of VertPartitionLineView (0.8 thick, #E0E0E0).
     /// </summary>
     public class PartitionLineView : ContentView
     {

@@ -4,8 +4,8 @@ using Xamarin.Forms;
 namespace AppSopralluoghi.Views
 {
     /// <summary>
-    /// Contenitore che ingrandisce e sposta il suo Content con il gesto di pinch (scala 1..4,
-    /// il contenuto non esce dai bordi del contenitore).
+    /// Container that zooms and pans its Content with the pinch gesture (scale 1..4, the
+    /// content does not leave the container's edges).
     /// </summary>
     public class PinchToZoomContainerView : ContentView
     {

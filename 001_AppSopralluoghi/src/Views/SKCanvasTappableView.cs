@@ -4,8 +4,8 @@ using SkiaSharp.Views.Forms;
 namespace AppSopralluoghi.Views
 {
     /// <summary>
-    /// SKCanvasView che segnala i tocchi singoli: il renderer di piattaforma
-    /// (SKCanvasViewTappableRenderer su Android) chiama OnTapped con le coordinate in pixel.
+    /// SKCanvasView that reports single taps: the platform renderer
+    /// (SKCanvasViewTappableRenderer on Android) calls OnTapped with the coordinates in pixels.
     /// </summary>
     public class SKCanvasTappableView : SKCanvasView
     {

@@ -3,8 +3,8 @@ using Xamarin.Forms;
 namespace AppSopralluoghi.Views
 {
     /// <summary>
-    /// StackLayout che porta con sé l'elemento della riga di lista (Item="{Binding .}"), così il
-    /// gestore di un TapGestureRecognizer sa quale riga è stata toccata.
+    /// StackLayout that carries the list row's item (Item="{Binding .}"), so the handler of a
+    /// TapGestureRecognizer knows which row was tapped.
     /// </summary>
     public class StackLayoutTappableListed : StackLayout
     {

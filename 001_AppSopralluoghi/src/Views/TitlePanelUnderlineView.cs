@@ -3,8 +3,8 @@ using Xamarin.Forms;
 namespace AppSopralluoghi.Views
 {
     /// <summary>
-    /// Sottolineatura del titolo di una sezione (sotto una label LabelTitlePanelDataEntry): la linea
-    /// di PartitionLineView con un margine sotto.
+    /// Underline of a section title (under a LabelTitlePanelDataEntry label): the line of
+    /// PartitionLineView with a bottom margin.
     /// </summary>
     public class TitlePanelUnderlineView : PartitionLineView
     {

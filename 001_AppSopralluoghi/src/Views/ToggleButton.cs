@@ -4,9 +4,9 @@ using Xamarin.Forms;
 namespace AppSopralluoghi.Views
 {
     /// <summary>
-    /// Vista a due stati: un tocco inverte Checked (TwoWay, così il modello legato è già
-    /// aggiornato) e poi esegue Command. Mostra CheckedImage o UnCheckedImage secondo lo stato.
-    /// I tocchi sono ignorati quando la vista è disabilitata.
+    /// Two-state view: a tap flips Checked (TwoWay, so the bound model is already updated) and
+    /// then runs Command. It shows CheckedImage or UnCheckedImage by the state. Taps are ignored
+    /// while the view is disabled.
     /// </summary>
     public class ToggleButton : ContentView
     {

@@ -5,7 +5,7 @@ using Xamarin.Forms;
 namespace AppSopralluoghi.Views
 {
     /// <summary>
-    /// MinMaxValidate → true quando il valore supera il massimo (mostra il messaggio del massimo).
+    /// MinMaxValidate → true when the value is over the maximum (shows the maximum's message).
     /// </summary>
     public class ToBoolMaxValidateConverter : IValueConverter
     {
@@ -21,7 +21,7 @@ namespace AppSopralluoghi.Views
     }
 
     /// <summary>
-    /// MinMaxValidate → true quando il valore è sotto il minimo (mostra il messaggio del minimo).
+    /// MinMaxValidate → true when the value is under the minimum (shows the minimum's message).
     /// </summary>
     public class ToBoolMinValidateConverter : IValueConverter
     {
@@ -37,7 +37,7 @@ namespace AppSopralluoghi.Views
     }
 
     /// <summary>
-    /// MinMaxValidate → opacità dell'icona di avviso: 0 se valido, 1 altrimenti.
+    /// MinMaxValidate → opacity of the warning icon: 0 when valid, 1 otherwise.
     /// </summary>
     public class ToOpacityValidateConverter : IValueConverter
     {
@@ -53,7 +53,7 @@ namespace AppSopralluoghi.Views
     }
 
     /// <summary>
-    /// bool → opacità: false dà 0 (invisibile ma presente nel layout), true dà 1.
+    /// bool → opacity: false gives 0 (invisible but still in the layout), true gives 1.
     /// </summary>
     public class ZeroOpacityIfFalse : IValueConverter
     {

@@ -11,10 +11,10 @@ using Xamarin.Forms;
 namespace AppSopralluoghi.Views.PagesPanels
 {
     /// <summary>
-    /// Gemella ContentView di Pages.DetailBaseList: lista degli elementi figli di ParentItem dentro
-    /// un pannello (tab) di una pagina. Le sottoclassi creano il view model, la pagina (o il popup)
-    /// di aggiunta e la pagina di dettaglio dell'elemento toccato. La navigazione passa dalla pagina
-    /// proprietaria, se indicata.
+    /// ContentView twin of Pages.DetailBaseList: the list of ParentItem's child items inside a
+    /// panel (tab) of a page. Subclasses create the view model, the add page (or popup) and the
+    /// detail page of the tapped item. Navigation goes through the owner page, when one is
+    /// given.
     /// </summary>
     public abstract class DetailBaseListView : ContentView
     {
@@ -27,12 +27,12 @@ namespace AppSopralluoghi.Views.PagesPanels
         public ItemsViewModel ViewModel { get; set; }
 
         /// <summary>
-        /// Popup di aggiunta, per le liste che aggiungono tramite PopupPage.
+        /// Add popup, for the lists that add through a PopupPage.
         /// </summary>
         protected PopupPage PageAddPopup { get; set; }
 
         /// <summary>
-        /// Chiave scelta dall'utente prima dell'aggiunta (vedi GetChoiseBeforeAdd).
+        /// Key the user chose before adding (see GetChoiseBeforeAdd).
         /// </summary>
         protected int? ChoiseBeforeAdd { get; private set; }
 

@@ -20,8 +20,8 @@ namespace AppSopralluoghi.Views.PagesPanels
             InitializeComponent();
 
             Tipo = tipo;
-            // Without a mode, Mode keeps the default value of CentraliUnitaMode, and the Building
-            // tabs are chosen from that.
+            // Without a mode, Mode keeps the default value of CentraliUnitaMode (CentraliElettriche),
+            // and the Centrali tabs are chosen from that.
             if (mode != null) Mode = (CentraliUnitaMode)mode;
             InitButtonList();
             InitGrid();

@@ -120,25 +120,20 @@ namespace Android.Content.PM
 
     public class ResolveInfo
     {
-        public string ActivityName { get; set; }
     }
 
     public class PackageManager
     {
         public PackageInfo GetPackageInfo(string packageName, PackageInfoFlags flags)
         {
-            if (packageName == Tablet.PackageName)
-                return new PackageInfo { VersionName = Tablet.VersionName };
-            if (!Tablet.InstalledPackages.Contains(packageName))
-                throw new NameNotFoundException(packageName);
-            return new PackageInfo();
+            return new PackageInfo { VersionName = Tablet.VersionName };
         }
 
         public IList<ResolveInfo> QueryIntentActivities(Intent intent, PackageInfoFlags flags)
         {
             return Tablet.InstalledActivities
                 .Where(a => intent.Component == null || a == intent.Component.ToString())
-                .Select(a => new ResolveInfo { ActivityName = a }).ToList();
+                .Select(a => new ResolveInfo()).ToList();
         }
 
         public Intent GetLaunchIntentForPackage(string packageName)
@@ -148,11 +143,6 @@ namespace Android.Content.PM
             var intent = new Intent("android.intent.action.MAIN");
             intent.AddCategory("android.intent.category.LAUNCHER");
             return intent.SetComponent(new ComponentName(packageName, packageName + ".MainActivity"));
-        }
-
-        public class NameNotFoundException : Exception
-        {
-            public NameNotFoundException(string name) : base(name) { }
         }
     }
 }

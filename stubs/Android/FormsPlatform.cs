@@ -153,17 +153,9 @@ namespace Xamarin.Forms
 
         public IIsolatedStorageFile GetUserStoreForApplication() => throw new NotSupportedException();
 
-        public void OpenUriAction(Uri uri) => Tablet.StartedActivities.Add(new Intent(Intent.ActionView).SetData(Android.Net.Uri.Parse(uri.ToString())));
+        public void OpenUriAction(Uri uri) => throw new NotSupportedException();
 
-        public void StartTimer(TimeSpan interval, Func<bool> callback)
-        {
-            Timer timer = null;
-            timer = new Timer(_ => Tablet.UiThread.Post(() =>
-            {
-                if (!callback())
-                    timer.Dispose();
-            }), null, interval, interval);
-        }
+        public void StartTimer(TimeSpan interval, Func<bool> callback) => throw new NotSupportedException();
 
         public void QuitApplication() { Tablet.Finished = true; }
 

@@ -1,8 +1,7 @@
 // Stand-in of the maps side of Android: Google Play services maps (Android.Gms.Maps, .Model), Android.Locations,
-// and the Android part of Xamarin.Forms.Maps (MapRenderer, Xamarin.FormsMaps.Init with its geocoder). The map
-// keeps its camera and markers; the device raises long presses and location fixes on it, and a snapshot is a
-// SkiaSharp picture of the map's tile grid with its markers where the camera puts them. The geocoder answers
-// from the device's table of places (Tablet.GeocoderPlaces), nearest first.
+// and the Android part of Xamarin.Forms.Maps (MapRenderer, Xamarin.FormsMaps.Init with its geocoder). The device
+// raises long presses and location fixes on the map; it draws no map, so a snapshot is a plain picture of the map's
+// size. The geocoder answers from the device's table of places (Tablet.GeocoderPlaces), nearest first.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -42,31 +41,22 @@ namespace Android.Gms.Maps.Model
 
     public class MarkerOptions
     {
-        public LatLng Position { get; private set; }
-        public MarkerOptions SetPosition(LatLng position) { Position = position; return this; }
+        public MarkerOptions SetPosition(LatLng position) => this;
     }
 
     public class Marker
     {
-        internal Marker(LatLng position) { Position = position; }
-        public LatLng Position { get; }
     }
 
     public class CameraPosition
     {
-        CameraPosition(LatLng target, float zoom) { Target = target; Zoom = zoom; }
-        public LatLng Target { get; }
-        public float Zoom { get; }
-
         public static Builder InvokeBuilder() => new Builder();
 
         public class Builder
         {
-            LatLng _target = new LatLng(0, 0);
-            float _zoom;
-            public Builder Target(LatLng target) { _target = target; return this; }
-            public Builder Zoom(float zoom) { _zoom = zoom; return this; }
-            public CameraPosition Build() => new CameraPosition(_target, _zoom);
+            public Builder Target(LatLng target) => this;
+            public Builder Zoom(float zoom) => this;
+            public CameraPosition Build() => new CameraPosition();
         }
     }
 }
@@ -80,13 +70,11 @@ namespace Android.Gms.Maps
 
     public class CameraUpdate
     {
-        internal CameraUpdate(CameraPosition position) { Position = position; }
-        internal CameraPosition Position { get; }
     }
 
     public static class CameraUpdateFactory
     {
-        public static CameraUpdate NewCameraPosition(CameraPosition position) => new CameraUpdate(position);
+        public static CameraUpdate NewCameraPosition(CameraPosition position) => new CameraUpdate();
     }
 
     public class UiSettings
@@ -115,7 +103,6 @@ namespace Android.Gms.Maps
         public const int MapTypeHybrid = 4;
 
         readonly MapView _view;
-        readonly List<Marker> _markers = new List<Marker>();
 
         internal GoogleMap(MapView view) { _view = view; }
 
@@ -142,19 +129,12 @@ namespace Android.Gms.Maps
         public int MapType { get; set; } = 1;
         public bool MyLocationEnabled { get; set; }
         public UiSettings UiSettings { get; } = new UiSettings();
-        public CameraPosition CameraPosition { get; private set; } = CameraPosition.InvokeBuilder().Build();
-        public IReadOnlyList<Marker> Markers => _markers;
 
-        public void MoveCamera(CameraUpdate update) { CameraPosition = update.Position; }
+        public void MoveCamera(CameraUpdate update) { }
 
-        public void Clear() { _markers.Clear(); }
+        public void Clear() { }
 
-        public Marker AddMarker(MarkerOptions options)
-        {
-            var marker = new Marker(options.Position);
-            _markers.Add(marker);
-            return marker;
-        }
+        public Marker AddMarker(MarkerOptions options) => new Marker();
 
         // What the user and the location service do to the map; the device calls these.
         public void PerformLongClick(double latitude, double longitude) =>
@@ -167,56 +147,13 @@ namespace Android.Gms.Maps
                 MyLocationChange?.Invoke(this, new MyLocationChangeEventArgs(new Android.Locations.Location("gps") { Latitude = latitude, Longitude = longitude }));
         }
 
-        /// <summary>Draws the map as the camera shows it and hands the picture over later, on the main thread.</summary>
+        /// <summary>A plain picture of the map's size (no tiles here), handed over later, on the main thread.</summary>
         public void Snapshot(ISnapshotReadyCallback callback)
         {
-            var width = Math.Max(1, _view.Width);
-            var height = Math.Max(1, _view.Height);
-            var pixels = new SKBitmap(width, height);
-            var density = Tablet.Density;
-            var worldSize = 256 * density * Math.Pow(2, CameraPosition.Zoom);
-            var centre = Project(CameraPosition.Target, worldSize);
-            SKPoint ToScreen(LatLng point)
-            {
-                var p = Project(point, worldSize);
-                return new SKPoint((float)(p.X - centre.X + width / 2.0), (float)(p.Y - centre.Y + height / 2.0));
-            }
-            using (var canvas = new SKCanvas(pixels))
-            using (var grid = new SKPaint { Color = MapType == MapTypeHybrid ? new SKColor(0x9E, 0xB0, 0x8A) : new SKColor(0xC8, 0xC8, 0xC8), StrokeWidth = 1, IsAntialias = true })
-            using (var pin = new SKPaint { Color = new SKColor(0xEA, 0x43, 0x35), IsAntialias = true })
-            {
-                canvas.Clear(MapType == MapTypeHybrid ? new SKColor(0x3B, 0x55, 0x35) : new SKColor(0xF2, 0xEF, 0xE9));
-                // The tile grid of the current zoom, so the picture moves with the camera.
-                var tile = 256 * density;
-                double originX = centre.X - width / 2.0, originY = centre.Y - height / 2.0;
-                for (var x = Math.Ceiling(originX / tile) * tile - originX; x < width; x += tile) canvas.DrawLine((float)x, 0, (float)x, height, grid);
-                for (var y = Math.Ceiling(originY / tile) * tile - originY; y < height; y += tile) canvas.DrawLine(0, (float)y, width, (float)y, grid);
-                foreach (var marker in _markers)
-                {
-                    var tip = ToScreen(marker.Position);
-                    var radius = 9 * density;
-                    canvas.DrawCircle(tip.X, tip.Y - 2.5f * radius, radius, pin);
-                    using (var path = new SKPath())
-                    {
-                        path.MoveTo(tip.X - radius * 0.8f, tip.Y - 2.2f * radius);
-                        path.LineTo(tip.X + radius * 0.8f, tip.Y - 2.2f * radius);
-                        path.LineTo(tip.X, tip.Y);
-                        path.Close();
-                        canvas.DrawPath(path, pin);
-                    }
-                }
-            }
+            var pixels = new SKBitmap(Math.Max(1, _view.Width), Math.Max(1, _view.Height));
+            pixels.Erase(new SKColor(0xF2, 0xEF, 0xE9));
             var snapshot = new Bitmap(pixels);
             Tablet.UiThread.Post(() => callback.OnSnapshotReady(snapshot));
-        }
-
-        /// <summary>Web Mercator: the point's pixel in a world of the given size.</summary>
-        static SKPoint Project(LatLng point, double worldSize)
-        {
-            var sin = Math.Sin(Math.Max(-85.05, Math.Min(85.05, point.Latitude)) * Math.PI / 180);
-            var x = (point.Longitude + 180) / 360 * worldSize;
-            var y = (0.5 - Math.Log((1 + sin) / (1 - sin)) / (4 * Math.PI)) * worldSize;
-            return new SKPoint((float)x, (float)y);
         }
     }
 }

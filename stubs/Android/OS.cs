@@ -12,7 +12,6 @@ namespace Android.OS
         readonly Dictionary<string, object> _values = new Dictionary<string, object>();
         public IEnumerable<string> Keys => _values.Keys;
         public void Put(string key, object value) { _values[key] = value; }
-        public void PutInt(string key, int value) { _values[key] = value; }
         public object Get(string key) => _values.TryGetValue(key, out var v) ? v : null;
         public int GetInt(string key) => _values.TryGetValue(key, out var v) && v is int i ? i : 0;
     }
@@ -80,7 +79,6 @@ namespace Android.Provider
 {
     public static class MediaStore
     {
-        public const string ExtraOutput = "output";
     }
 }
 
@@ -97,7 +95,6 @@ namespace Java.IO
     {
         public File(string path) { Path = path; }
         public string Path { get; }
-        public string AbsolutePath => System.IO.Path.GetFullPath(Path);
         public bool Exists() => System.IO.File.Exists(Path) || Directory.Exists(Path);
         public bool SetReadable(bool readable) => Exists();
         public bool SetReadable(bool readable, bool ownerOnly) => Exists();

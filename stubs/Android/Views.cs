@@ -58,17 +58,6 @@ namespace Android.Views
             handler(this, args);
             return args.Handled;
         }
-
-        /// <summary>A non-touch motion (mouse, trackball) the device puts on the view: it goes to the GenericMotion listeners.</summary>
-        public bool DispatchGenericMotionEvent(MotionEvent e)
-        {
-            var handler = GenericMotion;
-            if (handler == null)
-                return false;
-            var args = new GenericMotionEventArgs(true, e);
-            handler(this, args);
-            return args.Handled;
-        }
     }
 
     public enum MotionEventActions { Down = 0, Up = 1, Move = 2, Cancel = 3 }
@@ -77,9 +66,8 @@ namespace Android.Views
     {
         readonly float _x, _y;
 
-        MotionEvent(long downTime, long eventTime, MotionEventActions action, float x, float y)
+        MotionEvent(long eventTime, MotionEventActions action, float x, float y)
         {
-            DownTime = downTime;
             EventTime = eventTime;
             Action = action;
             _x = x;
@@ -88,9 +76,8 @@ namespace Android.Views
 
         /// <summary>Times in milliseconds; x and y in pixels of the view.</summary>
         public static MotionEvent Obtain(long downTime, long eventTime, MotionEventActions action, float x, float y, int metaState) =>
-            new MotionEvent(downTime, eventTime, action, x, y);
+            new MotionEvent(eventTime, action, x, y);
 
-        public long DownTime { get; }
         public long EventTime { get; }
         public MotionEventActions Action { get; }
         public float GetX() => _x;
@@ -246,13 +233,11 @@ namespace Android.Graphics
             CompressFormat(SKEncodedImageFormat format) { Format = format; }
             internal SKEncodedImageFormat Format { get; }
             public static readonly CompressFormat Jpeg = new CompressFormat(SKEncodedImageFormat.Jpeg);
-            public static readonly CompressFormat Png = new CompressFormat(SKEncodedImageFormat.Png);
         }
 
         SKBitmap Pixels => _pixels ?? throw new InvalidOperationException("Can't call on a recycled bitmap");
         public int Width => Pixels.Width;
         public int Height => Pixels.Height;
-        public SKBitmap ToSKBitmap() => Pixels;
 
         public void Recycle()
         {

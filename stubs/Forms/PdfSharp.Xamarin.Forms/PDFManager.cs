@@ -1,20 +1,16 @@
 // Stand-in of PdfSharp.Xamarin.Forms (not served by NuGet here): PDFManager.GeneratePDFFromView writes the
-// laid-out labels, entries, editors and images of a view, where the layout put them, into a PdfSharpCore
-// document, the view's width fitted to the page and its height split over as many pages as it needs.
+// laid-out labels of a view (the report's page holds labels in grids and stack layouts only), where the layout
+// put them, into a PdfSharpCore document, the view's width fitted to the page and its height split over as many pages as it needs.
 // Fonts are DejaVu from the system (package fonts-dejavu-core), whatever family the app names.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Threading.Tasks;
-using PdfImageSource = MigraDocCore.DocumentObjectModel.MigraDoc.DocumentObjectModel.Shapes.ImageSource;
 using PdfSharpCore;
 using PdfSharpCore.Drawing;
 using PdfSharpCore.Drawing.Layout;
 using PdfSharpCore.Fonts;
 using PdfSharpCore.Pdf;
-using PdfSharpCore.Utils;
-using SixLabors.ImageSharp.PixelFormats;
 using Xamarin.Forms;
 
 namespace PdfSharp.Xamarin.Forms
@@ -26,8 +22,6 @@ namespace PdfSharp.Xamarin.Forms
         public static PdfDocument GeneratePDFFromView(View view, PageOrientation orientation = PageOrientation.Portrait, PageSize pageSize = PageSize.A4)
         {
             DejaVuFontResolver.Install();
-            if (PdfImageSource.ImageSourceImpl == null)
-                PdfImageSource.ImageSourceImpl = new ImageSharpImageSource<Rgba32>();
 
             var items = new List<Placed>();
             Collect(view, 0, 0, items, true);
@@ -61,7 +55,9 @@ namespace PdfSharp.Xamarin.Forms
                         pages.Add(XGraphics.FromPdfPage(page));
                     }
                     var rect = new XRect(Margin + item.Bounds.Left * scale, Margin + top * scale, item.Bounds.Width * scale, item.Bounds.Height * scale);
-                    Draw(pages[number], item.Element, rect, scale);
+                    var label = item.Element;
+                    var text = label.Text ?? (label.FormattedText == null ? null : string.Concat(label.FormattedText.Spans.Select(s => s.Text)));
+                    DrawText(pages[number], text, label.FontSize, label.FontAttributes, label.TextColor, label.HorizontalTextAlignment, rect, scale);
                 }
                 if (document.PageCount == 0)
                 {
@@ -80,11 +76,11 @@ namespace PdfSharp.Xamarin.Forms
 
         class Placed
         {
-            public VisualElement Element;
+            public Label Element;
             public Rectangle Bounds;
         }
 
-        /// <summary>The visible labels, entries, editors and images under the element, with their bounds relative to the root.</summary>
+        /// <summary>The visible labels under the element, with their bounds relative to the root.</summary>
         static void Collect(Element element, double x, double y, List<Placed> items, bool root)
         {
             if (element is VisualElement visual)
@@ -98,43 +94,14 @@ namespace PdfSharp.Xamarin.Forms
                 }
                 if (visual.Width < 0 || visual.Height < 0)
                     return; // never laid out
-                if (visual is Label || visual is Entry || visual is Editor || visual is Image)
+                if (visual is Label label)
                 {
-                    items.Add(new Placed { Element = visual, Bounds = new Rectangle(x, y, visual.Width, visual.Height) });
+                    items.Add(new Placed { Element = label, Bounds = new Rectangle(x, y, visual.Width, visual.Height) });
                     return;
                 }
             }
             foreach (var child in ((IElementController)element).LogicalChildren)
                 Collect(child, x, y, items, false);
-        }
-
-        static void Draw(XGraphics graphics, VisualElement element, XRect rect, double scale)
-        {
-            switch (element)
-            {
-                case Label label:
-                    var text = label.Text ?? (label.FormattedText == null ? null : string.Concat(label.FormattedText.Spans.Select(s => s.Text)));
-                    DrawText(graphics, text, label.FontSize, label.FontAttributes, label.TextColor, label.HorizontalTextAlignment, rect, scale);
-                    break;
-                case Entry entry:
-                    DrawField(graphics, entry.Text, entry.Placeholder, entry.FontSize, entry.FontAttributes, entry.TextColor, entry.HorizontalTextAlignment, rect, scale);
-                    break;
-                case Editor editor:
-                    DrawField(graphics, editor.Text, editor.Placeholder, editor.FontSize, editor.FontAttributes, editor.TextColor, TextAlignment.Start, rect, scale);
-                    break;
-                case Image image:
-                    DrawImage(graphics, image, rect);
-                    break;
-            }
-        }
-
-        static void DrawField(XGraphics graphics, string text, string placeholder, double fontSize, FontAttributes attributes, Color color, TextAlignment alignment, XRect rect, double scale)
-        {
-            if (string.IsNullOrEmpty(text))
-                DrawText(graphics, placeholder, fontSize, attributes, Color.Gray, alignment, rect, scale);
-            else
-                DrawText(graphics, text, fontSize, attributes, color, alignment, rect, scale);
-            graphics.DrawLine(XPens.Gray, rect.Left, rect.Bottom, rect.Right, rect.Bottom);
         }
 
         static void DrawText(XGraphics graphics, string text, double fontSize, FontAttributes attributes, Color color, TextAlignment alignment, XRect rect, double scale)
@@ -152,44 +119,13 @@ namespace PdfSharp.Xamarin.Forms
                 : alignment == TextAlignment.End ? XParagraphAlignment.Right : XParagraphAlignment.Left;
             formatter.DrawString(text, font, brush, rect);
         }
-
-        /// <summary>A file or stream image, fitted into its bounds keeping its proportions.</summary>
-        static void DrawImage(XGraphics graphics, Image image, XRect rect)
-        {
-            byte[] bytes = null;
-            switch (image.Source)
-            {
-                case FileImageSource file when File.Exists(file.File):
-                    bytes = File.ReadAllBytes(file.File);
-                    break;
-                case StreamImageSource stream:
-                    // Off the caller's thread: the stream's task would otherwise wait for the main thread that waits here.
-                    using (var data = Task.Run(() => ((IStreamImageSource)stream).GetStreamAsync()).GetAwaiter().GetResult())
-                    using (var copy = new MemoryStream())
-                    {
-                        if (data == null) return;
-                        data.CopyTo(copy);
-                        bytes = copy.ToArray();
-                    }
-                    break;
-            }
-            if (bytes == null || rect.Width <= 0 || rect.Height <= 0)
-                return;
-            using (var picture = XImage.FromStream(() => new MemoryStream(bytes)))
-            {
-                var fit = Math.Min(rect.Width / picture.PixelWidth, rect.Height / picture.PixelHeight);
-                var width = picture.PixelWidth * fit;
-                var height = picture.PixelHeight * fit;
-                graphics.DrawImage(picture, rect.Left + (rect.Width - width) / 2, rect.Top + (rect.Height - height) / 2, width, height);
-            }
-        }
     }
 
     /// <summary>Every family the app names is drawn with DejaVu Sans from the system's font folder.</summary>
     public class DejaVuFontResolver : IFontResolver
     {
         public const string Family = "DejaVu Sans";
-        public static string FontFolder { get; set; } = "/usr/share/fonts/truetype/dejavu";
+        public static string FontFolder { get; } = "/usr/share/fonts/truetype/dejavu";
 
         /// <summary>Makes it PdfSharpCore's font resolver, unless a document already measured text with another.</summary>
         public static void Install()

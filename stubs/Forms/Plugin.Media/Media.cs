@@ -26,7 +26,6 @@ namespace Plugin.Media.Abstractions
     public class StoreCameraMediaOptions
     {
         public string Directory { get; set; }
-        public string Name { get; set; }
         public PhotoSize PhotoSize { get; set; } = PhotoSize.Full;
         public int CompressionQuality { get; set; } = 100;
     }
@@ -93,8 +92,7 @@ namespace Plugin.Media
                 var source = TakeHandedPhoto();
                 if (source == null)
                     return null;
-                var name = string.IsNullOrEmpty(options.Name) ? "IMG_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".jpg" : options.Name;
-                var target = Path.Combine(CrossMedia.PicturesFolder, options.Directory ?? "", name);
+                var target = Path.Combine(CrossMedia.PicturesFolder, options.Directory ?? "", "IMG_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".jpg");
                 return Store(source, target, options.PhotoSize, options.CompressionQuality);
             });
         }

@@ -21,8 +21,6 @@ namespace SkiaSharp.Views.Forms
         /// <summary>What the last paint drew, for whoever shows the screen.</summary>
         public SKImage LastImage { get; private set; }
 
-        public SKSize CanvasSize { get; private set; }
-
         public void InvalidateSurface()
         {
             var scale = Device.Info?.ScalingFactor ?? 1;
@@ -31,7 +29,6 @@ namespace SkiaSharp.Views.Forms
                 return;
             using (var surface = SKSurface.Create(info))
             {
-                CanvasSize = new SKSize(info.Width, info.Height);
                 OnPaintSurface(new SKPaintSurfaceEventArgs(surface, info));
                 LastImage?.Dispose();
                 LastImage = surface.Snapshot();
@@ -51,12 +48,5 @@ namespace SkiaSharp.Views.Forms
     {
         public static SKColor ToSKColor(this Color color) =>
             new SKColor((byte)(color.R * 255), (byte)(color.G * 255), (byte)(color.B * 255), (byte)(color.A * 255));
-
-        public static Color ToFormsColor(this SKColor color) =>
-            Color.FromRgba(color.Red, color.Green, color.Blue, color.Alpha);
-
-        public static SKPoint ToSKPoint(this Point point) => new SKPoint((float)point.X, (float)point.Y);
-
-        public static Point ToFormsPoint(this SKPoint point) => new Point(point.X, point.Y);
     }
 }

@@ -1,6 +1,6 @@
 // Stand-in of SkiaSharp.Views.Forms (not served by NuGet here): SKCanvasView raises PaintSurface on a real
 // SkiaSharp surface of the view's size in pixels whenever it is invalidated or laid out at a new size, and the
-// colour and point conversions between Forms and SkiaSharp.
+// colour conversion from Forms to SkiaSharp.
 using System;
 using SkiaSharp;
 using Xamarin.Forms;

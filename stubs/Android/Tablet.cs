@@ -32,6 +32,8 @@ namespace Android.App
         /// <summary>Requests started with StartActivityForResult that have not been answered yet.</summary>
         public static readonly List<KeyValuePair<int, Intent>> PendingResults = new List<KeyValuePair<int, Intent>>();
         public static bool Finished;
+        /// <summary>The exception left unhandled on the main thread: as on Android, it ends the app.</summary>
+        public static Exception Crash;
 
         public static readonly MainThread UiThread = new MainThread();
     }
@@ -64,20 +66,33 @@ namespace Android.App
 
         public void Post(Action action) => _queue.Enqueue(action);
 
-        /// <summary>Runs what is queued, until the queue has stayed empty for the given quiet time.</summary>
+        /// <summary>
+        /// Runs what is queued, until the queue has stayed empty for the given quiet time while no background work
+        /// (the thread pool's, e.g. the app's Task.Run) was queued or running, or until the app has crashed.
+        /// </summary>
         public void RunUntilIdle(int quietMilliseconds = 150)
         {
             var idleSince = DateTime.UtcNow;
-            while ((DateTime.UtcNow - idleSince).TotalMilliseconds < quietMilliseconds)
+            while (Tablet.Crash == null && (DateTime.UtcNow - idleSince).TotalMilliseconds < quietMilliseconds)
             {
                 if (_queue.TryDequeue(out var action))
                 {
                     try { action(); }
-                    catch (Exception e) { Console.Error.WriteLine("Unhandled on the main thread: " + e); }
+                    catch (Exception e)
+                    {
+                        Console.Error.WriteLine("Unhandled on the main thread: " + e);
+                        Tablet.Crash = e;
+                        Tablet.Finished = true;
+                    }
                     idleSince = DateTime.UtcNow;
                 }
                 else
+                {
+                    ThreadPool.GetMaxThreads(out var threads, out _);
+                    ThreadPool.GetAvailableThreads(out var free, out _);
+                    if (free < threads) idleSince = DateTime.UtcNow;
                     Thread.Sleep(5);
+                }
             }
         }
     }

@@ -1,6 +1,6 @@
 // The tablet's screen: prints what a person would see on the current page (title, the visible labels, entries,
 // buttons, list rows and toolbar items, the open popups and alerts, the toasts and the activities the app
-// started), and finds the view that a typed command touches.
+// started; the page's canvases drawn into a PNG of the sandbox), and finds the view that a typed command touches.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -9,6 +9,7 @@ using System.Reflection;
 using Android.App;
 using Rg.Plugins.Popup.Pages;
 using Rg.Plugins.Popup.Services;
+using SkiaSharp;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using Xamarin.Forms.Platform.Android;
@@ -18,11 +19,12 @@ namespace Stubs.Device
     public class Screen
     {
         FormsAppCompatActivity _activity;
+        readonly string _sandbox;
         int _toastsShown, _activitiesShown;
         readonly Dictionary<VisualElement, IVisualElementRenderer> _renderers = new Dictionary<VisualElement, IVisualElementRenderer>();
         Element _row;
 
-        public Screen(FormsAppCompatActivity activity) { _activity = activity; }
+        public Screen(FormsAppCompatActivity activity, string sandbox) { _activity = activity; _sandbox = sandbox; }
 
         public FormsAppCompatActivity Activity { get => _activity; set { _activity = value; _renderers.Clear(); } }
 
@@ -56,6 +58,7 @@ namespace Stubs.Device
                 foreach (var item in page.ToolbarItems)
                     Console.WriteLine("toolbar: " + ToolbarText(item));
                 foreach (var line in Describe(page)) Console.WriteLine(line);
+                DrawCanvases(page);
             }
             if (Root != null && Root.IsPresented)
             {
@@ -80,9 +83,28 @@ namespace Stubs.Device
             _toastsShown = Tablet.Toasts.Count;
             foreach (var intent in Tablet.StartedActivities.Skip(_activitiesShown)) Console.WriteLine("-- started: " + intent);
             _activitiesShown = Tablet.StartedActivities.Count;
-            if (Tablet.Finished) Console.WriteLine("-- the app has closed");
+            if (Tablet.Crash != null) Console.WriteLine("-- the app has crashed: " + Tablet.Crash.GetType().FullName + ": " + Tablet.Crash.Message);
+            else if (Tablet.Finished) Console.WriteLine("-- the app has closed");
             Console.WriteLine("---");
             Console.Out.Flush();
+        }
+
+        /// <summary>The page's canvases, each drawn where it stands, into one PNG of the screen's size in the sandbox.</summary>
+        void DrawCanvases(Page page)
+        {
+            var canvases = All(page).OfType<SkiaSharp.Views.Forms.SKCanvasView>().Where(c => c.LastImage != null).ToList();
+            if (canvases.Count == 0) return;
+            var file = System.IO.Path.Combine(_sandbox, "canvas.png");
+            using (var surface = SKSurface.Create(new SKImageInfo(Tablet.WidthPixels, Tablet.HeightPixels)))
+            {
+                surface.Canvas.Clear(SKColors.Gray); // white and black strokes both show on grey
+                foreach (var canvas in canvases)
+                    surface.Canvas.DrawImage(canvas.LastImage, (float)(PageBounds(canvas).X * Tablet.Density), (float)(PageBounds(canvas).Y * Tablet.Density));
+                using (var image = surface.Snapshot())
+                using (var png = image.Encode())
+                    System.IO.File.WriteAllBytes(file, png.ToArray());
+            }
+            Console.WriteLine("canvas: " + file);
         }
 
         static string ButtonText(Button button) =>
@@ -109,6 +131,9 @@ namespace Stubs.Device
                 case Image tappable when tappable.Source is FileImageSource && (tappable.GestureRecognizers.Count > 0 || (tappable.Parent as View)?.GestureRecognizers.Count > 0):
                     yield return indent + "[" + System.IO.Path.GetFileName(((FileImageSource)tappable.Source).File) + "]";
                     yield break;
+                case Image streamed when streamed.Source is StreamImageSource:
+                    yield return indent + "image " + NameOf(streamed);
+                    yield break;
                 case Entry entry:
                     yield return indent + "entry " + NameOf(entry) + ": " + entry.Text + (string.IsNullOrEmpty(entry.Text) && !string.IsNullOrEmpty(entry.Placeholder) ? "(" + entry.Placeholder + ")" : "");
                     yield break;
@@ -120,6 +145,9 @@ namespace Stubs.Device
                     yield break;
                 case DatePicker date:
                     yield return indent + "date " + NameOf(date) + ": " + date.Date.ToString("dd/MM/yyyy");
+                    yield break;
+                case TimePicker time:
+                    yield return indent + "time " + NameOf(time) + ": " + time.Time.ToString(@"hh\:mm");
                     yield break;
                 case Switch toggle:
                     yield return indent + "switch " + NameOf(toggle) + ": " + (toggle.IsToggled ? "on" : "off");
@@ -248,7 +276,8 @@ namespace Stubs.Device
                         if (skip > 0) { skip--; break; }
                         if (TapGesture(label, surface)) return;
                         break;
-                    case Image image when (image.Source as FileImageSource)?.File == text || System.IO.Path.GetFileName((image.Source as FileImageSource)?.File ?? "") == text:
+                    case Image image when (image.Source as FileImageSource)?.File == text || System.IO.Path.GetFileName((image.Source as FileImageSource)?.File ?? "") == text
+                                          || image.Source is StreamImageSource && NameOf(image) == text:
                         if (skip > 0) { skip--; break; }
                         if (TapGesture(image, surface)) return;
                         break;
@@ -301,10 +330,12 @@ namespace Stubs.Device
 
         public void Type(string name, string text)
         {
-            var view = Find<InputView>(name);
+            var time = All(Surface).OfType<TimePicker>().FirstOrDefault(t => NameOf(t) == name);
+            var view = time ?? (VisualElement)Find<InputView>(name);
             if (!view.IsEnabled) throw new InvalidOperationException("'" + name + "' is disabled");
             Focus(view, true);
-            view.Text = text;
+            if (time != null) time.Time = TimeSpan.Parse(text, System.Globalization.CultureInfo.InvariantCulture);
+            else ((InputView)view).Text = text;
             if (view is Entry entry) entry.SendCompleted();
             Focus(view, false);
         }
@@ -314,7 +345,7 @@ namespace Stubs.Device
             var picker = Find<Picker>(name);
             if (!picker.IsEnabled) throw new InvalidOperationException("'" + name + "' is disabled");
             var items = picker.ItemsSource != null ? picker.ItemsSource.Cast<object>().Select(o => picker.ItemDisplayBinding == null ? o?.ToString() : Display(picker, o)).ToList() : picker.Items.ToList();
-            var index = items.IndexOf(text);
+            var index = items.FindIndex(item => item?.Trim() == text); // the command line is trimmed, an option may end in a space
             if (index < 0) throw new InvalidOperationException("'" + text + "' is not among " + string.Join(", ", items));
             Focus(picker, true);
             picker.SelectedIndex = index;
@@ -405,7 +436,7 @@ namespace Stubs.Device
         public void Result(string outcome, string value)
         {
             if (Tablet.PendingResults.Count == 0) throw new InvalidOperationException("no app is waiting to answer");
-            var request = Tablet.PendingResults[0].Key;
+            var request = Tablet.PendingResults[Tablet.PendingResults.Count - 1].Key; // the app showing: the one started last
             var data = new Android.Content.Intent();
             if (int.TryParse(value, out var count))
                 data.PutExtra("signature_signed_field_count", count);
@@ -424,7 +455,11 @@ namespace Stubs.Device
 
         public void Back()
         {
+            // The started app closes: one started for a result answers Canceled.
+            if (Paused && Tablet.PendingResults.Count > 0) { Result("cancel", ""); return; }
             if (Paused) { Resume(); return; }
+            // An alert or action sheet is dismissed as Forms' Android dialogs are cancelled: false, no choice (null).
+            if (_activity.PendingQuestion != null) { _activity.AnswerQuestion(_activity.PendingQuestion is AlertArguments ? (object)false : null); return; }
             var popups = PopupNavigation.Instance.PopupStack;
             if (popups.Count > 0)
             {

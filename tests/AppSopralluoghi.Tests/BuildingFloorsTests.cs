@@ -1,5 +1,7 @@
+using System.IO;
 using System.Linq;
 using Newtonsoft.Json.Linq;
+using SkiaSharp;
 using Xunit;
 
 namespace AppSopralluoghi.Tests
@@ -54,6 +56,23 @@ namespace AppSopralluoghi.Tests
                 // reopened and saved again, the floors still name their inspection (for the export)
                 tablet.Send("back");
                 Assert.All(StoredFloors(tablet), f => Assert.Equal(1, (int)f["sopralluogo"]["localKey"]));
+            }
+        }
+
+        [Fact]
+        public void TheFloorsDrawingIsWrittenToAPictureOfTheScreen()
+        {
+            using (var tablet = new TabletSession())
+            {
+                OpenBuilding(tablet, 2);
+
+                var file = Path.Combine(tablet.Sandbox, "canvas.png");
+                Assert.Contains("canvas: " + file, tablet.Screen);
+                using (var picture = SKBitmap.Decode(file))
+                {
+                    Assert.Contains(picture.Pixels, p => p.Red < 60 && p.Green < 60 && p.Blue < 60); // the floors' lines and names
+                    Assert.Contains(picture.Pixels, p => p.Red > 200 && p.Green < 60 && p.Blue < 60); // the red height arrows
+                }
             }
         }
 

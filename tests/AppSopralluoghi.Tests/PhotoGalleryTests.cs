@@ -178,6 +178,24 @@ namespace AppSopralluoghi.Tests
         }
 
         [Fact]
+        public void BackDismissesTheDeleteQuestionAndKeepsThePhoto()
+        {
+            using (var tablet = new TabletSession())
+            {
+                OpenGallery(tablet);
+                HandPhoto(tablet, "foto.jpg", 400, 300);
+                PickPhoto(tablet);
+                tablet.Send("tap delete_white.png");
+
+                var gallery = tablet.Send("back");
+                Assert.DoesNotContain("-- alert", gallery);
+                Assert.Contains("[tb_foto.jpg]", gallery);
+                using (var store = tablet.Store())
+                    Assert.Equal(1, store.ExecuteScalar<int>("select count(*) from Immagine"));
+            }
+        }
+
+        [Fact]
         public void APhotoTakenWithTheCameraIsNamedInItsPageAndTheShotIsRemoved()
         {
             using (var tablet = new TabletSession())

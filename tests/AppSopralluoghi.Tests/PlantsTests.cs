@@ -317,6 +317,20 @@ namespace AppSopralluoghi.Tests
         }
 
         [Fact]
+        public void AHeatPumpTemperatureOfALoneMinusSignCrashesTheAppAsOnTheTablet()
+        {
+            using (var tablet = new TabletSession())
+            {
+                StartThermalPlant(tablet);
+                AddThermalGenerator(tablet, "Pompa di calore");
+                tablet.Send("tap fab_add.png");
+                tablet.Send("type entryNumeric -");
+
+                Assert.Contains("-- the app has crashed: System.FormatException", tablet.Send("tap OK"));
+            }
+        }
+
+        [Fact]
         public void ACancelledHeatPumpPerformanceCellLeavesNothingInThePerformanceText()
         {
             using (var tablet = new TabletSession())

@@ -182,6 +182,24 @@ namespace AppSopralluoghi.Tests
         }
 
         [Fact]
+        public void AShareLeftWithBackIsCancelledAndTheSignatureAppsResultThenSignsTheReport()
+        {
+            using (var tablet = new TabletSession(WithSignatureApp))
+            {
+                AddInspectionReadyForTheReport(tablet);
+                tablet.Send("tap Scarica");
+                tablet.Send("back");
+                tablet.Send("tap Verbale");
+                tablet.Send("tap Firma");
+
+                Assert.Contains("-- alert: Firma completata", tablet.Send("result ok 1"));
+                tablet.Send("answer Conferma");
+                using (var store = tablet.Store())
+                    Assert.Equal(1, store.ExecuteScalar<int>("select VerbaleSigned from Sopralluoghi"));
+            }
+        }
+
+        [Fact]
         public void WithoutTheSignatureAppTheReportIsNotSentToSign()
         {
             using (var tablet = new TabletSession())

@@ -1,3 +1,4 @@
+using System;
 using Xunit;
 
 namespace AppSopralluoghi.Tests
@@ -44,6 +45,18 @@ namespace AppSopralluoghi.Tests
                 Assert.Equal("3.30", Store(tablet, "OreMinuti", "Primo = 0"));
                 Assert.Equal("2", Store(tablet, "NumeroPersone", "Primo = 0"));
                 Assert.Equal("1.00", Store(tablet, "OreMinuti", "Primo = 1"));
+            }
+        }
+
+        [Fact]
+        public void AReportsTimeIsTypedIntoItsTimePickerAndSaved()
+        {
+            using (var tablet = OpenReportsWithOneAdded())
+            {
+                Assert.Contains("time timePicker: 10:30", tablet.Send("row 2 type timePicker 10:30"));
+                tablet.Send("back");
+
+                Assert.Equal(TimeSpan.FromMinutes(630).Ticks.ToString(), Store(tablet, "Ora", "Primo = 0"));
             }
         }
 

@@ -147,6 +147,37 @@ namespace AppSopralluoghi.Tests
         }
 
         [Fact]
+        public void AStructuralElementsPhotoOpensZoomed()
+        {
+            using (var tablet = new TabletSession())
+            {
+                NewUnheatedZone(tablet, "Cantina");
+                tablet.Send("photo " + Photo(tablet));
+                Assert.Contains("image Picture", tablet.Send("tap fab_add.png"));
+
+                var zoom = tablet.Send("tap Picture");
+                Assert.DoesNotContain("image Picture", zoom);
+                Assert.Matches(@"\[IMG_\d+_\d+\.jpg\]", zoom);
+            }
+        }
+
+        [Fact]
+        public void TheDimensionPageKeepsLandscapeWhileTheTabletIsTurnedAndTheTurnShowsOnceItIsLeft()
+        {
+            using (var tablet = new TabletSession())
+            {
+                NewUnheatedZone(tablet, "Cantina");
+                tablet.Send("photo " + Photo(tablet));
+                tablet.Send("tap fab_add.png");
+                tablet.Send("tap fab_add.png");
+
+                Assert.DoesNotContain("Ruota il dispositivo", tablet.Send("rotate"));
+                tablet.Send("back");
+                Assert.Contains("-- alert: Attenzione / Impossibile inserire la quota in modalità portrait", tablet.Send("tap fab_add.png"));
+            }
+        }
+
+        [Fact]
         public void WithoutACameraANewStructuralElementIsWarnedOfAndClosedUnsaved()
         {
             using (var tablet = new TabletSession("camera = no"))

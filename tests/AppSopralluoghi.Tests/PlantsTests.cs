@@ -319,6 +319,10 @@ namespace AppSopralluoghi.Tests
                 Assert.Contains("label: 12,3°C", tablet.Send("tap OK"));
 
                 Assert.Contains("-- choose: Cosa vuoi rimuovere dal Pozzo Caldo? [35][45][55][12,3] [Annulla]", tablet.Send("tap delete.png #2"));
+                // an edit sheet dismissed with back, as a remove sheet, changes nothing and opens no popup
+                tablet.Send("back");
+                tablet.Send("tap edit_black.png #2");
+                Assert.DoesNotContain("-- popup", tablet.Send("back"));
             }
         }
 

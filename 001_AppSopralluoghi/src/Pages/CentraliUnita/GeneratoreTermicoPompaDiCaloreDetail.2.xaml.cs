@@ -106,7 +106,7 @@ namespace AppSopralluoghi.Pages.CentraliUnita
         async void btnEditTempSorgFredda_Clicked(object sender, EventArgs e)
         {
             var action = await DisplayActionSheet(Localization.TitleChooseActionSorgFreddaEdit, Localization.ButtonCancel, null, StaticUtils.FromDoubleListToStringArray(SpecificViewModel.GetRowsPrestazioni()));
-            if (action != Localization.ButtonCancel)
+            if (action != null && action != Localization.ButtonCancel)
             {
                 LastNewEditValue = Convert.ToDouble(action);
                 // The callback reads the old value from LastNewEditValue and the typed text from
@@ -129,7 +129,7 @@ namespace AppSopralluoghi.Pages.CentraliUnita
         async void btnEditTempPozzoCaldo_Clicked(object sender, EventArgs e)
         {
             var action = await DisplayActionSheet(Localization.TitleChooseActionPozzoCaldoEdit, Localization.ButtonCancel, null, StaticUtils.FromDoubleListToStringArray(SpecificViewModel.GetColsPrestazioni()));
-            if (action != Localization.ButtonCancel)
+            if (action != null && action != Localization.ButtonCancel)
             {
                 LastNewEditValue = Convert.ToDouble(action);
                 // The old value is read from LastNewEditValue and the text from NewEditPopup when

@@ -94,7 +94,9 @@ namespace AppSopralluoghi.Tests
             {
                 if (!_process.HasExited)
                 {
-                    _process.StandardInput.WriteLine("quit");
+                    // An app that closes itself may exit between the check and the write.
+                    try { _process.StandardInput.WriteLine("quit"); }
+                    catch (IOException) { }
                     if (!_process.WaitForExit(10000)) _process.Kill();
                 }
             }

@@ -38,10 +38,9 @@ namespace Android.Views
             public MotionEvent Event { get; }
         }
 
+        /// <summary>The device makes no non-touch motions (mouse, trackball): nothing raises GenericMotion.</summary>
         public class GenericMotionEventArgs : EventArgs
         {
-            public GenericMotionEventArgs(bool handled, MotionEvent e) { Handled = handled; Event = e; }
-            public bool Handled { get; set; }
             public MotionEvent Event { get; }
         }
 

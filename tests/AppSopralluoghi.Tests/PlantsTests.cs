@@ -94,6 +94,26 @@ namespace AppSopralluoghi.Tests
         }
 
         [Fact]
+        public void AComputedYieldWithMoreDecimalsThanTheEntryTakesKeepsItsValue()
+        {
+            using (var tablet = new TabletSession())
+            {
+                StartThermalPlant(tablet);
+                tablet.Send("pick pickerFluidoRisc Acqua");
+                tablet.Send("pick pickerMetodoCalcoloPerditeRisc UNI/TS 11300-2 - Prospetti 21/22/23 - Semplificato");
+                tablet.Send("tap viewlist.png #2");
+                tablet.Send("pick pickerTipoDistribuzioneA Impianti autonomi in edificio singolo (1 piano)");
+                tablet.Send("pick pickerTipoDistribuzioneB Tubazioni correnti nel cantinato");
+                tablet.Send("pick pickerLivelloIsolamento Isolamento conforme al DPR 412/93");
+                tablet.Send("tap OK");
+                tablet.Send("back");
+
+                using (var store = tablet.Store())
+                    Assert.Equal(96.4, store.ExecuteScalar<double>("select RendimentoDistribuzioneRisc from CentraliTermiche where Nome = 'CT1'"), 9);
+            }
+        }
+
+        [Fact]
         public void CancellingTheSimplifiedDistributionPopupPutsBackTheYieldAndTheChoicesItFoundOnOpening()
         {
             using (var tablet = new TabletSession())
@@ -133,6 +153,31 @@ namespace AppSopralluoghi.Tests
 
                 using (var store = tablet.Store())
                     Assert.Equal(93.0, store.ExecuteScalar<double>("select RendimentoGenerazione from GeneratoriTermici where Nome = 'Caldaia' and PopupTipoGeneratore = 3 and MetodoDiCalcolo = 2"));
+            }
+        }
+
+        [Fact]
+        public void CancellingTheGenerationEfficiencyPopupPutsBackTheChoicesItFoundOnOpening()
+        {
+            using (var tablet = new TabletSession())
+            {
+                StartThermalPlant(tablet);
+                AddThermalGenerator(tablet, "A combustione");
+                tablet.Send("type EntryNome Caldaia");
+                tablet.Send("pick Metodo_di_calcolo UNI/TS 11300-2 - Semplificato");
+                tablet.Send("tap viewlist.png");
+                tablet.Send("pick pickerTipoGeneratore a camera stagna tipo C classificato ***");
+                tablet.Send("pick pickerRapportoPotenza 2");
+                tablet.Send("tap OK");
+                tablet.Send("tap viewlist.png");
+                tablet.Send("pick pickerRapportoPotenza 4");
+                tablet.Send("tap Cancel");
+                Assert.Contains("entry : 91", tablet.Send("tap viewlist.png"));
+                tablet.Send("tap OK");
+                tablet.Send("back");
+
+                using (var store = tablet.Store())
+                    Assert.Equal(1, store.ExecuteScalar<int>("select count(*) from GeneratoriTermici where Nome = 'Caldaia' and RendimentoGenerazione = 91 and PopupRapportoPotInstallataProgetto = 1"));
             }
         }
 

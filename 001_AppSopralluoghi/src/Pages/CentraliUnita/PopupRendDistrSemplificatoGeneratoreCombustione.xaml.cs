@@ -16,6 +16,7 @@ namespace AppSopralluoghi.Pages.CentraliUnita
     {
         GeneratoreTermicoCombustioneViewModel ViewModel;
         double ValorePrecedente;
+        (int, int, int, int, int, bool, bool, bool) SceltePrecedenti;
 
         Models.GeneratoreTermico SpecificModel
         {
@@ -29,6 +30,9 @@ namespace AppSopralluoghi.Pages.CentraliUnita
             BindingContext = ViewModel = viewmodel;
 
             ValorePrecedente = SpecificModel.RendimentoGenerazione;
+            SceltePrecedenti = (SpecificModel.PopupCategoriaGeneratore, SpecificModel.PopupTipoGeneratore, SpecificModel.PopupRapportoPotInstallataProgetto,
+                SpecificModel.PopupDifferenzaFumi, SpecificModel.PopupTempRitornoCaldaia, SpecificModel.PopupInstallazioneEsterno,
+                SpecificModel.PopupCaminoMaggiore10m, SpecificModel.PopupTempMediaMaggiore65);
 
             InitPickers();          
         }
@@ -95,6 +99,9 @@ namespace AppSopralluoghi.Pages.CentraliUnita
         private void Cancel_Tapped(object sender, EventArgs e)
         {
             SpecificModel.RendimentoGenerazione = ValorePrecedente;
+            (SpecificModel.PopupCategoriaGeneratore, SpecificModel.PopupTipoGeneratore, SpecificModel.PopupRapportoPotInstallataProgetto,
+                SpecificModel.PopupDifferenzaFumi, SpecificModel.PopupTempRitornoCaldaia, SpecificModel.PopupInstallazioneEsterno,
+                SpecificModel.PopupCaminoMaggiore10m, SpecificModel.PopupTempMediaMaggiore65) = SceltePrecedenti;
 
             Navigation.PopPopupAsync();
         }

@@ -35,6 +35,14 @@ namespace Android.App
         /// <summary>The exception left unhandled on the main thread: as on Android, it ends the app.</summary>
         public static Exception Crash;
 
+        /// <summary>The app leaves the exception unhandled on the main thread.</summary>
+        public static void Crashed(Exception e)
+        {
+            Console.Error.WriteLine("Unhandled on the main thread: " + e);
+            Crash = e;
+            Finished = true;
+        }
+
         public static readonly MainThread UiThread = new MainThread();
     }
 
@@ -78,12 +86,7 @@ namespace Android.App
                 if (_queue.TryDequeue(out var action))
                 {
                     try { action(); }
-                    catch (Exception e)
-                    {
-                        Console.Error.WriteLine("Unhandled on the main thread: " + e);
-                        Tablet.Crash = e;
-                        Tablet.Finished = true;
-                    }
+                    catch (Exception e) { Tablet.Crashed(e); }
                     idleSince = DateTime.UtcNow;
                 }
                 else

@@ -283,7 +283,7 @@ namespace Stubs.Device
                         break;
                 }
             }
-            throw new InvalidOperationException("nothing to tap shows '" + text + "'");
+            throw new Refusal("nothing to tap shows '" + text + "'");
         }
 
         /// <summary>Raises the tap gesture of the view or of the nearest parent that has one.</summary>
@@ -296,7 +296,7 @@ namespace Stubs.Device
                     var gesture = view.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault();
                     if (gesture != null)
                     {
-                        typeof(TapGestureRecognizer).GetMethod("SendTapped", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(gesture, new object[] { view });
+                        typeof(TapGestureRecognizer).GetMethod("SendTapped", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(gesture, BindingFlags.DoNotWrapExceptions, null, new object[] { view }, null);
                         return true;
                     }
                 }
@@ -316,13 +316,13 @@ namespace Stubs.Device
             var label = all.FindIndex(e => e is Label l && (l.Text == name || l.Text == name.Replace('_', ' '))); // "Servizi_serviti": the label "Servizi serviti"
             if (label >= 0)
                 found = all.Skip(label).OfType<T>().FirstOrDefault();
-            return found ?? throw new InvalidOperationException("no " + typeof(T).Name + " named '" + name + "'");
+            return found ?? throw new Refusal("no " + typeof(T).Name + " named '" + name + "'");
         }
 
         /// <summary>Runs the command on row N (from 1) of the page's list only: its views, as the user touches them.</summary>
         public void InRow(int n, Action command)
         {
-            var list = All(Surface).OfType<ListView>().FirstOrDefault(l => Rows(l).Count() >= n) ?? throw new InvalidOperationException("no list has a row " + n);
+            var list = All(Surface).OfType<ListView>().FirstOrDefault(l => n >= 1 && Rows(l).Count() >= n) ?? throw new Refusal("no list has a row " + n);
             _row = Rows(list).ElementAt(n - 1).Value;
             try { command(); }
             finally { _row = null; }
@@ -332,9 +332,9 @@ namespace Stubs.Device
         {
             var time = All(Surface).OfType<TimePicker>().FirstOrDefault(t => NameOf(t) == name);
             var view = time ?? (VisualElement)Find<InputView>(name);
-            if (!view.IsEnabled) throw new InvalidOperationException("'" + name + "' is disabled");
+            if (!view.IsEnabled) throw new Refusal("'" + name + "' is disabled");
             Focus(view, true);
-            if (time != null) time.Time = TimeSpan.Parse(text, System.Globalization.CultureInfo.InvariantCulture);
+            if (time != null) time.Time = TimeSpan.TryParse(text, System.Globalization.CultureInfo.InvariantCulture, out var set) ? set : throw new Refusal("'" + text + "' is not a time (HH:MM)");
             else ((InputView)view).Text = text;
             if (view is Entry entry) entry.SendCompleted();
             Focus(view, false);
@@ -343,10 +343,10 @@ namespace Stubs.Device
         public void Pick(string name, string text)
         {
             var picker = Find<Picker>(name);
-            if (!picker.IsEnabled) throw new InvalidOperationException("'" + name + "' is disabled");
+            if (!picker.IsEnabled) throw new Refusal("'" + name + "' is disabled");
             var items = picker.ItemsSource != null ? picker.ItemsSource.Cast<object>().Select(o => picker.ItemDisplayBinding == null ? o?.ToString() : Display(picker, o)).ToList() : picker.Items.ToList();
             var index = items.FindIndex(item => item?.Trim() == text); // the command line is trimmed, an option may end in a space
-            if (index < 0) throw new InvalidOperationException("'" + text + "' is not among " + string.Join(", ", items));
+            if (index < 0) throw new Refusal("'" + text + "' is not among " + string.Join(", ", items));
             Focus(picker, true);
             picker.SelectedIndex = index;
             Focus(picker, false);
@@ -370,10 +370,10 @@ namespace Stubs.Device
         IVisualElementRenderer RendererOf<T>(bool topmost = false) where T : VisualElement
         {
             var views = All(Surface).OfType<T>();
-            var view = (topmost ? views.LastOrDefault() : views.FirstOrDefault()) ?? throw new InvalidOperationException("no " + typeof(T).Name + " on this page");
+            var view = (topmost ? views.LastOrDefault() : views.FirstOrDefault()) ?? throw new Refusal("no " + typeof(T).Name + " on this page");
             if (!_renderers.TryGetValue(view, out var renderer))
             {
-                _renderers[view] = renderer = Forms.CreateRenderer(view) ?? throw new InvalidOperationException("no renderer for " + view.GetType().Name);
+                _renderers[view] = renderer = Forms.CreateRenderer(view) ?? throw new Refusal("no renderer for " + view.GetType().Name);
                 Tablet.UiThread.RunUntilIdle(50);
             }
             return renderer;
@@ -401,7 +401,7 @@ namespace Stubs.Device
         {
             var density = Tablet.Density;
             var view = All(Surface).OfType<View>().LastOrDefault(v => v.Effects.Count > 0 && PageBounds(v).Contains(x1 / density, y1 / density))
-                ?? throw new InvalidOperationException("nothing to drag at " + x1 + " " + y1 + "; views to drag (page units): "
+                ?? throw new Refusal("nothing to drag at " + x1 + " " + y1 + "; views to drag (page units): "
                     + string.Join(", ", All(Surface).OfType<View>().Where(v => v.Effects.Count > 0).Select(v => PageBounds(v))));
             if (!_renderers.TryGetValue(view, out var renderer))
             {
@@ -435,7 +435,7 @@ namespace Stubs.Device
         /// <summary>The started app returns to this one with its answer; the activity resumes.</summary>
         public void Result(string outcome, string value)
         {
-            if (Tablet.PendingResults.Count == 0) throw new InvalidOperationException("no app is waiting to answer");
+            if (Tablet.PendingResults.Count == 0) throw new Refusal("no app is waiting to answer");
             var request = Tablet.PendingResults[Tablet.PendingResults.Count - 1].Key; // the app showing: the one started last
             var data = new Android.Content.Intent();
             if (int.TryParse(value, out var count))
@@ -477,22 +477,28 @@ namespace Stubs.Device
             switch (_activity.PendingQuestion)
             {
                 case AlertArguments alert:
-                    if (text != alert.Accept && text != alert.Cancel) throw new InvalidOperationException("the alert has no button '" + text + "'");
+                    if (text != alert.Accept && text != alert.Cancel) throw new Refusal("the alert has no button '" + text + "'");
                     _activity.AnswerQuestion(text == alert.Accept);
                     return;
                 case ActionSheetArguments sheet:
-                    if (!sheet.Buttons.Contains(text) && text != sheet.Cancel && text != sheet.Destruction) throw new InvalidOperationException("no choice '" + text + "'");
+                    if (!sheet.Buttons.Contains(text) && text != sheet.Cancel && text != sheet.Destruction) throw new Refusal("no choice '" + text + "'");
                     _activity.AnswerQuestion(text);
                     return;
                 default:
-                    throw new InvalidOperationException("no alert is open");
+                    throw new Refusal("no alert is open");
             }
         }
 
         public void OpenMenu()
         {
-            if (Root == null) throw new InvalidOperationException("this page has no menu");
+            if (Root == null) throw new Refusal("this page has no menu");
             Root.IsPresented = true;
         }
+    }
+
+    /// <summary>The device's own refusal of a command (nothing to tap, a disabled view, ...): printed as "! message", and the app goes on.</summary>
+    public class Refusal : Exception
+    {
+        public Refusal(string message) : base(message) { }
     }
 }

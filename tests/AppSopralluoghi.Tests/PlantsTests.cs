@@ -33,6 +33,14 @@ namespace AppSopralluoghi.Tests
             tablet.Send("type EntryNome CT1");
         }
 
+        /// <summary>The plant's heating water distribution, its losses by the simplified tables.</summary>
+        static void StartSimplifiedHeatingDistribution(TabletSession tablet)
+        {
+            StartThermalPlant(tablet);
+            tablet.Send("pick pickerFluidoRisc Acqua");
+            tablet.Send("pick pickerMetodoCalcoloPerditeRisc UNI/TS 11300-2 - Prospetti 21/22/23 - Semplificato");
+        }
+
         /// <summary>The plant saved and selected, the add of its generators tab asked for a generator of that kind.</summary>
         static void AddThermalGenerator(TabletSession tablet, string kind)
         {
@@ -78,9 +86,7 @@ namespace AppSopralluoghi.Tests
         {
             using (var tablet = new TabletSession())
             {
-                StartThermalPlant(tablet);
-                tablet.Send("pick pickerFluidoRisc Acqua");
-                tablet.Send("pick pickerMetodoCalcoloPerditeRisc UNI/TS 11300-2 - Prospetti 21/22/23 - Semplificato");
+                StartSimplifiedHeatingDistribution(tablet);
                 var popup = tablet.Send("tap viewlist.png #2");
                 Assert.Contains("-- popup PopupRendDistrSemplificato", popup);
                 tablet.Send("pick pickerTipoDistribuzioneB Impianto autonomo a piano terreno con distribuzione monotubo");
@@ -98,9 +104,7 @@ namespace AppSopralluoghi.Tests
         {
             using (var tablet = new TabletSession())
             {
-                StartThermalPlant(tablet);
-                tablet.Send("pick pickerFluidoRisc Acqua");
-                tablet.Send("pick pickerMetodoCalcoloPerditeRisc UNI/TS 11300-2 - Prospetti 21/22/23 - Semplificato");
+                StartSimplifiedHeatingDistribution(tablet);
                 tablet.Send("tap viewlist.png #2");
                 tablet.Send("pick pickerTipoDistribuzioneA Impianti autonomi in edificio singolo (1 piano)");
                 tablet.Send("pick pickerTipoDistribuzioneB Tubazioni correnti nel cantinato");
@@ -118,9 +122,7 @@ namespace AppSopralluoghi.Tests
         {
             using (var tablet = new TabletSession())
             {
-                StartThermalPlant(tablet);
-                tablet.Send("pick pickerFluidoRisc Acqua");
-                tablet.Send("pick pickerMetodoCalcoloPerditeRisc UNI/TS 11300-2 - Prospetti 21/22/23 - Semplificato");
+                StartSimplifiedHeatingDistribution(tablet);
                 tablet.Send("tap viewlist.png #2");
                 tablet.Send("pick pickerTipoDistribuzioneB Impianto autonomo a piano terreno con distribuzione monotubo");
                 tablet.Send("pick pickerLivelloIsolamento Isolamento scadente o inesistente");
@@ -268,9 +270,7 @@ namespace AppSopralluoghi.Tests
         {
             using (var tablet = new TabletSession())
             {
-                StartThermalPlant(tablet);
-                tablet.Send("pick pickerFluidoRisc Acqua");
-                tablet.Send("pick pickerMetodoCalcoloPerditeRisc UNI/TS 11300-2 - Prospetti 21/22/23 - Semplificato");
+                StartSimplifiedHeatingDistribution(tablet);
                 tablet.Send("type Rendimento_termico_di_distribuzione 90");
                 // the circuit's flow is a whole number: a decimal is refused, not silently lost
                 Assert.Contains("label: Portata circuito\nentry entryNumeric: 0\n", tablet.Send("type Portata_circuito 12,5").Replace("\r", ""));

@@ -4,8 +4,8 @@ namespace AppSopralluoghi.Views
 {
     /// <summary>
     /// Entry for decimal numbers: digits only, a leading minus sign and a single "," or "."
-    /// separator, with at most DecimalPlaces decimals as the user types (a value its binding writes keeps
-    /// all of its decimals). The keyboard comes from the platform renderer
+    /// separator, with at most DecimalPlaces decimals as the user types (a value its binding
+    /// writes keeps all of its decimals). The keyboard comes from the platform renderer
     /// (EntryNumericOnlyRenderer on Android). MinValue, MaxValue and IsValid are read and written
     /// by MinMaxValidatorBehavior.
     /// </summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using AppSopralluoghi.Services;
 using AppSopralluoghi.Statics;
 using AppSopralluoghi.ViewModels;
@@ -96,8 +97,11 @@ namespace AppSopralluoghi.Pages
                 return;
             }
 
-            // Dots are turned into commas before conversion.
-            double doubleConversion = Convert.ToDouble(item.TextView.Replace('.', ','));
+            // Dots and commas are both read as the decimal separator before conversion.
+            if (!double.TryParse(item.TextView.Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out double doubleConversion))
+            {
+                return;
+            }
 
             if (doubleConversion < item.MinValue && item.MinValue != null)
             {

@@ -129,7 +129,9 @@ namespace AppSopralluoghi.Pages.CentraliUnita
                 this.WasTermicaModifyOpened = false;
                 // Passing null as the view model skips the loading indicator reset in the finally
                 // block.
+                BaseViewModel selectedViewModel = this.ObjectViewModelSelected;
                 ChangeSelectedItem(this.ObjectSelected, null);
+                this.ObjectViewModelSelected = selectedViewModel;
             }
         }
 

@@ -97,7 +97,8 @@ namespace AppSopralluoghi.Pages.CentraliUnita
             // Writes the picker state back to the model when the page is left, so a change made
             // while the page is open is only saved at this point.
             SpecificModel.MetodoDiCalcolo = tipoMetodoCalcolo.SelectedIndex;
-            SpecificModel.IntegrazioneModuli = integrazioneModuli.SelectedIndex;
+            if (integrazioneModuli.SelectedIndex >= 0)
+                SpecificModel.IntegrazioneModuli = ConstsCentraleElettrica.IntegrazioneModuli_IT.Keys.ToList()[integrazioneModuli.SelectedIndex];
 
             base.OnDisappearing();
         }

@@ -62,7 +62,8 @@ namespace AppSopralluoghi.Pages.Soggetti
             if (Device.RuntimePlatform == Device.Android)
                 AddNewSubjectButton.Clicked = AddItem;
 
-            AddNewSubjectButton.IsVisible = IsAltri;
+            if (Device.RuntimePlatform == Device.Android)
+                AddNewSubjectButton.IsVisible = IsAltri;
             LabelNoItems.AddCustomText(Localization.ListNoItemsSubjectsMessage);
 
             if (Device.RuntimePlatform == Device.iOS)

@@ -252,6 +252,11 @@ namespace AppSopralluoghi.Pages.Sopralluoghi
         private void DrawEdificio(bool ForceRefresh = false)
         {
             StackLayout StackEDCanvas = new StackLayout();
+            // The previous canvas is taken out of the grid before the new one is added.
+            if (this.EDCanvas != null)
+            {
+                InnerGrid.Children.Remove(this.ScrollCanvas != null ? (View)this.ScrollCanvas : this.EDCanvas.Parent as View);
+            }
 
             // Only when there are more floors than the fixed slot count is the canvas made taller
             // so it can scroll, at 70% of a slot per floor, e.g. 20 floors with HeightFloor 30
@@ -289,7 +294,10 @@ namespace AppSopralluoghi.Pages.Sopralluoghi
                     int total = this.SpecificModel.Piani.Count - 1;
                     this.PianoAttuale.StepperNumPiano.Maximum = (total > 0) ? total : this.SpecificModel.Piani.Count;
                 }
-                InnerSx.Children.Add(ScrollPiani);
+                if (!InnerSx.Children.Contains(ScrollPiani))
+                {
+                    InnerSx.Children.Add(ScrollPiani);
+                }
             }));
 
             StackEDCanvas.Children.Add(this.EDCanvas);

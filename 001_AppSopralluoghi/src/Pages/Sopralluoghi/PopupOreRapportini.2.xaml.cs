@@ -47,7 +47,12 @@ namespace AppSopralluoghi.Pages.Sopralluoghi
 			{
 				return;
 			}
-			int t = Convert.ToInt32(e.NewTextValue);
+			int t;
+			if (!int.TryParse(e.NewTextValue, out t))
+			{
+				entryMinuti.Text = e.OldTextValue;
+				return;
+			}
 			if (t > 59)
 			{                
 				entryMinuti.Text = e.OldTextValue;
@@ -67,7 +72,12 @@ namespace AppSopralluoghi.Pages.Sopralluoghi
 			{
 				return;
 			}
-			int t = Convert.ToInt32(e.NewTextValue);
+			int t;
+			if (!int.TryParse(e.NewTextValue, out t))
+			{
+				entryOre.Text = e.OldTextValue;
+				return;
+			}
 			if (t > 200)
 			{
 				entryOre.Text = e.OldTextValue;

@@ -61,13 +61,14 @@ namespace AppSopralluoghi.Tests
         }
 
         [Fact]
-        public void TheHoursPopupRevertsHoursOver200AndMinutesOver59()
+        public void TheHoursPopupRevertsHoursOver200EvenPastAWholeNumberAndMinutesOver59()
         {
             using (var tablet = OpenReportsWithOneAdded())
             {
                 tablet.Send("row 2 tap 1.00");
                 tablet.Send("type entryOre 200");
                 tablet.Send("type entryOre 201");
+                tablet.Send("type entryOre 99999999999");
                 tablet.Send("type entryMinuti 45");
                 var popup = tablet.Send("type entryMinuti 60");
                 Assert.Contains("entry entryOre: 200", popup);

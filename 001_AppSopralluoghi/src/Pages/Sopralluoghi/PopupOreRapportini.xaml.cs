@@ -47,7 +47,11 @@ namespace AppSopralluoghi.Pages.Sopralluoghi
             {
                 return;
             }
-            int t = Convert.ToInt32(e.NewTextValue);
+            if (!int.TryParse(e.NewTextValue, out int t))
+            {
+                entryMinuti.Text = e.OldTextValue;
+                return;
+            }
             if (t > 59)
             {
                 entryMinuti.Text = e.OldTextValue;
@@ -67,7 +71,11 @@ namespace AppSopralluoghi.Pages.Sopralluoghi
             {
                 return;
             }
-            int t = Convert.ToInt32(e.NewTextValue);
+            if (!int.TryParse(e.NewTextValue, out int t))
+            {
+                entryOre.Text = e.OldTextValue;
+                return;
+            }
             if (t > 200)
             {
                 entryOre.Text = e.OldTextValue;

@@ -85,9 +85,9 @@ namespace AppSopralluoghi.Statics
         }
 
         /// <summary>
-        /// The work inside BeginInvokeOnMainThread is not awaited, so this returns before the pick
-        /// finishes. Errors from SavePhoto inside the callback are set after the return, and
-        /// exceptions there are not caught by this try.
+        /// The work inside BeginInvokeOnMainThread is awaited, so this returns after the pick
+        /// finishes. Errors from SavePhoto inside the callback are returned, and exceptions there
+        /// are passed on to this try.
         /// </summary>
         public static async Task<ErrorAlert> PickAndAddPhoto(Immagine Model, int documentoId, ImmagineViewModel viewmodel)
         {
@@ -115,30 +115,41 @@ namespace AppSopralluoghi.Statics
                 };
 
                 MediaFile file = null;
+                var done = new TaskCompletionSource<bool>();
 
                 Device.BeginInvokeOnMainThread(async () =>
                 {
-                    file = await CrossMedia.Current.PickPhotoAsync(PickMediaOptions);
-
-                    if (file != null)
+                    try
                     {
-                        // false keeps the picked file, because it belongs to the gallery rather
-                        // than to the app.
-                        string error = SavePhoto(file, Model, documentoId, false);
+                        file = await CrossMedia.Current.PickPhotoAsync(PickMediaOptions);
 
-                        if (!string.IsNullOrEmpty(error))
+                        if (file != null)
                         {
-                            ea = new ErrorAlert
+                            // false keeps the picked file, because it belongs to the gallery rather
+                            // than to the app.
+                            string error = SavePhoto(file, Model, documentoId, false);
+
+                            if (!string.IsNullOrEmpty(error))
                             {
-                                EAMessage = error
-                            };
+                                ea = new ErrorAlert
+                                {
+                                    EAMessage = error
+                                };
+                            }
+                            else
+                            {
+                                viewmodel.AddOrUpdate();
+                            }
                         }
-                        else
-                        {
-                            viewmodel.AddOrUpdate();
-                        }
+                        done.SetResult(true);
+                    }
+                    catch (Exception cbEx)
+                    {
+                        done.SetException(cbEx);
                     }
                 });
+
+                await done.Task;
             }
             catch (Exception ex)
             {

@@ -40,7 +40,7 @@ namespace AppSopralluoghi.Statics
             };
 
             if (Device.RuntimePlatform == Device.Android)
-                item.IconImageSource = item.IconImageSource?.ToString() + ".png";
+                item.IconImageSource = icon + ".png";
 
             return item;
         }
@@ -107,6 +107,8 @@ namespace AppSopralluoghi.Statics
 
                     // DisplayActionSheet returns the cancel text when cancel is tapped, which
                     // matches no branch, so nothing happens.
+                    if (action == null)
+                        return;
                     if (action.Equals(tastoPrincipale.ToLower()))
                         OnAddElementoPrincipaleItem(o, ea);
                     else if (action.Equals(tastoChild1))
@@ -142,6 +144,8 @@ namespace AppSopralluoghi.Statics
                     string action = await page.DisplayActionSheet(
                         Localization.TitleChooseWichType, Localization.ButtonCancel, null, tastoPrincipale.ToLower(), tastoChild1);
 
+                    if (action == null)
+                        return;
                     if (action.Equals(tastoPrincipale.ToLower()))
                         OnAddElementoPrincipaleItem(o, ea);
                     else if (action.Equals(tastoChild1))

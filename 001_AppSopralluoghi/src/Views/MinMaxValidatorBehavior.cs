@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 using Xamarin.Forms;
 
@@ -62,9 +63,9 @@ namespace AppSopralluoghi.Views
                 // Text that does not parse falls through to Valid.
                 try
                 {
-                    // Dots become commas before the current culture parses the text, so with a
-                    // comma decimal separator "2.5" and "2,5" both read as 2.5.
-                    var currentValue = Convert.ToDouble(value.Replace('.', ','));
+                    // Commas become dots before the text is read in the invariant culture, so
+                    // "2.5" and "2,5" both read as 2.5 whatever the device's language.
+                    var currentValue = Convert.ToDouble(value.Replace(',', '.'), CultureInfo.InvariantCulture);
 
                     // A limit that is not set makes the comparison false, so only a limit that is
                     // set can fail.

@@ -30,7 +30,7 @@ namespace AppSopralluoghi.Views.PagesPanels.ImpiantoTrasportoPanels
 
         private void MainEntry_TextChanged(object sender, TextChangedEventArgs e)
         {
-            SpecificViewModel.ShowCollegamentoInGruppo = !string.IsNullOrEmpty(e.NewTextValue) && Convert.ToDouble(e.NewTextValue) > 1;
+            SpecificViewModel.ShowCollegamentoInGruppo = !string.IsNullOrEmpty(e.NewTextValue) && double.TryParse(e.NewTextValue, out double numAscensori) && numAscensori > 1;
         }
     }
 }

@@ -48,11 +48,11 @@ namespace AppSopralluoghi.Views.PagesPanels.ZonaPanels
                 // Compares the returned label against the same localized strings passed as
                 // buttons, so a match depends on both reads giving equal text. Cancel or a
                 // dismissed sheet returns a value that matches neither, so nothing runs.
-                if (res.Equals(tastoElettrica))
+                if (tastoElettrica.Equals(res))
                 {
                     OnAddCentraleElettrica.Invoke(o, ea);
                 }
-                else if (res.Equals(tastoTermica))
+                else if (tastoTermica.Equals(res))
                 {
                     OnAddCentraleTermica.Invoke(o, ea);
                 }

@@ -31,7 +31,7 @@ namespace AppSopralluoghi.Views.PagesPanels.ZonaPanels
             this.ParentPage = parentPage;
             Intestazione.Text = Resx.Localization.TitlePanelShell.ToUpper();
 
-            StaticUtils.SetPickerToDictionary(pickerClassificazione, ConstsZona.ClassificazioneZona_IT, SpecificModel.Classificazione, () => { PickerClassificazione.SelectedIndex = ConstsZona.ClassificazioneZona_IT.Keys.ToList()[pickerClassificazione.SelectedIndex]; }, ViewModel.IsNew);
+            StaticUtils.SetPickerToDictionary(pickerClassificazione, ConstsZona.ClassificazioneZona_IT, SpecificModel.Classificazione, () => { SpecificModel.Classificazione = ConstsZona.ClassificazioneZona_IT.Keys.ToList()[pickerClassificazione.SelectedIndex]; }, ViewModel.IsNew);
             {
                 // The XAML binds the add button's IsVisible to this flag, so the button shows only
                 // on iOS.

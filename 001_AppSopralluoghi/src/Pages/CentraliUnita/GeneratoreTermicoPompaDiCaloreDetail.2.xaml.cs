@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using AppSopralluoghi.Models;
 using AppSopralluoghi.Resx;
 using AppSopralluoghi.Services;
@@ -113,7 +114,8 @@ namespace AppSopralluoghi.Pages.CentraliUnita
                 // NewEditPopup, so both fields must be set before the popup is pushed and stay
                 // untouched while it is open.
                 NewEditPopup = new PopupNewEditDouble("Modifica temperatura sorgente fredda", LastNewEditValue, () => {
-                    var insertedValue = Convert.ToDouble(NewEditPopup.EntryValore.TextView.Replace('.', ','));
+                    if (!double.TryParse(NewEditPopup.EntryValore.TextView.Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out double insertedValue))
+                        return;
                     // A true result means the new temperature is already in the table: the user
                     // only sees the warning toast and the table is not redrawn.
                     if (SpecificViewModel.EditRowPrestazione(LastNewEditValue, insertedValue))
@@ -136,7 +138,8 @@ namespace AppSopralluoghi.Pages.CentraliUnita
                 // the callback runs, so both fields must stay unchanged while this popup is open.
                 NewEditPopup = new PopupNewEditDouble("Modifica temperatura di pozzo caldo", LastNewEditValue, () =>
                 {
-                    var insertedValue = Convert.ToDouble(NewEditPopup.EntryValore.TextView.Replace('.', ','));
+                    if (!double.TryParse(NewEditPopup.EntryValore.TextView.Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out double insertedValue))
+                        return;
                     // A true result flags a duplicate hot-sink temperature; the toast replaces the
                     // refresh.
                     if (SpecificViewModel.EditColPrestazione(LastNewEditValue, insertedValue))
@@ -153,7 +156,8 @@ namespace AppSopralluoghi.Pages.CentraliUnita
         {
             // No initial value is passed, so the popup opens empty for a new temperature.
             NewEditPopup = new PopupNewEditDouble("Nuova temperatura di pozzo caldo", null, () => {
-                var insertedValue = Convert.ToDouble(NewEditPopup.EntryValore.TextView.Replace('.', ','));
+                if (!double.TryParse(NewEditPopup.EntryValore.TextView.Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out double insertedValue))
+                    return;
                 // A true result means the hot-sink temperature is already a column; nothing is
                 // redrawn.
                 if (SpecificViewModel.AddColPrestazione(insertedValue))
@@ -167,7 +171,8 @@ namespace AppSopralluoghi.Pages.CentraliUnita
         async void btnAddTempSorgFredda_Clicked(object sender, EventArgs e)
         {
             NewEditPopup = new PopupNewEditDouble("Nuova temperatura sorgente fredda", null, () => {
-                var insertedValue = Convert.ToDouble(NewEditPopup.EntryValore.TextView.Replace('.', ','));
+                if (!double.TryParse(NewEditPopup.EntryValore.TextView.Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out double insertedValue))
+                    return;
                 // A true result means the cold-source temperature is already a row; nothing is
                 // redrawn.
                 if (SpecificViewModel.AddRowPrestazione(insertedValue))
@@ -188,9 +193,8 @@ namespace AppSopralluoghi.Pages.CentraliUnita
                 var confirm = await DisplayAlert("", Localization.TitleConfirmDelete, Localization.ButtonYes, Localization.ButtonNo);
                 if (confirm)
                 {
-                    // The chosen caption goes through the same '.'-to-',' rewrite as typed input
-                    // before it is matched against the stored column.
-                    SpecificViewModel.DeleteColPrestazione(Convert.ToDouble(action.Replace('.', ',')));
+                    // The chosen caption is read in the device's language, as it was written.
+                    SpecificViewModel.DeleteColPrestazione(Convert.ToDouble(action));
                     // The table is rebuilt only after a confirmed delete.
                     RefreshPrestazioniCopGue();
                 }
@@ -205,7 +209,7 @@ namespace AppSopralluoghi.Pages.CentraliUnita
                 var confirm = await DisplayAlert("", Localization.TitleConfirmDelete, Localization.ButtonYes, Localization.ButtonNo);
                 if (confirm)
                 {
-                    SpecificViewModel.DeleteRowPrestazione(Convert.ToDouble(action.Replace('.', ',')));
+                    SpecificViewModel.DeleteRowPrestazione(Convert.ToDouble(action));
                     RefreshPrestazioniCopGue();
                 }
             }

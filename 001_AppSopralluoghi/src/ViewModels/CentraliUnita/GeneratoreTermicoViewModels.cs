@@ -5,6 +5,7 @@ using AppSopralluoghi.Statics;
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
+using System.Globalization;
 using System.Linq;
 using AppSopralluoghi.Helpers;
 
@@ -142,7 +143,8 @@ namespace AppSopralluoghi.ViewModels.CentraliUnita
         /// </summary>
         internal void CopyMese(string text)
         {
-            double value = Convert.ToDouble(text.Replace('.', ','));
+            if (!double.TryParse(text.Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out double value))
+                return;
             SpecificModel.TempSorgenteFreddaPDCGen = value;
             SpecificModel.TempSorgenteFreddaPDCFeb = value;
             SpecificModel.TempSorgenteFreddaPDCMar = value;

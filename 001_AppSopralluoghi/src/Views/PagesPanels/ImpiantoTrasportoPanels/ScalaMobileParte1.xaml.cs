@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using AppSopralluoghi.Models;
 using AppSopralluoghi.Resx;
@@ -54,7 +55,7 @@ namespace AppSopralluoghi.Views.PagesPanels.ImpiantoTrasportoPanels
             foreach (var entry in listaEntryTempi)
             {
                 double val = 0;
-                if (Double.TryParse(entry.TextView.Replace('.', ','), out val))
+                if (Double.TryParse(entry.TextView.Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out val))
                 {
                     total += val;
                 }

@@ -215,9 +215,13 @@ namespace AppSopralluoghi.Tests
                 tablet.Send("tap fab_add.png #2");
                 tablet.Send("type EntryNome Boiler");
                 tablet.Send("back");
+                // the plant edited from the toolbar first: back on the list, it is still the one the delete clears
+                tablet.Send("tap Modifica");
+                tablet.Send("back");
                 var list = tablet.Send("tap delete.png");
 
                 Assert.DoesNotContain("row: CT1", list);
+                Assert.DoesNotContain("label: DATI GENERALI", list);
                 using (var store = tablet.Store())
                 {
                     Assert.Equal(0, store.ExecuteScalar<int>("select count(*) from CentraliTermiche where " + Live));
@@ -389,16 +393,22 @@ namespace AppSopralluoghi.Tests
         }
 
         [Fact]
-        public void AHeatPumpTemperatureOfALoneMinusSignCrashesTheAppAsOnTheTablet()
+        public void AHeatPumpTemperatureOfALoneMinusSignAddsNothingAndOneWithADotIsReadOnATabletThatWritesDecimalsWithADot()
         {
-            using (var tablet = new TabletSession())
+            using (var tablet = new TabletSession("locale = en_US"))
             {
                 StartThermalPlant(tablet);
                 AddThermalGenerator(tablet, "Pompa di calore");
                 tablet.Send("tap fab_add.png");
                 tablet.Send("type entryNumeric -");
+                Assert.DoesNotContain("-- the app has crashed", tablet.Send("tap OK"));
+                tablet.Send("tap fab_add.png");
+                tablet.Send("type entryNumeric -2.5");
+                tablet.Send("tap OK");
+                tablet.Send("back");
 
-                Assert.Contains("-- the app has crashed: System.FormatException", tablet.Send("tap OK"));
+                using (var store = tablet.Store())
+                    Assert.Contains("<item>-2.5</item></tf>", store.ExecuteScalar<string>("select CopGuePDC from GeneratoriTermici where TipoGeneratoreTermico = 2"));
             }
         }
 
@@ -508,6 +518,20 @@ namespace AppSopralluoghi.Tests
                     Assert.Equal(0.0, store.ExecuteScalar<double>("select SuperficieCaptante from GeneratoriElettrici where Nome = 'PV1'"));
                     Assert.Equal(0.0, store.ExecuteScalar<double>("select PotenzaDiPicco from GeneratoriElettrici where Nome = 'PV1'"));
                 }
+            }
+        }
+
+        [Fact]
+        public void AValueWithADotOnATabletThatWritesDecimalsWithADotIsNeitherFlaggedNorClamped()
+        {
+            using (var tablet = new TabletSession("locale = en_US"))
+            {
+                StartPhotovoltaicGenerator(tablet);
+                Assert.DoesNotContain("valore massimo superato", tablet.Send("type Inclinazione 45.5"));
+                tablet.Send("back");
+
+                using (var store = tablet.Store())
+                    Assert.Equal(45.5, store.ExecuteScalar<double>("select Inclinazione from GeneratoriElettrici where Nome = 'PV1'"));
             }
         }
     }

@@ -1,5 +1,5 @@
 // Stand-in of Xamarin.Forms.Maps (the Forms side of the maps package, not served by NuGet here): the Map
-// view that 001's GestureCapableMapView derives from, Position, and the Geocoder, which asks the backend the
+// view that the app's GestureCapableMapView derives from, Position, and the Geocoder, which asks the backend the
 // platform registers (Xamarin.FormsMaps.Init in stubs/Android) for the addresses of a position.
 using System;
 using System.Collections.Generic;

@@ -25,16 +25,16 @@ namespace Plugin.DradeVo.Media
             var originalWidth = bitmap.Width;
             // Width after scaling to the target height, keeping aspect: 4000x3000 at height 600
             // gives 3000/600 = 5, so 800.
-            float ratio = originalWidth / (originalHeight / height);
+            float scaledWidth = originalWidth / (originalHeight / height);
             var croppingOffset = 0;
             // Only landscape images are centred; portrait ones are cropped from the left edge. In
             // the example, width 600 gives offset 400 - 300 = 100.
             if (originalHeight < originalWidth)
             {
-                croppingOffset = (int)((ratio / 2) - (width / 2));
+                croppingOffset = (int)((scaledWidth / 2) - (width / 2));
             }
 
-            var scaled = Bitmap.CreateScaledBitmap(bitmap, (int)ratio, (int)height, true);
+            var scaled = Bitmap.CreateScaledBitmap(bitmap, (int)scaledWidth, (int)height, true);
             // Frees the source pixels once the scaled copy exists, before compressing adds a JPEG
             // buffer; at the same size the scaled bitmap is the source itself.
             if (scaled != bitmap) bitmap.Recycle();
@@ -46,7 +46,7 @@ namespace Plugin.DradeVo.Media
                 scaled.Recycle();
                 // Crop width is capped at the scaled width so the rectangle stays inside the
                 // bitmap.
-                var resizedData = CropPhoto(stream.ToArray(), new System.Drawing.Rectangle(croppingOffset, 0, Math.Min((int)width, (int)ratio), (int)height), (int)ratio, (int)height);
+                var resizedData = CropPhoto(stream.ToArray(), new System.Drawing.Rectangle(croppingOffset, 0, Math.Min((int)width, (int)scaledWidth), (int)height), (int)scaledWidth, (int)height);
                 File.WriteAllBytes(path, resizedData);
                 return resizedData;
             }
@@ -76,7 +76,7 @@ namespace Plugin.DradeVo.Media
                     var matrix = new Matrix();
                     // The same factor on both axes keeps the aspect ratio; with sampleSize 1 it is
                     // outputWidth over crop width.
-                    var resizeFactor = ((double)outputWidth / rectangleToCrop.Width) * sampleSize;
+                    var resizeFactor = (outputWidth / rectangleToCrop.Width) * sampleSize;
                     matrix.PostScale((float)resizeFactor, (float)resizeFactor);
 
                     using (var result = Bitmap.CreateBitmap(original, rectangleToCrop.X / sampleSize, rectangleToCrop.Y / sampleSize, rectangleToCrop.Width / sampleSize, rectangleToCrop.Height / sampleSize, matrix, true))

@@ -93,12 +93,12 @@ namespace AppSopralluoghi.Statics
                             // The list is copied before the loop, so the query is materialized
                             // before the archive writes begin. Entry names come from Nomefile, so
                             // two images with the same name produce duplicate entries.
-                            foreach (var tar in new List<Immagine>(DataStoreSopralluoghi.GetInstance.GetAllItems<Immagine>(keyid)))
+                            foreach (var immagine in new List<Immagine>(DataStoreSopralluoghi.GetInstance.GetAllItems<Immagine>(keyid)))
                             {
-                                ZipArchiveEntry immagineFile = archive.CreateEntry(tar.Nomefile);
+                                ZipArchiveEntry immagineFile = archive.CreateEntry(immagine.Nomefile);
                                 immagineFile.LastWriteTime = DateTime.Now;
 
-                                using (MemoryStream fileStream = new MemoryStream(CrossFileHelper.Current.ReadByteFile(tar.ImageRuntime)))
+                                using (MemoryStream fileStream = new MemoryStream(CrossFileHelper.Current.ReadByteFile(immagine.ImageRuntime)))
                                 {
                                     using (Stream descFileStream = immagineFile.Open())
                                     {

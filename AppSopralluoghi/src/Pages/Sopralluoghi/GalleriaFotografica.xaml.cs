@@ -243,7 +243,7 @@ namespace AppSopralluoghi.Pages.Sopralluoghi {
 		private View GetCell(Immagine model)
 		{
 
-			var mrd = new AbsoluteLayout()
+			var cell = new AbsoluteLayout()
 			{
 				HorizontalOptions = LayoutOptions.Center,
 				VerticalOptions = LayoutOptions.FillAndExpand,
@@ -385,11 +385,11 @@ namespace AppSopralluoghi.Pages.Sopralluoghi {
 			Barra.Children.Add(LayoutTesto);
 			Barra.Children.Add(iconDelete);
 
-			mrd.Children.Add(image);
-			mrd.Children.Add(BarraNomi);
-			mrd.Children.Add(Barra);
+			cell.Children.Add(image);
+			cell.Children.Add(BarraNomi);
+			cell.Children.Add(Barra);
 
-			return mrd;
+			return cell;
 		}
 
 	}

@@ -26,7 +26,7 @@ namespace AppSopralluoghi.Views.PagesPanels.ImpiantoTrasportoPanels
         {
             var _item = (Models.ImpiantoDiTrasporto)((ImpiantoDiTrasportoViewModel)BindingContext).Item;
 
-            PopupTipologiaEdificio q = new PopupTipologiaEdificio(
+            PopupTipologiaEdificio popup = new PopupTipologiaEdificio(
                                                 new PopupTipologiaEdificioViewModel((Statics.TipoImpiantoTrasporto)_item.tipologia,
                                                         new Command((item) =>
                                                         {
@@ -35,7 +35,7 @@ namespace AppSopralluoghi.Views.PagesPanels.ImpiantoTrasportoPanels
 
                                                         })));
 
-            Navigation.PushPopupAsync(q, false);
+            Navigation.PushPopupAsync(popup, false);
 
         }
     }

@@ -117,9 +117,6 @@ namespace AppSopralluoghi.Droid
                 if (Intent.Action == Intent.ActionSend)
                 {
                     var input = Intent.ClipData.GetItemAt(0);
-                    // fileUri and fileName are read but the content comes from the clip item.
-                    var fileUri = Intent.GetParcelableExtra(Intent.ExtraStream) as Android.Net.Uri;
-                    var fileName = Intent.GetStringExtra(Intent.ExtraSubject);
                     Stream readStream = ContentResolver.OpenInputStream(input.Uri);
                     MemoryStream ms = new MemoryStream();
                     readStream.CopyTo(ms);

@@ -107,7 +107,7 @@ namespace AppSopralluoghi.Pages.CentraliUnita
         {
             // Monthly energy stays visible for every generator type except 1. For type 1 it is
             // shown only when the second calculation method is selected.
-            return SpecificModel.TipoGeneratoreElettrico != 1 || tipoMetodoCalcolo.SelectedIndex == 1;
+            return SpecificModel.TipoGeneratoreElettrico != (int)TipoGeneratoreElettrico.Fotovoltaico || tipoMetodoCalcolo.SelectedIndex == 1;
         }
 
         private bool GetIsDataMetodoVisible()
@@ -118,17 +118,13 @@ namespace AppSopralluoghi.Pages.CentraliUnita
         private bool GetIsMetodoVisible()
         {
             // The method choice applies only to generator type 1.
-            return SpecificModel.TipoGeneratoreElettrico == 1;
+            return SpecificModel.TipoGeneratoreElettrico == (int)TipoGeneratoreElettrico.Fotovoltaico;
         }
 
         private void tipoMetodoCalcolo_SelectedIndexChanged(object sender, EventArgs e)
         {
-            var isEnergiaVisible = GetIsEnergiaVisible();
-            var isDataMetodoVisible = GetIsDataMetodoVisible();
-
-
-            SpecificViewModel.IsEnergiaVisible = isEnergiaVisible;
-            SpecificViewModel.IsDataMetodoVisible = isDataMetodoVisible;
+            SpecificViewModel.IsEnergiaVisible = GetIsEnergiaVisible();
+            SpecificViewModel.IsDataMetodoVisible = GetIsDataMetodoVisible();
         }
 
         private void OrientamentoButton_Clicked(object sender, EventArgs e)

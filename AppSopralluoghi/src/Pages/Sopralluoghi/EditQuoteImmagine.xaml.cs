@@ -25,7 +25,7 @@ namespace AppSopralluoghi.Pages.Sopralluoghi {
             ListaViewModel = listaViewModel;
             using (SKBitmap SourceImg = SKBitmap.Decode(CrossFileHelper.Current.ReadByteFile(ListaViewModel.ParentObject.ImageRuntime))) {
                 // Source pixels per displayed unit. A 1400 px wide photo shown 700 wide gives 2.
-                ratio = (double)SourceImg.Width / (double)Picture.Width;
+                ratio = (double)SourceImg.Width / Picture.Width;
             }
             // Picking a colour stores the dictionary key at the selected index and redraws the
             // preview in the new colour.

@@ -56,7 +56,6 @@ namespace AppSopralluoghi.ViewModels.Sopralluoghi
         {
             if (string.IsNullOrEmpty(ParentObject.ImageRuntime))
                 return;
-            ParentObject = ParentObject;
             SKBitmap b = SKBitmap.Decode(CrossFileHelper.Current.ReadByteFile(ParentObject.ImageRuntime));
             SKCanvas Canvas = new SKCanvas(b);
             foreach (Item item in DoExecuteLoadItems())

@@ -114,7 +114,7 @@ namespace AppSopralluoghi.Services
         {
             // Keeps states whose numeric value is below 3. Soft-deleted rows must sort at 3 or
             // higher for this filter to hide them.
-            return w => (int)w.RecordsState < 3;
+            return w => (int)w.RecordsState < (int)RecordState.DeletePendind;
         }
 
         IEnumerable<T> GetTableQuery<T>(bool withWhere = true) where T : BaseDataObject, new()

@@ -122,7 +122,7 @@ namespace AppSopralluoghi.Pages.Sopralluoghi
             IEnumerable<Soggetto> listsoggetti = DataStoreSopralluoghi.GetInstance.GetAllSoggetti(this.SopralluogoID);
             // Tipo 4 is the technician. Both names must be non-empty, because they head the
             // report.
-            Soggetto tecnico = listsoggetti.Where(wh => wh.Tipo == 4 && wh.Nome.Length > 0 && wh.Cognome.Length > 0).FirstOrDefault();
+            Soggetto tecnico = listsoggetti.Where(soggetto => soggetto.Tipo == (int)TipoSoggetto.TecnicoAbilitato && soggetto.Nome.Length > 0 && soggetto.Cognome.Length > 0).FirstOrDefault();
 
             if (tecnico == null)
             {
@@ -240,7 +240,7 @@ namespace AppSopralluoghi.Pages.Sopralluoghi
                 ManageReport managereport = new ManageReport(ExchangeService.GetCurrentLanguage() == "it-IT");
 
                 IEnumerable<Soggetto> listsoggetti = DataStoreSopralluoghi.GetInstance.GetAllSoggetti(this.SopralluogoID);
-                Soggetto tecnico = listsoggetti.Where(wh => wh.Tipo == 4 && wh.Nome.Length > 0 && wh.Cognome.Length > 0).FirstOrDefault();
+                Soggetto tecnico = listsoggetti.Where(soggetto => soggetto.Tipo == (int)TipoSoggetto.TecnicoAbilitato && soggetto.Nome.Length > 0 && soggetto.Cognome.Length > 0).FirstOrDefault();
 
                 string localizedProprietario = ManageTranslation.GetLocalizedMessage("PROPRIETARIO").ToUpper();
                 string localizedDelegato = ManageTranslation.GetLocalizedMessage("DELEGATO").ToUpper();

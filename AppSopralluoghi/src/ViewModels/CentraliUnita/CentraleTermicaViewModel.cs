@@ -135,7 +135,7 @@ namespace AppSopralluoghi.ViewModels.CentraliUnita
                 foreach (GeneratoreTermico generatore in SpecificModel.GeneratoriTermici)
                 {
                     // Il gendo 2 usa i servizi della centrale termica, gli altri quelli del generatore termico
-                    if (generatore.TipoGeneratoreTermico == 2)
+                    if (generatore.TipoGeneratoreTermico == (int)Models.TipoGeneratoreTermico.PompaDiCalore)
                     {
                         hasHeating |= ConstsCentraleTermica.HasHeating(generatore.ServiziGeneratoreTermico);
                         hasAcs |= ConstsCentraleTermica.HasAcs(generatore.ServiziGeneratoreTermico);

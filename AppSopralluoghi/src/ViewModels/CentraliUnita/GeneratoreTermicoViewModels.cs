@@ -611,7 +611,7 @@ namespace AppSopralluoghi.ViewModels.CentraliUnita
                 ConstsGeneratoreTermico.Combustibile_IT
                 .ToDictionary(k => k.Key, v => v.Value);
 
-            if (SpecificModel.TipoGeneratoreTermico == 6)
+            if (SpecificModel.TipoGeneratoreTermico == (int)Models.TipoGeneratoreTermico.GeneratoreElettrico)
             {
                 if (IsNew)
                 {
@@ -639,7 +639,7 @@ namespace AppSopralluoghi.ViewModels.CentraliUnita
             if (IsNew)
             {
                 var gt = item as GeneratoreTermico;
-                if (gt.TipoGeneratoreTermico == 7)
+                if (gt.TipoGeneratoreTermico == (int)Models.TipoGeneratoreTermico.SolareTermico)
                 {
                     ListViewModel?.Items.Insert(0, gt);
                     return;
@@ -661,7 +661,7 @@ namespace AppSopralluoghi.ViewModels.CentraliUnita
         public override int AddOrUpdate()
         {
             Item.Detail = ConstsCentraleTermica.TipoGeneratoreTermico_IT[SpecificModel.TipoGeneratoreTermico];
-            if (SpecificModel.TipoGeneratoreTermico != 7)
+            if (SpecificModel.TipoGeneratoreTermico != (int)Models.TipoGeneratoreTermico.SolareTermico)
             {
                 if (SpecificModel.Combustibile > 0)
                 {

@@ -39,9 +39,9 @@ namespace AppSopralluoghi.Views.PagesPanels
 			PanelIntestaz.IsVisible = !isNew;
 			// The type picker appears only for new entries of Tipo 5, and the delete icon only for
 			// existing ones.
-			PanelTipoDescr.IsVisible = (viewmodel.SpecificModel.Tipo == 5) && isNew;
-			PanelTitoloOrdineRuolo.IsVisible = (viewmodel.SpecificModel.Tipo == 4);
-			DeleteButton.IsVisible = (viewmodel.SpecificModel.Tipo == 5 && !isNew);
+			PanelTipoDescr.IsVisible = (viewmodel.SpecificModel.Tipo == (int)TipoSoggetto.Altri) && isNew;
+			PanelTitoloOrdineRuolo.IsVisible = (viewmodel.SpecificModel.Tipo == (int)TipoSoggetto.TecnicoAbilitato);
+			DeleteButton.IsVisible = (viewmodel.SpecificModel.Tipo == (int)TipoSoggetto.Altri && !isNew);
 
 			PickerTipoSoggetto.ItemsSource = ConstsSoggetti.TipoSoggetto_IT.Values.ToList();
 			PickerTipoSoggetto.SelectedIndexChanged += PickerTipoSoggetto_SelectedIndexChanged;

@@ -106,7 +106,7 @@ namespace AppSopralluoghi.Statics
                         Localization.TitleChooseWichType, Localization.ButtonCancel, null, tastoPrincipale.ToLower(), tastoChild1, tastoChild2);
 
                     // DisplayActionSheet returns the cancel text when cancel is tapped, which
-                    // matches no branch, so nothing happens.
+                    // matches no branch, and null when the sheet is dismissed; nothing happens.
                     if (action == null)
                         return;
                     if (action.Equals(tastoPrincipale.ToLower()))

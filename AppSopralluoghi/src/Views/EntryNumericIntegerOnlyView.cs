@@ -17,7 +17,8 @@ namespace AppSopralluoghi.Views
 
         void OnTextChanged(object sender, TextChangedEventArgs e)
         {
-            // Any text with a non-digit is reverted, so callers can convert it with Convert.ToInt32.
+            // Any text with a non-digit is reverted; the page's own TextChanged handlers still get
+            // that text first, in the same event.
             if (!string.IsNullOrEmpty(e.NewTextValue) && !e.NewTextValue.All(char.IsDigit))
             {
                 Text = e.OldTextValue;

@@ -45,8 +45,8 @@ namespace Plugin.DradeVo.Media
                 // Recycled only after Compress, which still reads its pixels.
                 scaled.Recycle();
                 // Crop width is capped at the scaled width so the rectangle stays inside the
-                // bitmap.
-                var resizedData = CropPhoto(stream.ToArray(), new System.Drawing.Rectangle(croppingOffset, 0, Math.Min((int)width, (int)scaledWidth), (int)height), (int)scaledWidth, (int)height);
+                // bitmap, and the crop is kept at its own size.
+                var resizedData = CropPhoto(stream.ToArray(), new System.Drawing.Rectangle(croppingOffset, 0, Math.Min((int)width, (int)scaledWidth), (int)height), Math.Min((int)width, (int)scaledWidth), (int)height);
                 File.WriteAllBytes(path, resizedData);
                 return resizedData;
             }

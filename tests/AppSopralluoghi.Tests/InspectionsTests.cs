@@ -123,6 +123,7 @@ namespace AppSopralluoghi.Tests
                 {
                     Assert.Equal(0, store.ExecuteScalar<int>("select count(*) from Sopralluoghi where " + Live));
                     Assert.Equal(0, store.ExecuteScalar<int>("select count(*) from Soggetti where " + Live));
+                    Assert.Equal(0, store.ExecuteScalar<int>("select count(*) from Rapportini"));
                 }
             }
         }

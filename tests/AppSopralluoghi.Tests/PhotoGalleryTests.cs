@@ -64,8 +64,8 @@ namespace AppSopralluoghi.Tests
                 // The pick is scaled to Large (75%); the handed file stays.
                 Assert.Equal(new SKSizeI(3000, 2250), SizeOf(Images(tablet, "foto.jpg")));
                 Assert.True(File.Exists(handed));
-                // Scaled to 266x200, cropped to 153x200 from x 56, scaled by 266/153: 266x348.
-                Assert.Equal(new SKSizeI(266, 348), SizeOf(Images(tablet, "tb_foto.jpg")));
+                // Scaled to 266x200, cropped to 153x200 from x 56, kept at that size.
+                Assert.Equal(new SKSizeI(153, 200), SizeOf(Images(tablet, "tb_foto.jpg")));
                 using (var store = tablet.Store())
                 {
                     var inspection = store.ExecuteScalar<int>("select KeyId from Sopralluoghi where Nome = ?", "Casa");

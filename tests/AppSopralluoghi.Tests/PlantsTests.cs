@@ -58,6 +58,8 @@ namespace AppSopralluoghi.Tests
             {
                 StartThermalPlant(tablet);
                 AddThermalGenerator(tablet, "A combustione");
+                // the instant hot-water check is named as such, not as a variable speed
+                Assert.Contains("label: ACS Istantanea Sì/No", tablet.Screen);
                 tablet.Send("type EntryNome Caldaia");
                 tablet.Send("pick Servizi_serviti Riscaldamento + acqua calda");
                 tablet.Send("pick Combustibile Metano");
@@ -100,7 +102,7 @@ namespace AppSopralluoghi.Tests
         }
 
         [Fact]
-        public void AComputedYieldWithMoreDecimalsThanTheEntryTakesKeepsItsValue()
+        public void AComputedYieldWithMoreDecimalsThanTheEntryTakesKeepsItsValueAlsoWhenALayoutIsChangedWithNoInsulationPicked()
         {
             using (var tablet = new TabletSession())
             {
@@ -110,10 +112,16 @@ namespace AppSopralluoghi.Tests
                 tablet.Send("pick pickerTipoDistribuzioneB Tubazioni correnti nel cantinato");
                 tablet.Send("pick pickerLivelloIsolamento Isolamento conforme al DPR 412/93");
                 tablet.Send("tap OK");
+                tablet.Send("tap viewlist.png #2");
+                tablet.Send("pick pickerTipoDistribuzioneB Tubazioni incassate a pavimento con distribuzione monotubo");
+                tablet.Send("tap OK");
                 tablet.Send("back");
 
                 using (var store = tablet.Store())
+                {
                     Assert.Equal(96.4, store.ExecuteScalar<double>("select RendimentoDistribuzioneRisc from CentraliTermiche where Nome = 'CT1'"), 9);
+                    Assert.Equal(0, store.ExecuteScalar<int>("select RendimentoRiscProspettiTipoIsolamento from CentraliTermiche where Nome = 'CT1'"));
+                }
             }
         }
 
@@ -249,6 +257,24 @@ namespace AppSopralluoghi.Tests
                     Assert.Equal(12, store.ExecuteScalar<int>("select count(*) from PotenzaDatiCopGue where IDGeneratoreTermico = ?", pump));
                     Assert.Equal(4, store.ExecuteScalar<int>("select count(distinct RigaPotenza) from PotenzaDatiCopGue where IDGeneratoreTermico = ?", pump));
                 }
+            }
+        }
+
+        [Fact]
+        public void AHeatPumpReopenedForCoolingAloneShowsItsPerformanceTableOnceHeatingIsChosen()
+        {
+            using (var tablet = new TabletSession())
+            {
+                StartThermalPlant(tablet);
+                tablet.Send("pick tipoServizio Riscaldamento + ACS + raffrescamento");
+                AddThermalGenerator(tablet, "Pompa di calore");
+                tablet.Send("pick tipoServizi Solo raffrescamento");
+                tablet.Send("back");
+                tablet.Send("tap Nuova pompa di calore");
+
+                var pump = tablet.Send("pick tipoServizi Riscaldamento + ACS");
+                Assert.Contains("label: 55°C", pump);
+                Assert.Contains("label: 12°C", pump);
             }
         }
 

@@ -127,7 +127,7 @@ namespace AppSopralluoghi.Pages.CentraliUnita
             };
             acsCheck.SetBinding(ToggleButton.CheckedProperty, "Item.AcsIstantaneo");
             checkAcsIstantaneo = acsCheck;
-            var acsLabel = CreateDataLabel("DataLabelVariableSpeed");
+            var acsLabel = new Label { Style = (Style)FindStaticResource("DataLabel"), Text = "ACS Istantanea Sì/No" };
             acsLabel.Margin = new Thickness(16d, 0d, 0d, 0d);
             var acsLayout = new StackLayout
             {

@@ -97,6 +97,7 @@ namespace AppSopralluoghi.Pages.CentraliUnita
                 SpecificViewModel.ShowWater = new List<int>() { 2, 3 }.Contains(SpecificModel.ServiziGeneratoreTermico);
                 SpecificViewModel.ShowPrestazioniRiscAcs = ConstsCentraleTermica.HasHeating(SpecificModel.ServiziGeneratoreTermico) || ConstsCentraleTermica.HasAcs(SpecificModel.ServiziGeneratoreTermico);
                 SpecificViewModel.ShowCooling = ConstsCentraleTermica.HasCooling(SpecificModel.ServiziGeneratoreTermico);
+                RefreshPrestazioniCopGue();
             },
             SpecificViewModel.IsNew);
 

@@ -234,8 +234,9 @@ namespace AppSopralluoghi.Pages.CentraliUnita
 
         private void PickerLivelloIsolamento_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            // Nothing is written until UpdateLivelloIsolamento has built the label-to-value map.
-            if (this.ValoriFinali == null)
+            // Nothing is written until UpdateLivelloIsolamento has built the label-to-value map,
+            // nor when clearing the list drops the selection to -1.
+            if (this.ValoriFinali == null || this.pickerLivelloIsolamento.SelectedIndex < 0)
                 return;
             ViewModel.RendimentoDistribuzione =
                  this.ValoriFinali.Values.ElementAtOrDefault(this.pickerLivelloIsolamento.SelectedIndex);

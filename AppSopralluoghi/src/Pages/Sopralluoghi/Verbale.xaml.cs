@@ -83,9 +83,11 @@ namespace AppSopralluoghi.Pages.Sopralluoghi
 				{
 					this.CustomViewAction = VerbaleAction.Done;
 					// PopulateView has no await before its catch, so the view is filled before
-					// SaveDocument exports it to PDF.
+					// SaveDocument exports it to PDF; a failed fill leaves the container hidden and
+					// nothing is exported.
 					this.PopulateView();
-					this.SaveDocument();
+					if (this.pagecontainer.IsVisible)
+						this.SaveDocument();
 				}
 
 			}

@@ -60,7 +60,9 @@ namespace AppSopralluoghi.ViewModels.Sopralluoghi
                 DataStoreSopralluoghi.GetInstance.DeleteModelOfSopralluogo<ZonaCentraleTermica>(item.KeyId);
                 DataStoreSopralluoghi.GetInstance.DeleteModelOfSopralluogo<ZonaCentraleElettrica>(item.KeyId);
                 DataStoreSopralluoghi.GetInstance.DeleteModelOfSopralluogo<ZonaNonRiscaldata>(item.KeyId);
-                DataStoreSopralluoghi.GetInstance.DeleteModelOfSopralluogo<ZonaNonRiscaldata>(item.KeyId);
+                DataStoreSopralluoghi.GetInstance.DeleteModelOfSopralluogo<GruppoDiTrasporto>(item.KeyId);
+                DataStoreSopralluoghi.GetInstance.DeleteModelOfSopralluogo<Rapportino>(item.KeyId);
+                DataStoreSopralluoghi.GetInstance.DeleteModelOfSopralluogo<PotenzaDatiCopGue>(item.KeyId);
                 DataStoreSopralluoghi.GetInstance.DeleteModelOfSopralluogo<ZonaRiscaldataNonCalcolata>(item.KeyId);
                 DataStoreSopralluoghi.GetInstance.DeleteModelOfSopralluogo<ImpiantoDiTrasporto>(item.KeyId);
                 DataStoreSopralluoghi.GetInstance.DeleteModelOfSopralluogo<ElementoStrutturale>(item.KeyId);
